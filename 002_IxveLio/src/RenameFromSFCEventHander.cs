@@ -1,0 +1,7 @@
+namespace IxveLio
+{
+	/// <summary>
+	/// Handler raised through OnRenameFromSFC, separate from RenameSFCEvent.
+	/// </summary>
+	public delegate void RenameFromSFCEventHander(object sender, RenameFromSFCEventArgs e);
+}
