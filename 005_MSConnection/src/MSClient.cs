@@ -1301,11 +1301,11 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
-                // The high word goes through a signed Int16 before shifting, so a set top bit
-                // there makes the intermediate negative, and the cast to uint then keeps the raw
-                // 32-bit pattern.
+                // The low word is taken unsigned, as in ReadList_I32. The high word goes through a
+                // signed Int16 before shifting, so a set top bit there makes the intermediate
+                // negative, and the cast to uint then keeps the raw 32-bit pattern.
                 uint temp = (uint)((temp2 << 16) + temp1);
                 return temp;
             }
@@ -1351,7 +1351,7 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
                 uint temp = (uint)((temp2 << 16) + temp1);
                 return temp;
@@ -1373,7 +1373,7 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
                 uint temp = (uint)((temp2 << 16) + temp1);
                 return temp;
@@ -1393,7 +1393,7 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
                 uint temp = (uint)((temp2 << 16) + temp1);
                 return temp;
@@ -1413,7 +1413,7 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
                 uint temp = (uint)((temp2 << 16) + temp1);
                 return temp;
@@ -1433,7 +1433,7 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
                 uint temp = (uint)((temp2 << 16) + temp1);
                 return temp;
@@ -1485,7 +1485,7 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
                 uint temp = (uint)((temp2 << 16) + temp1);
                 if ((temp & bitMask) > 0)
@@ -1514,7 +1514,7 @@ namespace MSConnection
             var buffer = GetData();
             if (buffer.Length == 4)
             {
-                Int16 temp1 = (Int16)((buffer[0] << 8) + buffer[1]);
+                UInt16 temp1 = (UInt16)((buffer[0] << 8) + buffer[1]);
                 Int16 temp2 = (Int16)((buffer[2] << 8) + buffer[3]);
                 uint temp = (uint)((temp2 << 16) + temp1);
                 return (int)temp;

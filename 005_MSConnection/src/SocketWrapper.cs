@@ -8,14 +8,14 @@ namespace MSConnection
 
     /// <summary>
     /// Holds one watch connection plus two working connections to the same controller address on
-    /// port 502. The socket fields are static, so every instance shares them, and each constructor
+    /// the port that Common.Port sets. The socket fields are static, so every instance shares them, and each constructor
     /// starts another watch thread.
     /// </summary>
     internal class SocketWrapper
     {
         #region 连接所需变量
         private Thread t;
-        private static int Port = 502;
+        private static int Port = int.Parse(Common.Port);
         private static int TimeOut = int.Parse(Common.TimeOut);
         private static Socket socket = null;
         private static IPEndPoint ip = null;
