@@ -1,0 +1,213 @@
+/* Stand-in for the Windows kernel32 calls that the program makes, built as libkernel32.so next to
+ * the exe, where Mono finds it for [DllImport("kernel32")]:
+ * - GetPrivateProfileString / WritePrivateProfileString (IniFile: Config.ini and the .cfg files)
+ *   read and write real INI files as Windows does: names match without regard to case, values
+ *   are trimmed and lose one pair of enclosing quotes, a missing section or key gives the default,
+ *   a write replaces the key's line, adds the key at the end of its section, or adds the section
+ *   at the end of the file (created if absent); lines are written with CRLF as Windows writes them.
+ * - LCMapStringW / LCMapStringA with LCMAP_TRADITIONAL_CHINESE (LanMsg.ChineseString): simplified
+ *   to traditional Chinese, one character for one, over the characters of the program's texts.
+ *   Mono passes strings as UTF-8 to the A entry and as UTF-16 to the W entry (CharSet.Unicode).
+ */
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <strings.h>
+#include <ctype.h>
+#include <stdint.h>
+
+/* ---- INI files ---- */
+
+static char *read_file(const char *path)
+{
+    FILE *f = fopen(path, "rb");
+    long n = 0;
+    char *text;
+    if (f && fseek(f, 0, SEEK_END) == 0)
+        n = ftell(f);
+    text = calloc(1, (n > 0 ? n : 0) + 1);
+    if (f) {
+        rewind(f);
+        if (n > 0 && fread(text, 1, n, f) != (size_t)n)
+            text[0] = 0;
+        fclose(f);
+    }
+    return text;
+}
+
+/* Trims [*b, *e) of blanks and line-end characters. */
+static void trim(const char **b, const char **e)
+{
+    while (*b < *e && isspace((unsigned char)**b)) (*b)++;
+    while (*e > *b && isspace((unsigned char)(*e)[-1])) (*e)--;
+}
+
+static int same(const char *b, const char *e, const char *name)
+{
+    return (size_t)(e - b) == strlen(name) && strncasecmp(b, name, e - b) == 0;
+}
+
+/* Finds the section and the key in it. *insert is where a new key line of the section goes (after
+ * its last non-blank line), or -1 when the section is absent; *key_b and *key_e delimit the key's
+ * line (without its line end) or are -1. */
+static void find(const char *text, const char *section, const char *key,
+                 long *insert, long *key_b, long *key_e, const char **val_b, const char **val_e)
+{
+    const char *line = text;
+    int in_section = 0;
+    *insert = *key_b = *key_e = -1;
+    while (*line) {
+        const char *end = line + strcspn(line, "\r\n");
+        const char *next = end + (*end == '\r'), *b = line, *e = end, *eq;
+        next += *next == '\n';
+        trim(&b, &e);
+        if (b < e && *b == '[') {
+            const char *close = memchr(b, ']', e - b);
+            const char *nb = b + 1, *ne = close ? close : e;
+            if (in_section)
+                return;
+            trim(&nb, &ne);
+            in_section = same(nb, ne, section);
+            if (in_section)
+                *insert = next - text;
+        } else if (in_section && b < e) {
+            *insert = next - text;
+            eq = memchr(b, '=', e - b);
+            if (eq && *key_b < 0) {
+                const char *kb = b, *ke = eq, *vb = eq + 1, *ve = e;
+                trim(&kb, &ke);
+                trim(&vb, &ve);
+                if (same(kb, ke, key)) {
+                    if (ve - vb >= 2 && (*vb == '"' || *vb == '\'') && ve[-1] == *vb) { vb++; ve--; }
+                    *key_b = line - text;
+                    *key_e = end - text;
+                    *val_b = vb;
+                    *val_e = ve;
+                }
+            }
+        }
+        line = next;
+    }
+}
+
+int GetPrivateProfileString(const char *section, const char *key, const char *def,
+                            char *ret, int size, const char *file)
+{
+    char *text = read_file(file);
+    long insert, key_b, key_e;
+    const char *vb = def ? def : "", *ve = vb + strlen(vb);
+    int n;
+    if (section && key)
+        find(text, section, key, &insert, &key_b, &key_e, &vb, &ve);
+    if (vb == def)
+        while (ve > vb && ve[-1] == ' ') ve--;
+    n = size <= 0 ? 0 : (ve - vb < size - 1 ? (int)(ve - vb) : size - 1);
+    if (size > 0) {
+        memcpy(ret, vb, n);
+        ret[n] = 0;
+    }
+    free(text);
+    return n;
+}
+
+long WritePrivateProfileString(const char *section, const char *key, const char *val, const char *file)
+{
+    char *text = read_file(file);
+    long insert, key_b, key_e, at, skip = 0, len = strlen(text);
+    const char *vb, *ve;
+    FILE *f;
+    int ok;
+    if (!section || !key) {
+        free(text);
+        return 0;
+    }
+    find(text, section, key, &insert, &key_b, &key_e, &vb, &ve);
+    f = fopen(file, "wb");
+    if (!f) {
+        free(text);
+        return 0;
+    }
+    at = key_b >= 0 ? key_b : insert >= 0 ? insert : len;
+    if (key_b >= 0)
+        skip = key_e - key_b;
+    fwrite(text, 1, at, f);
+    if (at > 0 && text[at - 1] != '\n')
+        fputs("\r\n", f);
+    if (insert < 0)
+        fprintf(f, "[%s]\r\n", section);
+    fprintf(f, key_b >= 0 ? "%s=%s" : "%s=%s\r\n", key, val ? val : "");
+    fwrite(text + at + skip, 1, len - at - skip, f);
+    ok = fclose(f) == 0;
+    free(text);
+    return ok;
+}
+
+/* ---- LCMapString ---- */
+
+#define LCMAP_TRADITIONAL_CHINESE 0x04000000
+
+static const uint16_t to_traditional[][2] = {
+    { 0x521B, 0x5275 }, /* 创 -> 創 */
+    { 0x53C2, 0x53C3 }, /* 参 -> 參 */
+    { 0x5F00, 0x958B }, /* 开 -> 開 */
+    { 0x6570, 0x6578 }, /* 数 -> 數 */
+    { 0x70B9, 0x9EDE }, /* 点 -> 點 */
+    { 0x7EC4, 0x7D44 }, /* 组 -> 組 */
+    { 0x7EC8, 0x7D42 }, /* 终 -> 終 */
+    { 0x7EDF, 0x7D71 }, /* 统 -> 統 */
+    { 0x8BF7, 0x8ACB }, /* 请 -> 請 */
+    { 0x8F74, 0x8EF8 }, /* 轴 -> 軸 */
+};
+
+static uint32_t map_char(int flags, uint32_t c)
+{
+    size_t i;
+    if (flags & LCMAP_TRADITIONAL_CHINESE)
+        for (i = 0; i < sizeof to_traditional / sizeof to_traditional[0]; i++)
+            if (to_traditional[i][0] == c)
+                return to_traditional[i][1];
+    return c;
+}
+
+/* Counts are in UTF-16 units; cchSrc -1 means up to the terminator; cchDest 0 asks for the size. */
+int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_t *dest, int cchDest)
+{
+    int i, n = 0;
+    if (cchSrc < 0)
+        while (src[n++]) ;
+    else
+        n = cchSrc;
+    if (cchDest == 0)
+        return n;
+    if (n > cchDest)
+        return 0;
+    for (i = 0; i < n; i++)
+        dest[i] = (uint16_t)map_char(flags, src[i]);
+    return n;
+}
+
+/* The same over UTF-8 text; counts are in bytes, and the mapped characters keep their length. */
+int LCMapStringA(int locale, int flags, const char *src, int cchSrc, char *dest, int cchDest)
+{
+    const unsigned char *s = (const unsigned char *)src;
+    int i = 0, n = cchSrc < 0 ? (int)strlen(src) + 1 : cchSrc;
+    if (cchDest == 0)
+        return n;
+    if (n > cchDest)
+        return 0;
+    while (i < n) {
+        uint32_t c = map_char(flags, (s[i] & 0xF0) == 0xE0 && i + 2 < n
+                                         ? (uint32_t)(s[i] & 0x0F) << 12 | (s[i + 1] & 0x3F) << 6 | (s[i + 2] & 0x3F)
+                                         : s[i]);
+        if ((s[i] & 0xF0) == 0xE0 && i + 2 < n) {
+            dest[i] = (char)(0xE0 | c >> 12);
+            dest[i + 1] = (char)(0x80 | (c >> 6 & 0x3F));
+            dest[i + 2] = (char)(0x80 | (c & 0x3F));
+            i += 3;
+        } else {
+            dest[i] = (char)s[i];
+            i++;
+        }
+    }
+    return n;
+}
