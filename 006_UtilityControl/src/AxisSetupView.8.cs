@@ -8,8 +8,6 @@ using System.Drawing.Drawing2D;
 
 namespace UtilityControl
 {
-    [DefaultProperty("Axis")]
-    [ToolboxBitmap(typeof(AxisSetupView), "Resources.axisSetupView.bmp")]
     public partial class AxisSetupView : UserControl
     {
         /// <summary>
