@@ -22,7 +22,8 @@ namespace Advantech.Motion
     {
         SVON_LOW = 0,
         SVON_HIGH = 1,
-        NOT_SUPPORT = 65535
+        NOT_SUPPORT = 65535,
+        SERVO_ON_HIGH = SVON_HIGH
     }
 
     /// <summary>
@@ -40,7 +41,8 @@ namespace Advantech.Motion
     {
         NO_INV_DIR = 0,
         INV_DIR = 1,
-        NOT_SUPPORT = 65535
+        NOT_SUPPORT = 65535,
+        DISABLE = NO_INV_DIR
     }
     #endregion
 
@@ -86,12 +88,19 @@ namespace Advantech.Motion
     {
         DIRECTION_POS = 0x00,
         DIRECTION_NEG = 0x01,
+        Positive = DIRECTION_POS,
+        MOTION_POSITIVE = DIRECTION_POS,
+        Negative = DIRECTION_NEG,
+        MOTION_NEGATIVE = DIRECTION_NEG
     }
 
     public enum MOTION_STOP_MODE : int
     {
         MOTION_STOP_MODE_DEC = 0x00,
         MOTION_STOP_MODE_EMG = 0x01,
+        DEC_STOP = MOTION_STOP_MODE_DEC,
+        STP_DEC = MOTION_STOP_MODE_DEC,
+        EMG_STOP = MOTION_STOP_MODE_EMG
     }
 
     /// <summary>
@@ -145,6 +154,9 @@ namespace Advantech.Motion
         LINE_ABS = 0x01,
         DIRECT_REL = 0x02,
         DIRECT_ABS = 0x03,
+        LINE_REL_XY = LINE_REL,
+        LINE_ABS_XY = LINE_ABS,
+        LINE_DIRECT_ABS_XY = DIRECT_ABS
     }
 
     /// <summary>
@@ -191,10 +203,10 @@ namespace Advantech.Motion
     }
     
     /// <summary>
-    /// Each PATH_DO_MODE record is four UInt32 words. This matches Para1 to Para4 of PATH_DO_PRM,
-    /// and the Reserved word pads modes 0 and 2 to that size.
+    /// Each PATH_*_DO_PRM record is four UInt32 words. This matches Para1 to Para4 of PATH_DO_PRM,
+    /// and the Reserved word pads the device and axis records to that size.
     /// </summary>
-    public struct PATH_DO_MODE0
+    public struct PATH_DEV_DO_PRM
     {
         public UInt32 DOPort;
         public UInt32 DOEnable;
@@ -207,9 +219,9 @@ namespace Advantech.Motion
     }
 
     /// <summary>
-    /// In this mode all four words carry data and there is no reserved word.
+    /// In this record all four words carry data and there is no reserved word.
     /// </summary>
-    public struct PATH_DO_MODE1
+    public struct PATH_SUBDEVICE_DO_PRM
     {
         public UInt32 SubDeviceID;
         public UInt32 DOPort;
@@ -217,7 +229,7 @@ namespace Advantech.Motion
         public UInt32 DOValue;
     }
 
-    public struct PATH_DO_MODE2
+    public struct PATH_AX_DO_PRM
     {
         public UInt32 AxID;
         public UInt32 DOEnable;
@@ -227,7 +239,7 @@ namespace Advantech.Motion
 
     /// <summary>
     /// Para1 to Para4 are untyped words. Their meaning depends on MoveMode, which selects how the
-    /// matching PATH_DO_MODE record's fields map onto them.
+    /// matching PATH_*_DO_PRM record's fields map onto them.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, CharSet = CharSet.Ansi)]
     public struct PATH_DO_PRM
@@ -251,10 +263,10 @@ namespace Advantech.Motion
     }
 
     /// <summary>
-    /// The layout mirrors PATH_DO_MODE0. The four UInt32 words fill Para1 to Para4 of
+    /// The layout mirrors PATH_DEV_DO_PRM. The four UInt32 words fill Para1 to Para4 of
     /// PATH_DI_WAIT_PRM.
     /// </summary>
-    public struct PATH_DI_WAIT_MODE0 
+    public struct PATH_DEV_DI_WAIT_PRM
     {
         public UInt32 DIPort;
         public UInt32 DIEnable;
@@ -265,7 +277,7 @@ namespace Advantech.Motion
         private UInt32 Reserved;       
     }
 
-    public struct PATH_DI_WAIT_MODE1 
+    public struct PATH_SUBDEVICE_DI_WAIT_PRM
     {
         public UInt32 SubDeviceID;
         public UInt32 DIPort;
@@ -273,7 +285,7 @@ namespace Advantech.Motion
         public UInt32 DIValue;
     }
 
-    public struct PATH_DI_WAIT_MODE2
+    public struct PATH_AX_DI_WAIT_PRM
     {
         public UInt32 AxID;
         public UInt32 DIEnable;
@@ -386,6 +398,8 @@ namespace Advantech.Motion
     {
         VELOCITY_CMD = 0x00,
         VELOCITY_ACT = 0x01,
+        COMMAND = VELOCITY_CMD,
+        ACTUAL = VELOCITY_ACT
     }
 
     /// <summary>
@@ -396,6 +410,14 @@ namespace Advantech.Motion
     {
         POSITION_CMD = 0x00,
         POSITION_ACT = 0x01,
+        COMMAND = POSITION_CMD,
+        COMMAND_POS = POSITION_CMD,
+        CMD_POS = POSITION_CMD,
+        CMD_POSITION = POSITION_CMD,
+        FEEDBACK = POSITION_ACT,
+        ACTUAL_POS = POSITION_ACT,
+        CNT_POS = POSITION_ACT,
+        FB_POSITION = POSITION_ACT
     }
 
 
@@ -847,7 +869,38 @@ namespace Advantech.Motion
         CFG_CH_DaqLtcAxisEnableEx = 27001,
         CFG_CH_DaqLtcLogic = 27002,
         CFG_CH_DaqLtcFilter = 27003,
-        CFG_CH_DaqLtcTrigSel = 27004
+        CFG_CH_DaqLtcTrigSel = 27004,
+
+        // Other names the callers give some of the ids above
+        CFG_AxDI1FilterTime = CFG_AxIN1FilterTime,
+        CFG_AxDI2FilterTime = CFG_AxIN2FilterTime,
+        CFG_AxDI4FilterTime = CFG_AxIN4FilterTime,
+        CFG_AxDI5FilterTime = CFG_AxIN5FilterTime,
+        CFG_AxEDIALMFilterTime = CFG_AxALMFilterTimeEx,
+        CFG_AxEDILMTPFilterTime = CFG_AxLMTPFilterTimeEx,
+        CFG_AxEDILMTNFilterTime = CFG_AxLMTNFilterTimeEx,
+        CFG_AxEDIORGFilterTime = CFG_AxORGFilterTimeEx,
+        CFG_AxEPulseInMaxFreq = CFG_AxPulseInMaxFreqEx,
+        CFG_AxPulseReverse = CFG_AxPulseOutReverse,
+        CFG_DaqDiFilter = CFG_CH_DaqDiFilter,
+        CFG_HomeCrossDistance = PAR_AxHomeCrossDistance,
+        PFB_JerkFactor = PAR_AxJerkFactor,
+        PFB_IN2StopLogic = CFG_AxIN2StopLogic,
+        PFB_IN4StopEnable = CFG_AxIN4StopEnable,
+        PFB_IN4StopReact = CFG_AxIN4StopReact,
+        PFB_IN4StopLogic = CFG_AxIN4StopLogic,
+        PFB_IN5StopEnable = CFG_AxIN5StopEnable,
+        PFB_IN5StopReact = CFG_AxIN5StopReact,
+        PFB_IN5StopLogic = CFG_AxIN5StopLogic,
+        CFG2_ExtPulseInMode = CFG_AxExtPulseInMode,
+        CFG2_CamDOEnable = CFG_AxCamDOEnable,
+        CFG2_CamDOLoLimit = CFG_AxCamDOLoLimit,
+        CFG2_CamDOHiLimit = CFG_AxCamDOHiLimit,
+        CFG2_CamDOCmpSrc = CFG_AxCamDOCmpSrc,
+        CFG2_CamDOLogic = CFG_AxCamDOLogic,
+        CFG2_MechanicalRange = CFG_AxModuleRange,
+        CFG2_SimStartSource = CFG_AxSimStartSource,
+        CFG2_FT_DIFilterTimeMap = FT_AxDIFilterMap
     }
     #endregion
 

@@ -423,7 +423,113 @@ namespace Advantech.Motion
         /// unsigned ints.
         /// </summary>
         CFG_CH_DaqAoFsv = 0x5E4u,            // AO FailSafeValue Channel Setting (double) Devices[AOChannel]
-        CFG_CH_DaqAoStartup = 0x5E5u         // AO StartUpValue Channel Setting (double) Devices[AOChannel]
+        CFG_CH_DaqAoStartup = 0x5E5u,        // AO StartUpValue Channel Setting (double) Devices[AOChannel]
+
+        // Other names the callers give some of the ids above
+        FT_DevInterpolateCap = FT_DevIpoTypeMap,
+        FT_DevAxisCount = FT_DevAxesCount,
+        FT_DevMotionDaqType = FT_DevMDAQTypeMap,
+        FT_DevMotionDaqTrigMode = FT_DevMDAQTrigMap,
+        FT_DevMotionDaqMaxChan = FT_DevMDAQMaxChan,
+        FT_DevMotionDaqMaxBufCount = FT_DevMDAQMaxBufCount,
+        FT_DevLatchBufMaxCount = FT_DevLTCBufMaxCount,
+        FT_DevEmergency = FT_DevEmgMap,
+        FT_FUN_DiMaxChan = FT_DaqDiMaxChan,
+        FT_FUN_DoMaxChan = FT_DaqDoMaxChan,
+        FT_FUN_AiRangeMap = FT_DaqAiRangeMap,
+        FT_FUN_AoRangeMap = FT_DaqAoRangeMap,
+        FT_FUN_AiMaxSingleChan = FT_DaqAiMaxSingleChan,
+        FT_FUN_AiMaxDiffChan = FT_DaqAiMaxDiffChan,
+        FT_FUN_AiResolution = FT_DaqAiResolution,
+        FT_FUN_AoMaxChan = FT_DaqAoMaxChan,
+        FT_FUN_AoResolution = FT_DaqAoResolution,
+        FT_DevEmergencyLogic = CFG_DevEmgLogic,
+        FT_DevMasterDeviceNum = CFG_DevMasterDev,
+        FT_DevSlaveDevices = CFG_DevSlaveDevs,
+        FT_DevFeaturePulseInMap = FT_AxPulseInMap,
+        FT_DevFeaturePulseInModeMap = FT_AxPulseInModeMap,
+        FT_DevFeaturePulseOutMap = FT_AxPulseOutMap,
+        FT_DevFeaturePulseOutModeMap = FT_AxPulseOutModeMap,
+        FT_DevFeatureAlarmMap = FT_AxAlarmMap,
+        FT_DevBacklash = FT_AxBackLashMap,
+        FT_DevAntiVibration = FT_AxVibrationMap,
+        FT_DevComparator = FT_AxCompareMap,
+        FT_DevLatchedFeedbackValue = FT_AxLatchMap,
+        FT_DevCamDoControl = FT_AxCamDOMap,
+        FT_DevExternalDrive = FT_AxExtDriveMap,
+        FT_DevExternalDriveMasterSource = FT_AxExtMasterSrcMap,
+        FT_AxGeneralDoMap = FT_AxGenDOMap,
+        CFG_AxGeneralDoMap = FT_AxGenDOMap,
+        FT_AxGeneralDiMap = FT_AxGenDIMap,
+        CFG_AxGeneralDiMap = FT_AxGenDIMap,
+        CFG_AxSimStartSourceMap = FT_AxSimStartSourceMap,
+        CFG_AxHomeModeMap = FT_AxHomeModeMap,
+        FT_AxIn1Map = FT_AxIN1Map,
+        FT_DevFeatureIn1Map = FT_AxIN1Map,
+        CFG_FT_DIFilterTimeMap = FT_AxDIFilterTimeMap,
+        CFG_AxJogMap = FT_AxJogMap,
+        PAR_AxHmVLo = PAR_AxHomeVelLow,
+        PAR_AxHmVHi = PAR_AxHomeVelHigh,
+        CFG_HomeCrossDistance = PAR_AxHomeCrossDistance,
+        CFG_AxMaxVelocity = CFG_AxMaxVel,
+        CNT_PulseInMode = CFG_AxPulseInMode,
+        CNT_PulseInLogic = CFG_AxPulseInLogic,
+        CNT_CounterMax = CFG_AxCounterMax,
+        PRP_ORG_LOGIC = CFG_AxOrgLogic,
+        PRP_EZ_LOGIC = CFG_AxEzLogic,
+        PRP_BACKLASH_EN = CFG_AxBacklashEnable,
+        PRP_BACKLASH_PULSES = CFG_AxBacklashPulses,
+        PRP_HOME_RESET_ENABLE = CFG_AxHomeResetEnable,
+        PRP_MPG_INPUT_AXIS = CFG_AxExtMasterSrc,
+        PRP_MPG_OUTPUT_PULSE_NUM = CFG_AxExtPulseNum,
+        CFG_ExtPulseInMode = CFG_AxExtPulseInMode,
+        CFG_CamDOEnable = CFG_AxCamDOEnable,
+        CFG_CamDOLoLimit = CFG_AxCamDOLoLimit,
+        CFG_CamDOHiLimit = CFG_AxCamDOHiLimit,
+        CFG_CamDOCmpSrc = CFG_AxCamDOCmpSrc,
+        CFG_CamDOLogic = CFG_AxCamDOLogic,
+        CFG_MechanicalRange = CFG_AxModuleRange,
+        CFG_SimStartSource = CFG_AxSimStartSource,
+        PRP_HOME_REACT_ORG = CFG_AxOrgReact,
+        PFB_IN2StopLogic = CFG_AxIN2StopLogic,
+        PFB_IN4StopEnable = CFG_AxIN4StopEnable,
+        PFB_IN4StopReact = CFG_AxIN4StopReact,
+        PFB_IN4StopLogic = CFG_AxIN4StopLogic,
+        PFB_IN5StopEnable = CFG_AxIN5StopEnable,
+        PFB_IN5StopReact = CFG_AxIN5StopReact,
+        PFB_IN5StopLogic = CFG_AxIN5StopLogic,
+        PRP_HOME_OFFSET = CFG_AxHomeOffsetDistance,
+        PRP_HOME_OFFSET_VEL = CFG_AxHomeOffsetVel,
+        PAR_AxGantryMaxDiffValue = CFG_AxGantryMaxDiffValue,
+        CFG_AxDI1FilterTime = CFG_AxIN1FilterTime,
+        CFG_AxDI2FilterTime = CFG_AxIN2FilterTime,
+        CFG_AxDI4FilterTime = CFG_AxIN4FilterTime,
+        CFG_AxDI5FilterTime = CFG_AxIN5FilterTime,
+        CFG_AxPulseReverse = CFG_AxPulseOutReverse,
+        PAR_JgVelL = CFG_AxJogVelLow,
+        PAR_JgVelH = CFG_AxJogVelHigh,
+        PAR_JgAcc = CFG_AxJogAcc,
+        PAR_JgDec = CFG_AxJogDec,
+
+        // Ids the callers name that this numbering lacks. Each takes the PropertyID2 id of the
+        // same meaning where there is one (all above 0x5E5, so apart from the ids above); the
+        // coordinate ids that Axis.19 uses for jogging and the PWM polarity have ids of their own.
+        PFB_JerkFactor = (uint)PropertyID2.PAR_AxJerkFactor,
+        PAR_AxHomeJerkFactor = (uint)PropertyID2.PAR_AxHomeJerkFactor,
+        PAR_AxHomeAdjTime = (uint)PropertyID2.CFG_AxHomeAdjustTime,
+        PAR_AxHomeCompensateTime = (uint)PropertyID2.CFG_AxHomeAdjustTime,
+        PAR_AxPVTVelLow = (uint)PropertyID2.CFG_AxPVTVelLow,
+        PAR_AxPVTDec = (uint)PropertyID2.CFG_AxPVTDec,
+        PAR_AxCmdFilterMode = (uint)PropertyID2.CFG_AxCmdFilterMode,
+        PAR_AxCmdFilterFactor = (uint)PropertyID2.CFG_AxCmdFilterFactor,
+        CNT_CounterMin = (uint)PropertyID2.CFG_AxCounterMin,
+        PAR_AxGantryCompFactor = (uint)PropertyID2.CFG_AxGantryCompFactor,
+        CFG_CrdFL = 0x600u,
+        CFG_CrdMxF = 0x601u,
+        CFG_CrdMxA = 0x602u,
+        CFG_CrdMxD = 0x603u,
+        CFG_CrdMxJ = 0x604u,
+        CFG_PWMPolarity = 0x605u
     }
 
     /// <summary>
@@ -447,7 +553,9 @@ namespace Advantech.Motion
         AX_PI_MODE = 1,
         AX_PI_LOGIC = 2,
         AX_PI_SOURCE = 4,
-        AX_PI_MAX_FREQ = 8
+        AX_PI_MAX_FREQ = 8,
+        PULSE_IN_MODE = AX_PI_MODE,
+        PULSE_IN_LOGIC = AX_PI_LOGIC
     }
 
     /// <summary>
@@ -472,7 +580,8 @@ namespace Advantech.Motion
         AB_2X = 1,
         AB_4X = 2,
         I_CW_CCW = 3,
-        NOT_SUPPORT = 4
+        NOT_SUPPORT = 4,
+        ABswap1x = AB_1X
     }
 
     public enum PulseInModeMap : uint
@@ -493,7 +602,8 @@ namespace Advantech.Motion
     public enum PulseOutMap : uint
     {
         AX_PO_MODE = 1,
-        AX_PO_PIN_REVERSE = 2
+        AX_PO_PIN_REVERSE = 2,
+        PulseOutputReversal = AX_PO_PIN_REVERSE
     }
 
     /// <summary>
@@ -513,7 +623,9 @@ namespace Advantech.Motion
         BA_PHASE = 0x80,
         CW_CCW_OUT_NEG = 0x100,
         CW_CCW_DIR_NEG = 0x200,
-        NOT_SUPPORT = 0x400
+        NOT_SUPPORT = 0x400,
+        Disable = 0,
+        OneHighOneLowLow = O_CW_CCW
     }
 
     public enum PulseOutModeMap : uint
@@ -528,11 +640,22 @@ namespace Advantech.Motion
         AX_POM_BA = 0x80
     }
 
+    /// <summary>
+    /// Invalid (0xFFFF) is what the axis reports for a card without pulse-out reversal.
+    /// AxisSetupView compares the shown text with "REVERSE_DISABLE" and "REVERSE_ENABLE". For a
+    /// value with several names the runtime returns the one its binary search over the
+    /// value-sorted names meets first, so the synonyms stand where those two names are met.
+    /// </summary>
     public enum PulseOutReverse : uint
     {
+        DISABLE = 0,
         REVERSE_DISABLE = 0,
         REVERSE_ENABLE = 1,
-        NOT_SUPPORT = 2
+        NOT_SUPPORT = 2,
+        disable = 0,
+        All_Reverse = REVERSE_ENABLE,
+        Invalid = 0xFFFF,
+        All_Undefined = Invalid
     }
 
     public enum RefPlane : uint
@@ -691,7 +814,8 @@ namespace Advantech.Motion
         SIM_STOP_AX5 = 0x200000,
         SIM_STOP_AX6 = 0x400000,
         SIM_STOP_AX7 = 0x800000,
-        NOT_SUPPORT = 2
+        NOT_SUPPORT = 2,
+        Command = SIM_ON_START
     }
 
     /// <summary>
@@ -741,21 +865,27 @@ namespace Advantech.Motion
     {
         SLMT_DIS = 0,
         SLMT_EN = 1,
-        NOT_SUPPORT = 2
+        NOT_SUPPORT = 2,
+        DISABLE = SLMT_DIS
     }
 
     public enum SwLmtReact : uint
     {
         SLMT_IMMED_STOP = 0,
         SLMT_DEC_TO_STOP = 1,
-        NOT_SUPPORT = 2
+        NOT_SUPPORT = 2,
+        DISABLE = SLMT_IMMED_STOP
     }
 
     public enum SwLmtToleranceEnable : uint
     {
         TOLERANCE_DISABLE = 0,
         TOLERANCE_ENABLE = 1,
-        NOT_SUPPORT = 2
+        NOT_SUPPORT = 2,
+        DISABLE = TOLERANCE_DISABLE,
+        Disabled = TOLERANCE_DISABLE,
+        // The value the axis reports for a card without the setting, which the setters never send.
+        Unknow = 0xFFFF
     }
 
     /// <summary>

@@ -124,6 +124,9 @@ namespace Advantech.Motion
         JOG_STOP_MODE = 0,
         JOG_MODE = 1,
         MPG_MODE = 2,
+        EXT_DRIVE_MODE_DISABLE = JOG_STOP_MODE,
+        EXT_DRIVE_MODE_JOG = JOG_MODE,
+        EXT_DRIVE_MODE_MPG = MPG_MODE
     }
     public enum ADV_OBJ_TYPE
     {
@@ -139,6 +142,10 @@ namespace Advantech.Motion
         ADV_GENERAL_AO_CHANNEL = 9,
         ADV_COUNTER_CHANNEL = 10,
         ADV_MDAQ_CHANNEL = 11,
+        AXIS = ADV_AXIS,
+        ADV_OBJ_AXIS = ADV_AXIS,
+        ADV_OBJ_TYPE_AXIS = ADV_AXIS,
+        GP_OBJ = ADV_GROUP
     }
     public enum ARC_DIRECTION
     {
@@ -149,6 +156,10 @@ namespace Advantech.Motion
     {
         DO_OFF = 0,
         DO_ON = 1,
+        OFF = DO_OFF,
+        SET_OFF = DO_OFF,
+        ON = DO_ON,
+        SET_ON = DO_ON
     }
     public enum ADV_EVENT_SUBSCRIBE
     {
@@ -172,12 +183,21 @@ namespace Advantech.Motion
     public enum ABS_MODE
     {
         MOVE_REL = 0,
-        MOVE_ABS = 1
+        MOVE_ABS = 1,
+        RELATIVE_MOVE = MOVE_REL,
+        ABS = MOVE_ABS,
+        ABSOLUTE = MOVE_ABS
     }
     public enum AXIS_STATUS_TYPE
     {
         AXIS_STATE = 0,
         MOTION_STATUS = 1,
+        STA = AXIS_STATE,
+        CMD_STATE = AXIS_STATE,
+        IN_STATUS = AXIS_STATE,
+        AX_STS_MOTION = AXIS_STATE,
+        STA_AX_MOTION_STATUS = AXIS_STATE,
+        AXIS_STATUS_ERROR = AXIS_STATE
     }
     public enum AX_BATCH_MODE
     {
@@ -246,7 +266,16 @@ namespace Advantech.Motion
     {
         A_CONTACT_NO = 0,
         B_CONTACT_NC = 1,
-        NOT_SUPPORT = 0xFFFF
+        NOT_SUPPORT = 0xFFFF,
+        LOW = A_CONTACT_NO,
+        Normal_Open = A_CONTACT_NO,
+        CONTACT_STATE_OPEN = A_CONTACT_NO,
+        DISABLE = A_CONTACT_NO,
+        ACTIVE_HIGH = B_CONTACT_NC,
+        HighActive = B_CONTACT_NC,
+        NOT_SUPPORTED = NOT_SUPPORT,
+        UnSupport = NOT_SUPPORT,
+        Unknow = NOT_SUPPORT
     }
     public enum DifferentialDoLogic : uint
     {

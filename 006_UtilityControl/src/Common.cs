@@ -12,6 +12,7 @@ using UtilityControl.CommonClass;
 using Advantech.Motion;
 
 
+using DevTypeID = MelreTro.DevTypeID;
 namespace UtilityControl
 {
     public class Common

@@ -4,6 +4,7 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using MasControls;
 
+using HomeMode = MelreTro.HomeMode;
 namespace UtilityControl  
 {
     public partial class FrmHomeMode : Form
@@ -29,7 +30,7 @@ namespace UtilityControl
         {
             // The list position is cast straight to the HomeMode value, so the order of the
             // resource list items must match the enum order, with position 0 being MODE1_Abs.
-            bindingAxis.HomeMode = (Advantech.Motion.HomeMode)cbxHomeMode.SelectedIndex;
+            bindingAxis.HomeMode = (HomeMode)cbxHomeMode.SelectedIndex;
         }
 
         private void btnHomeModeHelp_Click(object sender, EventArgs e)
@@ -43,71 +44,71 @@ namespace UtilityControl
             {
                 // Each mode shows its own diagram resource and its localized description looked up
                 // by message key, so adding a mode needs a list item, an image and a message key.
-                switch ((Advantech.Motion.HomeMode)cbxHomeMode.SelectedIndex)
+                switch ((HomeMode)cbxHomeMode.SelectedIndex)
                 {
-                    case Advantech.Motion.HomeMode.MODE1_Abs:
+                    case HomeMode.MODE1_Abs:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE1_Abs;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode1_Abs);
                         break;
-                    case Advantech.Motion.HomeMode.MODE2_Lmt:
+                    case HomeMode.MODE2_Lmt:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE2_Lmt;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode2_Lmt);
                         break;
-                    case Advantech.Motion.HomeMode.MODE3_Ref:
+                    case HomeMode.MODE3_Ref:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE3_Ref;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode3_Ref);
                         break;
-                    case Advantech.Motion.HomeMode.MODE4_Abs_Ref:
+                    case HomeMode.MODE4_Abs_Ref:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE4_Abs_Ref;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode4_Abs_Ref);
                         break;
-                    case Advantech.Motion.HomeMode.MODE5_Abs_NegRef:
+                    case HomeMode.MODE5_Abs_NegRef:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE5_Abs_NegRef;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode5_Abs_NegRef);
                         break;
-                    case Advantech.Motion.HomeMode.MODE6_Lmt_Ref:
+                    case HomeMode.MODE6_Lmt_Ref:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE6_Lmt_Ref;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode6_Lmt_Ref);
                         break;
-                    case Advantech.Motion.HomeMode.MODE7_AbsSearch:
+                    case HomeMode.MODE7_AbsSearch:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE7_AbsSearch;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode7_AbsSearch);
                         break;
-                    case Advantech.Motion.HomeMode.MODE8_LmtSearch:
+                    case HomeMode.MODE8_LmtSearch:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE8_LmtSearch;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode8_LmtSearch);
                         break;
-                    case Advantech.Motion.HomeMode.MODE9_AbsSearch_Ref:
+                    case HomeMode.MODE9_AbsSearch_Ref:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE9_AbsSearch_Ref;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode9_AbsSearch_Ref);
                         break;
-                    case Advantech.Motion.HomeMode.MODE10_AbsSearch_NegRef:
+                    case HomeMode.MODE10_AbsSearch_NegRef:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE10_AbsSearch_NegRef;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode10_AbsSearch_NegRef);
                         break;
-                    case Advantech.Motion.HomeMode.MODE11_LmtSearch_Ref:
+                    case HomeMode.MODE11_LmtSearch_Ref:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE11_LmtSearch_Ref;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode11_LmtSearch_Ref);
                         break;
-                    case Advantech.Motion.HomeMode.MODE12_AbsSearchReFind:
+                    case HomeMode.MODE12_AbsSearchReFind:
                         // The resource names spell "Refind" in lower case while the enum and
                         // message keys use "ReFind"; each name must match its own definition.
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE12_AbsSearchRefind;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode12_AbsSearchReFind);
                         break;
-                    case Advantech.Motion.HomeMode.MODE13_LmtSearchReFind:
+                    case HomeMode.MODE13_LmtSearchReFind:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE13_LmtSearchRefind;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode13_LmtSearchReFind);
                         break;
-                    case Advantech.Motion.HomeMode.MODE14_AbsSearchReFind_Ref:
+                    case HomeMode.MODE14_AbsSearchReFind_Ref:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE14_AbsSearchRefind_Ref;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode14_AbsSearchReFind_Ref);
                         break;
-                    case Advantech.Motion.HomeMode.MODE15_AbsSearchReFind_NegRef:
+                    case HomeMode.MODE15_AbsSearchReFind_NegRef:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE15_AbsSearchRefind_NegRef;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode15_AbsSearchReFind_NegRef);
                         break;
-                    case Advantech.Motion.HomeMode.MODE16_LmtSearchReFind_Ref:
+                    case HomeMode.MODE16_LmtSearchReFind_Ref:
                         this.pictureBox1.Image = global::UtilityControl.Properties.Resources.MODE16_LmtSearchRefind_Ref;
                         lblDsp.Text = global::UtilityControl.CommonClass.LanMsg.GetMessage(CommonClass.MsgKey.HomeMode16_LmtSearchReFind_Ref);
                         break;

@@ -1,5 +1,6 @@
 using System;
 using Advantech.Motion;
+using HomeMode = MelreTro.HomeMode;
 using System.Windows.Forms;
 using System.Resources;
 using System.Threading;

@@ -1,6 +1,7 @@
 namespace UtilityControl.CommonClass
 {
     using Advantech.Motion;
+    using HomeExMode = MelreTro.HomeExMode;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
@@ -553,21 +554,21 @@ namespace UtilityControl.CommonClass
         /// designValue only.
         /// </summary>
         [Description("Sets the active logic for alarm signal")]
-        public Advantech.Motion.HomeExMode HomeExMode
+        public HomeExMode HomeExMode
         {
             get
             {
                 if (this.BindingDevice == null)
                 {
-                    return (Advantech.Motion.HomeExMode) ((int) this.m_HomeExMode);
+                    return (HomeExMode) ((int) this.m_HomeExMode);
                 }
                 if (this.BindingDevice.CMVersion == CMVersion.CM1)
                 {
-                    return (Advantech.Motion.HomeExMode) ((int) this.m_HomeExMode);
+                    return (HomeExMode) ((int) this.m_HomeExMode);
                 }
                 // The round trip through double and back to UInt32 returns the same cached value;
                 // no driver call happens here.
-                return (Advantech.Motion.HomeExMode) Convert.ToUInt32(Convert.ToDouble(this.m_HomeExMode));
+                return (HomeExMode) Convert.ToUInt32(Convert.ToDouble(this.m_HomeExMode));
             }
             set
             {

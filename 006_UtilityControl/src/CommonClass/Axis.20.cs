@@ -1,4 +1,16 @@
 using Advantech.Motion;
+using HomeMode = MelreTro.HomeMode;
+using HomeExMode = MelreTro.HomeExMode;
+using LatchEnable = MelreTro.LatchEnable;
+using LatchBufEnable = MelreTro.LatchBufEnable;
+using LatchBufEdge = MelreTro.LatchBufEdge;
+using LatchBufAxisID = MelreTro.LatchBufAxisID;
+using CmpPulseWidth = MelreTro.CmpPulseWidth;
+using CmpPulseMode = MelreTro.CmpPulseMode;
+using CmpEnable = MelreTro.CmpEnable;
+using CamDOMode = MelreTro.CamDOMode;
+using CamDODir = MelreTro.CamDODir;
+using AuxOutEnable = MelreTro.AuxOutEnable;
 using System;
 using System.Collections;
 namespace UtilityControl.CommonClass

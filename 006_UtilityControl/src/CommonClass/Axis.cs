@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Advantech.Motion;
 
+using HomeMode = MelreTro.HomeMode;
 namespace UtilityControl.CommonClass
 {
     public partial class Axis

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Advantech.Motion;
+using DevTypeID = MelreTro.DevTypeID;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -195,7 +196,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 // The enum name becomes the key that DeviceInstallInfo matches against. A value
                 // with no named enum member turns into its number as text, so no device branch
                 // matches and only the basic rows appear.
-                DeviceType = ((Advantech.Motion.DevTypeID)tmpType).ToString();
+                DeviceType = ((DevTypeID)tmpType).ToString();
                 // The board id is the 12 bits above the low 12. For 0x12345678, shifting by 12
                 // gives 0x12345, and masking with 0xFFF gives 0x345.
                 tmp = deviceNumber >> 12;
