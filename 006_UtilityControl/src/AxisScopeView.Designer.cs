@@ -18,7 +18,7 @@ namespace UtilityControl
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.GraphControlAxisScope = new AdvGraph.AdvGraphControl();
+            this.GraphControlAxisScope = new ZedGraph.ZedGraphControl();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
@@ -58,7 +58,7 @@ namespace UtilityControl
 
         #endregion
 
-        private AdvGraph.AdvGraphControl GraphControlAxisScope;
+        private ZedGraph.ZedGraphControl GraphControlAxisScope;
         private System.Windows.Forms.Timer timer1;
     }
 }

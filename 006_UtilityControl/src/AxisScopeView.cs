@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using UtilityControl.CommonClass;
 using Advantech.Motion;
-using AdvGraph;
+using ZedGraph;
 
 namespace UtilityControl
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using UtilityControl.Common;
-using UtilityControl.Panel;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 

@@ -290,7 +290,7 @@ namespace UtilityControl
 
                     // The shared HLMT Logic entry is added only when neither the + nor the - logic
                     // is defined. UpdateElLogic looks for this same "HLMT Logic" name.
-                    if (m_BindingAxis.PelLogic == EL_Logic.UNDEFINED && m_BindingAxis.MelLogic == EL_Logic.UNDEFINED)
+                    if (m_BindingAxis.PelLogic == CONTACT_STATE.NOT_SUPPORT && m_BindingAxis.MelLogic == CONTACT_STATE.NOT_SUPPORT)
                     {
                         propertyNameAllValueOrign.Add("HLMT Logic", (uint)m_BindingAxis.ElLogic);
                     }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using UtilityControl.CommonClass;
 using Advantech.Motion;
-using MenuExtender;
 using System.Reflection;
 
 namespace UtilityControl

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using UtilityControl.CommonClass;
-using MotionAPI;
 using log4net;
 using log4net.Config;
 using log4net.Appender;
@@ -236,7 +235,7 @@ namespace UtilityControl
                             // or DT.Rows throws
                             // ArgumentOutOfRangeException/IndexOutOfRangeException.
                             int index = -1;
-                            if (m_BindingAxis.PelLogic == 65535 && m_BindingAxis.MelLogic == 65535)
+                            if ((int)m_BindingAxis.PelLogic == 65535 && (int)m_BindingAxis.MelLogic == 65535)
                             {
                                 DT.Rows[2][1] = m_BindingAxis.ElLogic;
                                 index = 0;

@@ -269,7 +269,7 @@ namespace UtilityControl
     {
         private System.ComponentModel.IContainer components;
 
-        private AdvGraph.GraphPane myPane;
+        private ZedGraph.GraphPane myPane;
         private UtilityControl.CommonClass.Group m_Group;
         private UtilityControl.CommonClass.Axis m_HorizontalSource = null;
         private uint m_HorizontalPosType = 0;
@@ -280,28 +280,28 @@ namespace UtilityControl
         private double m_VerticalMax = 100000;
         private double m_VerticalMin = 0;
         private System.Drawing.Color m_CurveColor = System.Drawing.Color.Blue;
-        private AdvGraph.AdvGraphControl GraphControlPath;
+        private ZedGraph.ZedGraphControl GraphControlPath;
         private System.Windows.Forms.Timer timer1;
-        private AdvGraph.PointPairList Pathlist;
-        private AdvGraph.LineItem myCurve;
+        private ZedGraph.PointPairList Pathlist;
+        private ZedGraph.LineItem myCurve;
 
         public GroupPathView()
         {
             InitializeComponent();
 
-            Pathlist = new AdvGraph.PointPairList();
+            Pathlist = new ZedGraph.PointPairList();
 
             myPane = this.GraphControlPath.GraphPane;
             this.GraphControlPath.AutoSize = true;
 
-            ((AdvGraph.MinorGrid)(myPane.XAxis.MajorGrid)).IsVisible = true;
-            ((AdvGraph.MinorGrid)(myPane.YAxis.MajorGrid)).IsVisible = true;
-            ((AdvGraph.MinorGrid)(myPane.XAxis.MajorGrid)).Color = System.Drawing.Color.Black;
-            ((AdvGraph.MinorGrid)(myPane.YAxis.MajorGrid)).Color = System.Drawing.Color.Black;
+            ((ZedGraph.MinorGrid)(myPane.XAxis.MajorGrid)).IsVisible = true;
+            ((ZedGraph.MinorGrid)(myPane.YAxis.MajorGrid)).IsVisible = true;
+            ((ZedGraph.MinorGrid)(myPane.XAxis.MajorGrid)).Color = System.Drawing.Color.Black;
+            ((ZedGraph.MinorGrid)(myPane.YAxis.MajorGrid)).Color = System.Drawing.Color.Black;
             myPane.Title.Text = "Path Tracing";
             myPane.Title.FontSpec.FontColor = System.Drawing.Color.DeepSkyBlue;
-            ((AdvGraph.Label)(myPane.XAxis.Title)).FontSpec.FontColor = System.Drawing.Color.Brown;
-            ((AdvGraph.Label)(myPane.YAxis.Title)).FontSpec.FontColor = System.Drawing.Color.Brown;
+            ((ZedGraph.Label)(myPane.XAxis.Title)).FontSpec.FontColor = System.Drawing.Color.Brown;
+            ((ZedGraph.Label)(myPane.YAxis.Title)).FontSpec.FontColor = System.Drawing.Color.Brown;
 
             // This starting range is separate from the ScaleX and ScaleY defaults in GlobalVar2
             // and is not read from them.
@@ -316,11 +316,11 @@ namespace UtilityControl
             myPane.YAxis.Scale.MajorStep = (myPane.YAxis.Scale.Max - myPane.YAxis.Scale.Min) / 10.0;
             myPane.YAxis.Scale.MinorStep = myPane.YAxis.Scale.MajorStep / 2.0;
 
-            myCurve = myPane.AddCurve("My Path Curve", Pathlist, System.Drawing.Color.Blue, AdvGraph.SymbolType.Default);
-            myCurve.Symbol.Fill = new AdvGraph.Fill(System.Drawing.Color.White);
+            myCurve = myPane.AddCurve("My Path Curve", Pathlist, System.Drawing.Color.Blue, ZedGraph.SymbolType.Default);
+            myCurve.Symbol.Fill = new ZedGraph.Fill(System.Drawing.Color.White);
 
-            myPane.Chart.Fill = new AdvGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.White, 0.0F);
-            myPane.Fill = new AdvGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.FromArgb(206,218,224), 90.0F);
+            myPane.Chart.Fill = new ZedGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.White, 0.0F);
+            myPane.Fill = new ZedGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.FromArgb(206,218,224), 90.0F);
 
             // Applies the scale and curve setup before the first paint.
             GraphControlPath.AxisChange();
@@ -342,16 +342,16 @@ namespace UtilityControl
                 // the vertical source.
                 if ((m_Group != null) && (m_Group.AxisList.Count > 0))
                 {
-                    ((AdvGraph.Label)(myPane.XAxis.Title)).Text = "H axis: " + System.Convert.ToString(m_Group.AxisList[0].Description);
+                    ((ZedGraph.Label)(myPane.XAxis.Title)).Text = "H axis: " + System.Convert.ToString(m_Group.AxisList[0].Description);
                     m_HorizontalSource = m_Group.AxisList[0];
 
                     if (m_Group.AxisList.Count > 1)
                     {
-                        ((AdvGraph.Label)(myPane.YAxis.Title)).Text = "V axis: " + System.Convert.ToString(m_Group.AxisList[1].Description);
+                        ((ZedGraph.Label)(myPane.YAxis.Title)).Text = "V axis: " + System.Convert.ToString(m_Group.AxisList[1].Description);
                         m_VerticalSource = m_Group.AxisList[1];
                     }
                     else
-                        ((AdvGraph.Label)(myPane.YAxis.Title)).Text = "V axis: ";
+                        ((ZedGraph.Label)(myPane.YAxis.Title)).Text = "V axis: ";
                 }
             }
             get
@@ -385,13 +385,13 @@ namespace UtilityControl
                 if (value == null)
                 {
                     m_HorizontalSource = null;
-                    ((AdvGraph.Label)(myPane.XAxis.Title)).Text = "H axis: ";
+                    ((ZedGraph.Label)(myPane.XAxis.Title)).Text = "H axis: ";
                     this.GraphControlPath.Refresh();
                 }
                 else
                 {
                     m_HorizontalSource = value;
-                    ((AdvGraph.Label)(myPane.XAxis.Title)).Text = "H axis: " + System.Convert.ToString(value.Description);
+                    ((ZedGraph.Label)(myPane.XAxis.Title)).Text = "H axis: " + System.Convert.ToString(value.Description);
                     this.GraphControlPath.Refresh();
                 }
             }
@@ -455,13 +455,13 @@ namespace UtilityControl
                 if (value == null)
                 {
                     m_VerticalSource = null;
-                    ((AdvGraph.Label)(myPane.YAxis.Title)).Text = "V axis: ";
+                    ((ZedGraph.Label)(myPane.YAxis.Title)).Text = "V axis: ";
                     this.GraphControlPath.Refresh();
                 }
                 else
                 {
                     m_VerticalSource = value;
-                    ((AdvGraph.Label)(myPane.YAxis.Title)).Text = "V axis: " + System.Convert.ToString(value.Description);
+                    ((ZedGraph.Label)(myPane.YAxis.Title)).Text = "V axis: " + System.Convert.ToString(value.Description);
                     this.GraphControlPath.Refresh();
                 }
             }
@@ -521,12 +521,12 @@ namespace UtilityControl
             // timer tick.
             set
             {
-                ((AdvGraph.MinorGrid)(myPane.XAxis.MajorGrid)).IsVisible = value;
-                ((AdvGraph.MinorGrid)(myPane.YAxis.MajorGrid)).IsVisible = value;
+                ((ZedGraph.MinorGrid)(myPane.XAxis.MajorGrid)).IsVisible = value;
+                ((ZedGraph.MinorGrid)(myPane.YAxis.MajorGrid)).IsVisible = value;
             }
             get
             {
-                return ((AdvGraph.MinorGrid)(myPane.XAxis.MajorGrid)).IsVisible;
+                return ((ZedGraph.MinorGrid)(myPane.XAxis.MajorGrid)).IsVisible;
             }
         }
 
@@ -613,7 +613,7 @@ namespace UtilityControl
         {
             double pos_x = 0, pos_y = 0;
 
-            AdvGraph.PointPair pt = new AdvGraph.PointPair();
+            ZedGraph.PointPair pt = new ZedGraph.PointPair();
 
             // With no group assigned, the tick does nothing and adds no point, even when the
             // sources were set directly.
@@ -711,7 +711,7 @@ namespace UtilityControl
         {
             this.components = new System.ComponentModel.Container();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.GraphControlPath = new AdvGraph.AdvGraphControl();
+            this.GraphControlPath = new ZedGraph.ZedGraphControl();
             this.SuspendLayout();
             // 
             // timer1

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Advantech.Motion;
-using Utility;
 
 namespace UtilityControl.CommonClass
 {

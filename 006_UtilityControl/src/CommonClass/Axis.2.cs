@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Advantech.Motion;
 
 namespace UtilityControl.CommonClass
 {

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 
 using Advantech.Motion;
-using Utility;
 using System.Xml.Serialization;
 using log4net;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Advantech.Motion;
-using Device = Advantech.Motion.Device;
 
 namespace UtilityControl.CommonClass
 {

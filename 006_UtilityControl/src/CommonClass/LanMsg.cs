@@ -21,9 +21,10 @@ namespace UtilityControl.CommonClass
         const int LCMAP_TRADITIONAL_CHINESE = 0x04000000;
 
         /// <summary>
-        /// With CharSet.Auto the Unicode entry point is used, so counts are in UTF-16 characters.
+        /// CharSet.Unicode selects the Unicode entry point (LCMapStringW), so counts are in UTF-16
+        /// characters.
         /// </summary>
-        [DllImport("kernel32", CharSet = CharSet.Auto, SetLastError = true)]
+        [DllImport("kernel32", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern int LCMapString(int Locale, int dwMapFlags,
         string lpSrcStr, int cchSrc, [Out] string lpDestStr, int cchDest);
 

@@ -20,8 +20,8 @@ namespace UtilityControl.LookAhead
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(advLookAhead));
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.GraphControlPath = new AdvGraph.AdvGraphControl();
-            this.GraphControlSpeed = new AdvGraph.AdvGraphControl();
+            this.GraphControlPath = new ZedGraph.ZedGraphControl();
+            this.GraphControlSpeed = new ZedGraph.ZedGraphControl();
             this.richTextBox1 = new System.Windows.Forms.RichTextBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -197,9 +197,9 @@ namespace UtilityControl.LookAhead
         private System.Windows.Forms.ToolStripMenuItem simulatorToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingToolStripMenuItem;
-        private AdvGraph.AdvGraphControl GraphControlPath;
+        private ZedGraph.ZedGraphControl GraphControlPath;
         private System.Windows.Forms.Panel panel2;
-        private AdvGraph.AdvGraphControl GraphControlSpeed;
+        private ZedGraph.ZedGraphControl GraphControlSpeed;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private MyProgressBar myProgressBar1;
         private System.Windows.Forms.RichTextBox richTextBox1;

@@ -7,8 +7,7 @@ using UtilityControl.CommonClass;
 using System.IO;
 using System.Threading;
 using Advantech.Motion;
-using PathCurveLine;
-using AdvGraph;
+using ZedGraph;
 using System.ComponentModel;
 using System.Drawing;
 
@@ -57,11 +56,11 @@ namespace UtilityControl.LookAhead
         private bool m_IsUAxisSpeedVisible;
         private bool m_IsGroupSpeedVisible = true;
 
-        private AdvGraph.PointPairList Pathlist;
-        private AdvGraph.PointPairList OriginalPathlist;
-        private AdvGraph.GraphPane pathPane;
-        private AdvGraph.LineItem pathCurve;
-        private AdvGraph.LineItem originalPathCurve;
+        private ZedGraph.PointPairList Pathlist;
+        private ZedGraph.PointPairList OriginalPathlist;
+        private ZedGraph.GraphPane pathPane;
+        private ZedGraph.LineItem pathCurve;
+        private ZedGraph.LineItem originalPathCurve;
 
         private List<VelPosData> velPosDatas = new List<VelPosData>();
         internal List<VelPosData> velPosConvertDatas = new List<VelPosData>();
@@ -73,17 +72,17 @@ namespace UtilityControl.LookAhead
         /// </summary>
         internal double[] deviationData = new double[5];
 
-        private AdvGraph.PointPairList SpeedXAxisPointlist;
-        private AdvGraph.PointPairList SpeedYAxisPointlist;
-        private AdvGraph.PointPairList SpeedZAxisPointlist;
-        private AdvGraph.PointPairList SpeedUAxisPointlist;
-        private AdvGraph.PointPairList SpeedGroupPointlist;
-        private AdvGraph.GraphPane speedPane;
-        private AdvGraph.LineItem mySpeedXAxis;
-        private AdvGraph.LineItem mySpeedYAxis;
-        private AdvGraph.LineItem mySpeedZAxis;
-        private AdvGraph.LineItem mySpeedUAxis;
-        private AdvGraph.LineItem mySpeedGroup;
+        private ZedGraph.PointPairList SpeedXAxisPointlist;
+        private ZedGraph.PointPairList SpeedYAxisPointlist;
+        private ZedGraph.PointPairList SpeedZAxisPointlist;
+        private ZedGraph.PointPairList SpeedUAxisPointlist;
+        private ZedGraph.PointPairList SpeedGroupPointlist;
+        private ZedGraph.GraphPane speedPane;
+        private ZedGraph.LineItem mySpeedXAxis;
+        private ZedGraph.LineItem mySpeedYAxis;
+        private ZedGraph.LineItem mySpeedZAxis;
+        private ZedGraph.LineItem mySpeedUAxis;
+        private ZedGraph.LineItem mySpeedGroup;
 
         /// <summary>
         /// This is the index range plotted by PathSpeedGraphView, with the end point not included.
@@ -528,8 +527,8 @@ namespace UtilityControl.LookAhead
             InitializePathGraph();
             InitializeSpeedGraph();
             InitializePreviewData();
-            GraphControlPath.MouseMoveEvent += new AdvGraph.AdvGraphControl.ZedMouseEventHandler(GraphControlPath_MouseMoveEvent);
-            GraphControlPath.MouseUpEvent += new AdvGraph.AdvGraphControl.ZedMouseEventHandler(GraphControlPath_MouseUpEvent);
+            GraphControlPath.MouseMoveEvent += new ZedGraph.ZedGraphControl.ZedMouseEventHandler(GraphControlPath_MouseMoveEvent);
+            GraphControlPath.MouseUpEvent += new ZedGraph.ZedGraphControl.ZedMouseEventHandler(GraphControlPath_MouseUpEvent);
             GraphControlPath.MouseLeave += new EventHandler(GraphControlPath_MouseLeave);
         }
         public void Clear()
@@ -660,7 +659,7 @@ namespace UtilityControl.LookAhead
         /// same index on every speed curve. Holding Shift leaves the handling to the graph control,
         /// because this handler returns false.
         /// </summary>
-        private bool GraphControlPath_MouseUpEvent(AdvGraph.AdvGraphControl sender, MouseEventArgs e)
+        private bool GraphControlPath_MouseUpEvent(ZedGraph.ZedGraphControl sender, MouseEventArgs e)
         {
             if (Control.ModifierKeys == Keys.Shift)
             {
@@ -696,7 +695,7 @@ namespace UtilityControl.LookAhead
         /// Moving the mouse marks the nearest point on the path and on each speed curve, just as a
         /// click does, but the marker is temporary.
         /// </summary>
-        private bool GraphControlPath_MouseMoveEvent(AdvGraph.AdvGraphControl sender, MouseEventArgs e)
+        private bool GraphControlPath_MouseMoveEvent(ZedGraph.ZedGraphControl sender, MouseEventArgs e)
         {
             if (!pathCurve.IsVisible)
             {
@@ -1113,8 +1112,8 @@ namespace UtilityControl.LookAhead
         #region Initialize
         private void InitializePathGraph()
         {
-            Pathlist = new AdvGraph.PointPairList();
-            OriginalPathlist = new AdvGraph.PointPairList();
+            Pathlist = new ZedGraph.PointPairList();
+            OriginalPathlist = new ZedGraph.PointPairList();
             pathPane = GraphControlPath.GraphPane;
 
             GraphControlPath.AutoSize = true;
@@ -1140,6 +1139,7 @@ namespace UtilityControl.LookAhead
 
             originalPathCurve = pathPane.AddCurve("My Original Path Curve", OriginalPathlist, Color.Brown);
             originalPathCurve.Symbol.Fill = new Fill(Color.White);
+            pathPane.GraphObjList.Add(new SymbolMarks());
 
             pathPane.Chart.Fill = new Fill(Color.White, Color.White, 0.0f);
             pathPane.Fill = new Fill(Color.White, Color.FromArgb(206, 218, 224), 90);
@@ -1147,11 +1147,11 @@ namespace UtilityControl.LookAhead
         }
         private void InitializeSpeedGraph()
         {
-            SpeedXAxisPointlist = new AdvGraph.PointPairList();
-            SpeedYAxisPointlist = new AdvGraph.PointPairList();
-            SpeedZAxisPointlist = new AdvGraph.PointPairList();
-            SpeedUAxisPointlist = new AdvGraph.PointPairList();
-            SpeedGroupPointlist = new AdvGraph.PointPairList();
+            SpeedXAxisPointlist = new ZedGraph.PointPairList();
+            SpeedYAxisPointlist = new ZedGraph.PointPairList();
+            SpeedZAxisPointlist = new ZedGraph.PointPairList();
+            SpeedUAxisPointlist = new ZedGraph.PointPairList();
+            SpeedGroupPointlist = new ZedGraph.PointPairList();
             speedPane = GraphControlSpeed.GraphPane;
 
             GraphControlSpeed.AutoSize = true;
@@ -1185,6 +1185,7 @@ namespace UtilityControl.LookAhead
             mySpeedGroup = speedPane.AddCurve("Speed Group Curve", SpeedGroupPointlist, GroupSpeedCurveColor);
             mySpeedGroup.Color = GroupSpeedCurveColor;
             mySpeedGroup.Symbol.Fill = new Fill(GroupSpeedCurveColor);
+            speedPane.GraphObjList.Add(new SymbolMarks());
 
             speedPane.Chart.Fill = new Fill(Color.White, Color.White, 0.0f);
             speedPane.Fill = new Fill(Color.White, Color.FromArgb(206, 218, 224), 90);

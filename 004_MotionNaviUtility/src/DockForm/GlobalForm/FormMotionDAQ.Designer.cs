@@ -54,7 +54,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             this.buttonStop = new System.Windows.Forms.Button();
             this.buttonStart = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.advGraphControl_MotionDAQ = new AdvGraph.AdvGraphControl();
+            this.advGraphControl_MotionDAQ = new ZedGraph.ZedGraphControl();
             this.panel5 = new System.Windows.Forms.Panel();
             this.panel4 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
@@ -445,7 +445,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         private System.Windows.Forms.Button buttonStop;
         private System.Windows.Forms.Button buttonStart;
         private System.Windows.Forms.Panel panel1;
-        private AdvGraph.AdvGraphControl advGraphControl_MotionDAQ;
+        private ZedGraph.ZedGraphControl advGraphControl_MotionDAQ;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Panel panel3;

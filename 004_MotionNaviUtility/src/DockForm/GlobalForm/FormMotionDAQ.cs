@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using Advantech.Motion;
 
-using AdvGraph;
+using ZedGraph;
 using UtilityControl.CommonClass;
 using UtilityControl;
 using WeifenLuo.WinFormsUI.Docking;

@@ -153,8 +153,8 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         public uint CurrentCnt;
         public uint Status;
         public double[] DataBuffer;
-        public AdvGraph.PointPairList PointList;
-        public AdvGraph.LineItem Curve;
+        public ZedGraph.PointPairList PointList;
+        public ZedGraph.LineItem Curve;
         public System.Drawing.Color CurveColor;
     }
 

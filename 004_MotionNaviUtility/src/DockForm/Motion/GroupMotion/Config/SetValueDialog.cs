@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AdvGraph;
+using ZedGraph;
 using ADvRefFunction;
 using UtilityControl;
 using WeifenLuo.WinFormsUI.Docking;
