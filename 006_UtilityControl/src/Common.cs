@@ -140,6 +140,7 @@ namespace UtilityControl
 
             //获取CM2.0的厂商设备
             AddCM2Device();
+            AddCM1Device();
 
             for (int index = 0; index < MapTabDeviceList.Count; index++)
             {//Generate devices
@@ -166,6 +167,7 @@ namespace UtilityControl
                 });
 
             }
+            OpenCM1Device();
 
             // isException is set by a failed mapping-table read and this class never resets it.
             // Once set, every later rebuild ends with no devices.
@@ -279,6 +281,8 @@ namespace UtilityControl
                     MapTabDIGenList = new List<MapTabInfo>(),
                     MapTabDOGenList = new List<MapTabInfo>(),
                     MapTabMotionDAQList = new List<MapTabInfo>(),
+                    MapTabDIEXList = new List<MapTabInfo>(),
+                    MapTabDOEXList = new List<MapTabInfo>(),
                     CMVersion = CMVersion.CM1
                 });
             }

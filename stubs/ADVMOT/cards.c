@@ -483,7 +483,7 @@ static double defval(obj_t *o, U32 id)
         case 2013: case 2020: case 0xDA: return 0x0100;
         case 0x10002: return 0;
         }
-        return (id <= 22 && id != 3 && id != 4 && id != 5 && id != 14 && id != 15 && id != 16)
+        return (id <= 21 && id != 3 && id != 4 && id != 5 && id != 14 && id != 15 && id != 16)
                ? 0xFFFF : 0;
     case K_AX:
         if (id == 3000 || (id >= 3005 && id <= 3043))
@@ -534,8 +534,10 @@ double prop_get(obj_t *o, U32 id)
         U32 mask = 0;
         if (id != 8005)
             return id_of(o);
-        for (int i = 0; i < g->nax; i++)
-            mask |= 1u << (g->o.card->cm2 ? id_of(&g->ax[i]->o) : (U32)g->ax[i]->o.index);
+        for (int i = 0; i < g->nax; i++) {
+            U32 bit = g->o.card->cm2 ? id_of(&g->ax[i]->o) : (U32)g->ax[i]->o.index;
+            mask |= bit < 32 ? 1u << bit : 0;
+        }
         return mask;
     }
     for (int i = 0; i < o->np; i++)

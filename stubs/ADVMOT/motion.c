@@ -222,7 +222,8 @@ static int cmp_enabled(axis_t *a)
     if (!c->cm2)
         return prop_get(&a->o, 0x260) != 0;   /* CFG_AxCmpEnable */
     for (int i = 0; i < NCH; i++)
-        if (prop_get(&c->cmpch[i], 30000) != 0 && (((U32)prop_get(&c->cmpch[i], 30005) >> id_of(&a->o)) & 1))
+        if (prop_get(&c->cmpch[i], 30000) != 0 && id_of(&a->o) < 32
+            && (((U32)prop_get(&c->cmpch[i], 30005) >> id_of(&a->o)) & 1))
             return 1;
     return 0;
 }

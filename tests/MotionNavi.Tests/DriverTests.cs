@@ -1,0 +1,110 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Advantech.Motion;
+using UtilityControl;
+using UtilityControl.CommonClass;
+using Xunit;
+
+/// <summary>
+/// 006's devices and axes against the driver stand-in (stubs/ADVMOT): card 0 answers the 2.0
+/// calls, card 1 the 1.0 calls.
+/// </summary>
+public class DriverTests
+{
+    static Axis AxisOf(int card, int axis) => Common.LstScanDevices[card].CollectionAxis[axis];
+
+    static void WaitReady(Axis axis)
+    {
+        var clock = Stopwatch.StartNew();
+        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
+            Thread.Sleep(10);
+    }
+
+    static double CommandPosition(Axis axis)
+    {
+        double position = 0;
+        Assert.Equal(0u, axis.GetPosition(POSITION_TYPE.COMMAND_POS, ref position));
+        return position;
+    }
+
+    [Fact]
+    public void DeviceScanFindsBothCardsWithTheirAxes()
+    {
+        var devices = Common.LstScanDevices;
+        Assert.Equal(new[] { "PCI-1245 BID#0", "PCI-1245E BID#1" }, devices.Select(d => d.DeviceName));
+        Assert.Equal(new[] { "PCI1245", "PCI1245E" }, devices.Select(d => d.DeviceType));
+        Assert.Equal(new[] { CMVersion.CM2, CMVersion.CM1 }, devices.Select(d => d.CMVersion).ToArray());
+        Assert.All(devices, d => Assert.Equal(4, d.CollectionAxis.Count));
+        Assert.Equal(8, Common.LstAxis.Count);
+    }
+
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void PointToPointMoveEndsAtItsTarget(int card)
+    {
+        Axis axis = AxisOf(card, 1);
+        axis.VelHigh = 50000;
+        double target = CommandPosition(axis) + 2000;
+        Assert.Equal(0u, axis.PTP(ABS_MODE.ABSOLUTE, target));
+        Assert.Equal(AxisState.STA_AX_PTP_MOT, axis.State);
+        WaitReady(axis);
+        Assert.Equal(target, CommandPosition(axis), 6);
+    }
+
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void JogAdvancesUntilStopped(int card)
+    {
+        Axis axis = AxisOf(card, 2);
+        axis.JogVelHigh = 10000;
+        double start = CommandPosition(axis);
+        Assert.Equal(0u, axis.SoftJog(MOTION_DIRECTION.Positive));
+        Thread.Sleep(100);
+        Assert.True(CommandPosition(axis) > start);
+        Assert.Equal(0u, axis.AxStopDec());
+        double stopped = CommandPosition(axis);
+        Thread.Sleep(50);
+        Assert.Equal(stopped, CommandPosition(axis));
+        Assert.Equal(AxisState.STA_AX_READY, axis.State);
+    }
+
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void ServoOnAndOffReadBack(int card)
+    {
+        Axis axis = AxisOf(card, 0);
+        var io = new MOTION_IO();
+        Assert.Equal(0u, axis.SetSvOn(DO_ONOFF.ON));
+        axis.GetMotionIO(ref io);
+        Assert.Equal(1, io.SVON);
+        Assert.Equal(0u, axis.SetSvOn(DO_ONOFF.OFF));
+        axis.GetMotionIO(ref io);
+        Assert.Equal(0, io.SVON);
+    }
+
+    [Fact]
+    public void AxisPropertyReadsBackAfterARescan()
+    {
+        AxisOf(0, 3).VelHigh = 12345;
+        AxisOf(1, 3).VelHigh = 23456;
+        Common.GenerateDevices();
+        Assert.Equal(12345, AxisOf(0, 3).VelHigh);
+        Assert.Equal(23456, AxisOf(1, 3).VelHigh);
+    }
+
+    [Fact]
+    public void IniValueReadsBackAndAMissingKeyIsEmpty()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ini");
+        var ini = new IniFile(path);
+        ini.IniWriteValue("AXIS 0 Config", "VelHigh", "8000");
+        Assert.Equal("8000", ini.IniReadValue("AXIS 0 Config", "VelHigh"));
+        Assert.Equal("", ini.IniReadValue("AXIS 0 Config", "VelLow"));
+        File.Delete(path);
+    }
+}
