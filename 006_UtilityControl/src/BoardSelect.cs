@@ -57,7 +57,8 @@ namespace UtilityControl
         /// <summary>
         /// Lists the scanned devices again, after a rescan. The device with the bound device's name
         /// is selected again (the first one if it is gone), so the new device object is bound and
-        /// announced.
+        /// announced. Nothing is selected while no device is bound, so the host's first
+        /// BindingDevice assignment raises DeviceSelChanged.
         /// </summary>
         public void InitComboboxItems()
         {
@@ -66,9 +67,8 @@ namespace UtilityControl
             {
                 cbxDevice.Items.Add(device.DeviceName);
             }
-            int index = m_BindingDevice == null ? -1 : Common.LstScanDevices.FindIndex(m => m.DeviceName == m_BindingDevice.DeviceName);
-            // -1 (nothing) only when the list is empty.
-            cbxDevice.SelectedIndex = Math.Min(Math.Max(index, 0), cbxDevice.Items.Count - 1);
+            int index = m_BindingDevice == null ? -1 : Math.Max(Common.LstScanDevices.FindIndex(m => m.DeviceName == m_BindingDevice.DeviceName), 0);
+            cbxDevice.SelectedIndex = Math.Min(index, cbxDevice.Items.Count - 1);
         }
         #endregion
 
