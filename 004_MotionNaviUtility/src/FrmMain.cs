@@ -21,7 +21,6 @@ using MotionNaviUtility.DockForm.Motion;
 using MotionNaviUtility.DockForm.GlobalForm;
 using UtilityControl;
 using UtilityControl.CommonClass;
-using UtilityControl.TranslationControl;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace MotionNaviUtility
@@ -46,6 +45,7 @@ namespace MotionNaviUtility
         public FrmMain()
         {
             InitializeComponent();
+            dockPanel.Theme = new DockTheme.SkinTheme();
             Common.DPanel = dockPanel;
          }
         
@@ -1665,7 +1665,7 @@ namespace MotionNaviUtility
                 {
                     if ((CommonVar.frmDevice.tviewDevices.SelectedNode != null)
                         && (CommonVar.frmDevice.tviewDevices.SelectedNode.Parent != null) 
-                        && (CommonVar.frmDevice.tviewDevices.SelectedNode.Parent.Text == LanMsg.GetMessage(MsgKey.TREENODE_DEVICE_AMC)))
+                        && (CommonVar.frmDevice.tviewDevices.SelectedNode.Parent.Text == LanMsg.GetMessage(MsgKey.System)))
                     {
 
                         // The match is by display name, so two scanned devices with the same

@@ -118,7 +118,7 @@ namespace UtilityControl
             this.axisScopeView1.ActualPosCurveColor = System.Drawing.Color.Green;
             this.axisScopeView1.BindingAxis = null;
             this.axisScopeView1.BindingGroup = null;
-            this.axisScopeView1.BlindingTypeProperty = ASVBlindingType.BindingAxis;
+            this.axisScopeView1.BlindingTypeProperty = ASVBlindingType.AxisType;
             this.axisScopeView1.CommandPosCurveColor = System.Drawing.Color.Red;
             this.axisScopeView1.IsEnableHZoom = false;
             this.axisScopeView1.IsEnableVZoom = false;
@@ -129,7 +129,7 @@ namespace UtilityControl
             this.axisScopeView1.VelocityCurveColor = System.Drawing.Color.Blue;
             this.axisScopeView1.VerticalMax = 10000F;
             this.axisScopeView1.VerticalMin = 0F;
-            this.axisScopeView1.VerticalSource = VerticalCoordinateSource.ActualPos;
+            this.axisScopeView1.VerticalSource = VerticalCoordinateSource.Actual_Position;
             // 
             // splitContainer2
             // 

@@ -27,7 +27,7 @@ namespace UtilityControl
             InitializeComponent();
             bindingAxis = axis;
             this.axisScopeView1.BindingAxis = axis;
-            this.axisScopeView1.BlindingTypeProperty = ASVBlindingType.BindingAxis;
+            this.axisScopeView1.BlindingTypeProperty = ASVBlindingType.AxisType;
             // InitView must run after bindingGroup is set, because it reads that field to decide
             // which controls to hide.
             InitView();
@@ -39,7 +39,7 @@ namespace UtilityControl
             InitializeComponent();
             bindingGroup = group;
             this.axisScopeView1.BindingGroup = group;
-            this.axisScopeView1.BlindingTypeProperty = ASVBlindingType.BindingGroup;
+            this.axisScopeView1.BlindingTypeProperty = ASVBlindingType.GroupType;
             // Group mode: bindingGroup is non-null here, so InitView hides the colour and
             // position-source controls.
             InitView();
@@ -99,13 +99,13 @@ namespace UtilityControl
             {
                 this.axisScopeView1.Clear();
                 this.axisScopeView1.Start();
-                btnStart.Text = LanMsg.GetMessage(MsgKey.Stop) ?? "";
+                btnStart.Text = LanMsg.GetMessage(MsgKey.Txt_Stop) ?? "";
                 isStart = true;
             }
             else
             {
                 this.axisScopeView1.Stop();
-                btnStart.Text = LanMsg.GetMessage(MsgKey.Start) ?? "";
+                btnStart.Text = LanMsg.GetMessage(MsgKey.Txt_Start) ?? "";
                 isStart = false;
             }
         }

@@ -58,7 +58,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             // 
             motionDevice1.AxisCount = 4u;
             motionDevice1.BoardID = 0u;
-            motionDevice1.CMVersion = UtilityControl.CommonClass.CMVersion.CM3;
+            motionDevice1.CMVersion = UtilityControl.CommonClass.CMVersion.CM2;
             motionDevice1.DeviceGroupIDLimit = 4u;
             motionDevice1.DeviceName = "PCIE-1245 (M9)";
             motionDevice1.DeviceNumber = 2952826880u;

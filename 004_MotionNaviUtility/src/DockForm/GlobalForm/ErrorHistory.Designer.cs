@@ -133,7 +133,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             // 
             motionDevice1.AxisCount = ((uint)(4u));
             motionDevice1.BoardID = ((uint)(0u));
-            motionDevice1.CMVersion = UtilityControl.CommonClass.CMVersion.Gen2;
+            motionDevice1.CMVersion = UtilityControl.CommonClass.CMVersion.CM2;
             daqDevice1.BindingDevice = motionDevice1;
             daqDevice1.DAQID = ((uint)(1u));
             daqDevice1.PhyID = ((uint)(0u));

@@ -75,7 +75,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             // by its node text, which must match DeviceName exactly, and the test-window context
             // menu is attached. Every other node clears the menu, so the menu items always act on
             // bindingDevice as it was set here.
-            if (this.tviewDevices.SelectedNode.Parent != null && this.tviewDevices.SelectedNode.Parent.Text == LanMsg.GetMessage(MsgKey.Devices))
+            if (this.tviewDevices.SelectedNode.Parent != null && this.tviewDevices.SelectedNode.Parent.Text == LanMsg.GetMessage(MsgKey.System))
             {
                 bindingDevice = Common.LstScanDevices.Find(m => m.DeviceName == this.tviewDevices.SelectedNode.Text);
                 this.tviewDevices.ContextMenuStrip = contextMenuStrip1;
@@ -110,7 +110,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             }
             else
             {
-                if (this.tviewDevices.SelectedNode.Text == LanMsg.GetMessage(MsgKey.Devices))
+                if (this.tviewDevices.SelectedNode.Text == LanMsg.GetMessage(MsgKey.System))
                 {
                     this.tviewDevices.ContextMenuStrip = null;
                     return;
@@ -122,7 +122,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         public void FormDevices_Load(object sender, EventArgs e)
         {
             tviewDevices.Nodes.Clear();
-            this.tviewDevices.Nodes.Add(new TreeNode(LanMsg.GetMessage(MsgKey.Devices), 0, 0));
+            this.tviewDevices.Nodes.Add(new TreeNode(LanMsg.GetMessage(MsgKey.System), 0, 0));
             this.tviewDevices.Nodes.Add(new TreeNode(LanMsg.GetMessage(MsgKey.Configuration), 2, 2));
 
             // Device nodes are keyed and labelled by DeviceName, and AfterSelect later finds a
@@ -133,11 +133,11 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                     1, 1);
             }
             // The mapping-table node appears under Configuration only if at least one scanned
-            // device reports CMVersion.CurrVer.
+            // device reports CMVersion.CM2.
             uint num = 0;
             foreach (var item in Common.LstScanDevices)
             {
-                if (item.CMVersion == CMVersion.CurrVer)
+                if (item.CMVersion == CMVersion.CM2)
                 {
                     num++;
                 }
@@ -157,7 +157,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         public void UpdateFormDevices()
         {
             tviewDevices.Nodes.Clear();
-            this.tviewDevices.Nodes.Add(new TreeNode(LanMsg.GetMessage(MsgKey.Devices), 0, 0));
+            this.tviewDevices.Nodes.Add(new TreeNode(LanMsg.GetMessage(MsgKey.System), 0, 0));
             this.tviewDevices.Nodes.Add(new TreeNode(LanMsg.GetMessage(MsgKey.Configuration), 2, 2));
             for (int i = 0; i < Common.LstScanDevices.Count; i++)
             {
@@ -167,7 +167,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             uint num = 0;
             foreach (var item in Common.LstScanDevices)
             {
-                if (item.CMVersion == CMVersion.CurrVer)
+                if (item.CMVersion == CMVersion.CM2)
                 {
                     num++;
                 }
@@ -767,7 +767,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             BingdDevice = device; //绑定设备信息，使运动界面等窗口，设备切换之后，界面绑定设备的信息随着改变
             foreach (TreeNode k in tviewDevices.Nodes)
             {
-                if (k.Text == LanMsg.GetMessage(MsgKey.Devices))
+                if (k.Text == LanMsg.GetMessage(MsgKey.System))
                 {
                     foreach (TreeNode node in k.Nodes)
                     {
@@ -790,7 +790,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             BingdDevice = device; //绑定设备信息，使运动界面等窗口，设备切换之后，界面绑定设备的信息随着改变
             foreach (TreeNode k in tviewDevices.Nodes)
             {
-                if (k.Text == LanMsg.GetMessage(MsgKey.Devices))
+                if (k.Text == LanMsg.GetMessage(MsgKey.System))
                 {
                     foreach (TreeNode node in k.Nodes)
                     {

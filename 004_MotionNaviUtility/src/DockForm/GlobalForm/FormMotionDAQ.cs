@@ -185,7 +185,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 // offered.
                 if ((bindingDevice.MDAQTypeMap >> i & 0x1) == 0x1)
                 {
-                    ChanType.Items.Add(((MotionNaviUtility.ChanType)i).ToString());
+                    ChanType.Items.Add(((DockForm.GlobalForm.ChanType)i).ToString());
                 }
             }
 
@@ -246,7 +246,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                     }
                 case 4:
                     {
-                        return ((MotionNaviUtility.ChanType)(int)OriginalColumnData).ToString();
+                        return ((DockForm.GlobalForm.ChanType)(int)OriginalColumnData).ToString();
                     }
             }
             return "";

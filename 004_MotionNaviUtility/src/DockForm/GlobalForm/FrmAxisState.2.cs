@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Threading;
 using UtilityControl;
+using CommonClass = UtilityControl.CommonClass;
 using Advantech.Motion;
 
 namespace MotionNaviUtility.DockForm.GlobalForm

@@ -395,7 +395,7 @@ namespace MotionNaviUtility.DockForm.Motion
         {
             if (bindingDevice.CollectionAxis.Count > 0)
             {
-                AxisMotionFunction FT0 = bindingDevice.CollectionAxis[0].FtFunctionMap;
+                AxisMotionFunction FT0 = (AxisMotionFunction)bindingDevice.CollectionAxis[0].FtFunctionMap;
                 // Reads one feature bit of the first axis's function map. The 32-character binary
                 // string is indexed from the most significant bit, so character 19 is bit 12 (31 -
                 // 19). For example, a map of 0x1000 gives "...0001000000000000", and character 19

@@ -207,7 +207,7 @@ namespace MotionNaviUtility.FunctionalForm.DIO
             {
                 dataGridView.Columns.Add("DOUT", $"{lstDIO[Index].DAQID}-DOUT({lstDIO[Index].PhyID})(Port)");
             }
-            dataGridView.Columns.Add("Desc", LanMsg.GetMessage(MsgKey.CommonDescrip));
+            dataGridView.Columns.Add("Desc", LanMsg.GetMessage(MsgKey.Col_Desc));
             //set DataGridView DataPropertyName
             dataGridView.Columns[0].DataPropertyName = "Index";
             dataGridView.Columns[1].DataPropertyName = "Desc";

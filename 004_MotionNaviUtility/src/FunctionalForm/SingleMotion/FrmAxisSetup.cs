@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MasControls;
 using UtilityControl.CommonClass;
 using UtilityControl;
-using MPack;
 using log4net;
 
 

@@ -378,7 +378,7 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
             axis1.BacklashVel = ((uint)(1000u));
             motionDevice1.AxisCount = ((uint)(6u));
             motionDevice1.BoardID = ((uint)(0u));
-            motionDevice1.CMVersion = UtilityControl.CommonClass.CMVersion.One;
+            motionDevice1.CMVersion = UtilityControl.CommonClass.CMVersion.CM1;
             motionDevice1.DeviceGroupIDLimit = ((uint)(4u));
             motionDevice1.DeviceName = "VMCard_PCI-1265 (M0)";
             motionDevice1.DeviceNumber = ((uint)(2818572288u));
@@ -478,7 +478,7 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
             group1.VelHigh = 8000D;
             group1.VelLow = 1000D;
             this.motionParams1.BindingGroup = group1;
-            this.motionParams1.blindingtype = UtilityControl.MPBlindingType.BINDING_MOTIONAXIS;
+            this.motionParams1.blindingtype = UtilityControl.MPBlindingType.Axis;
             this.motionParams1.Name = "motionParams1";
             this.toolTip1.SetToolTip(this.motionParams1, resources.GetString("motionParams1.ToolTip"));
             // 
@@ -638,7 +638,7 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
             this.axisSelMaster.AxisID = 0;
             motionDevice2.AxisCount = ((uint)(4u));
             motionDevice2.BoardID = ((uint)(0u));
-            motionDevice2.CMVersion = UtilityControl.CommonClass.CMVersion.Two;
+            motionDevice2.CMVersion = UtilityControl.CommonClass.CMVersion.CM2;
             daqDeviceChannel1.AiEnable = ((uint)(0u));
             daqDeviceChannel1.AiRange = 0D;
             daqDeviceChannel1.AoEnable = ((uint)(0u));
@@ -1739,7 +1739,7 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
             resources.ApplyResources(this.boardSelSync, "boardSelSync");
             motionDevice3.AxisCount = ((uint)(6u));
             motionDevice3.BoardID = ((uint)(0u));
-            motionDevice3.CMVersion = UtilityControl.CommonClass.CMVersion.One;
+            motionDevice3.CMVersion = UtilityControl.CommonClass.CMVersion.CM1;
             motionDevice3.DeviceGroupIDLimit = ((uint)(4u));
             motionDevice3.DeviceName = "VMCard_PCI-1265 (M0)";
             motionDevice3.DeviceNumber = ((uint)(2818572288u));

@@ -11,7 +11,6 @@ using UtilityControl;
 using UtilityControl.CommonClass;
 using MotionNaviUtility.FunctionalForm.SingleMotion;
 using MotionNaviUtility.FunctionalForm.GroupMotion;
-using MotionNaviUtility.FunctionalForm.AxisState;
 using MotionNaviUtility.FunctionalForm.DIO;
 using MotionNaviUtility.DockForm.GlobalForm;
 using MotionNaviUtility.DockForm.Motion;
@@ -47,7 +46,7 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
       public FrmSyncMotion()
         {
             InitializeComponent();
-            motionParams1.blindingtype = MPBlindingType.BINDING_MOTIONAXIS;
+            motionParams1.blindingtype = MPBlindingType.Axis;
             // Without an argument, the window binds to the globally selected device.
             bindingDevice = Common.SelDevice;//绑定设备
             // Events are wired before boardSelSync.BindingDevice is assigned, so a selection
@@ -67,7 +66,7 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
         public FrmSyncMotion(MotionDevice motionDevice)
         {
             InitializeComponent();
-            motionParams1.blindingtype = MPBlindingType.BINDING_MOTIONAXIS;
+            motionParams1.blindingtype = MPBlindingType.Axis;
             bindingDevice = motionDevice;//绑定设备
             InitControlEvent();
             InitFromView();//选择Gear运动模式
@@ -255,7 +254,7 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
             // The stop path depends on CMVersion. Version One calls AxStopEmg; other versions call
             // MotionStop with STP_DEC and the axis's Dec, for this single axis (count 1 matches
             // the one-element array).
-            if (this.selMasterAxis.BindingDevice.CMVersion == CMVersion.One)
+            if (this.selMasterAxis.BindingDevice.CMVersion == CMVersion.CM1)
             {
                 if (Common.IsErrMsgShow(selMasterAxis.AxStopEmg(), "DecStop", "SyncMotion"))
                     return;
@@ -523,15 +522,15 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
         /// </summary>
         private void rdoPTP_CheckedChanged(object sender, EventArgs e)
         {
-            // PTP and Continue use the SoftwareLimit parameter set, and gantry home uses Rate.
+            // PTP and Continue use the SyncContinue parameter set, and gantry home uses Homing.
             // This handler is wired to all three jog radios, so the last event leaves the panel
             // matching the checked one.
             if (rdoPTP.Checked || rdoContinue.Checked)
             {
-                motionParams1.AxisMotionType = MotionType.SoftwareLimit;
+                motionParams1.AxisMotionType = MotionType.SyncContinue;
             }
             else
-                motionParams1.AxisMotionType = MotionType.Rate;
+                motionParams1.AxisMotionType = MotionType.Homing;
 
             motionParams1.InitalValue();//初始化轴参数
         }
@@ -843,9 +842,9 @@ namespace MotionNaviUtility.FunctionalForm.SyncMotion
             grpGear.Visible = true;
             rdo_GantryHome.Enabled = false;
 
-            motionParams1.blindingtype = MPBlindingType.BINDING_MOTIONAXIS;
+            motionParams1.blindingtype = MPBlindingType.Axis;
             motionParams1.BindingAxis = selMasterAxis;
-            motionParams1.AxisMotionType = MotionType.SoftwareLimit;
+            motionParams1.AxisMotionType = MotionType.SyncContinue;
             motionParams1.InitalValue();//初始化轴参数
 
             // ShowAlways lets the error-message tooltip appear even when this window is not the

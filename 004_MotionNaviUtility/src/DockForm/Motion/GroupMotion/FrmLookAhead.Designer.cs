@@ -427,8 +427,8 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
             this.advLookAhead1.PathCurveColor = System.Drawing.Color.Red;
             this.advLookAhead1.PathHorizontalMax = 800D;
             this.advLookAhead1.PathHorizontalMin = -200D;
-            this.advLookAhead1.PathHorSource = UtilityControl.LookAhead.AxisSource.XAxis;
-            this.advLookAhead1.PathVerSource = UtilityControl.LookAhead.AxisSource.YAxis;
+            this.advLookAhead1.PathHorSource = UtilityControl.LookAhead.AxisSource.Axis0;
+            this.advLookAhead1.PathVerSource = UtilityControl.LookAhead.AxisSource.Axis1;
             this.advLookAhead1.PathVerticalMax = 800D;
             this.advLookAhead1.PathVerticalMin = -200D;
             this.advLookAhead1.RefreshHZ = ((uint)(1000u));

@@ -7,7 +7,6 @@ using System.IO;
 using System.IO.Ports;
 using MotionNaviUtility.FunctionalForm.GroupMotion;
 using MotionNaviUtility.FunctionalForm;
-using MotionNaviUtility.FrmMDI;
 using MotionNaviUtility.DockForm.Motion.GroupMotion.Config;
 using UtilityControl;
 using UtilityControl.LookAhead;
@@ -1108,8 +1107,8 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                     dgvPathData.Columns.Add(dataGridViewTextBoxColumn[count]);
                     // Name and header use the localized endpoint text plus the index. The Designer
                     // declares no endpoint columns, so these are the only ones.
-                    dataGridViewTextBoxColumn[count].HeaderText = LanMsg.GetMessage(MsgKey.GRPMTN_ENDPOINT) + count;
-                    dataGridViewTextBoxColumn[count].Name = LanMsg.GetMessage(MsgKey.GRPMTN_ENDPOINT) + count;
+                    dataGridViewTextBoxColumn[count].HeaderText = LanMsg.GetMessage(MsgKey.Txt_EndPoint) + count;
+                    dataGridViewTextBoxColumn[count].Name = LanMsg.GetMessage(MsgKey.Txt_EndPoint) + count;
                     dataGridViewTextBoxColumn[count].Width = 80;
                     dataGridViewTextBoxColumn[count].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using ADvRefFunction;
 using UtilityControl;
 using WeifenLuo.WinFormsUI.Docking;
 

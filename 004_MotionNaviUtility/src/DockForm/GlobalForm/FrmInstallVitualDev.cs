@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace MotionNaviUtility.DockForm.GlobalForm
+{
+    public partial class FrmInstallVitualDev : Form
+    {
+        public FrmInstallVitualDev()
+        {
+        }
+    }
+}
