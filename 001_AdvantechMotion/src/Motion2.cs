@@ -136,9 +136,9 @@ namespace Advantech.Motion
         [DllImport("ADVMOT.dll")]
         public static extern uint mAcm2_AxGetVel(uint AxisID, VELOCITY_TYPE VelocityType, ref double Velocity);
         [DllImport("ADVMOT.dll")]
-        public static extern uint mAcm2_AxGearIn(uint SlaveAxisID, uint MasterAxisID, GEAR_IN_PRM GearInPrm);
+        public static extern uint mAcm2_AxGearIn(uint MasterAxisID, uint SlaveAxisID, GEAR_IN_PRM GearInPrm);
         [DllImport("ADVMOT.dll")]
-        public static extern uint mAcm2_AxGantryIn(uint SlaveAxisID, uint MasterAxisID, GANTRY_IN_PRM GantryInPrm);
+        public static extern uint mAcm2_AxGantryIn(uint MasterAxisID, uint SlaveAxisID, GANTRY_IN_PRM GantryInPrm);
         [DllImport("ADVMOT.dll")]
         public static extern uint mAcm2_AxPhaseAx(uint AxisID, PHASE_AXIS_PRM PhaseAxisPrm);
         [DllImport("ADVMOT.dll")]
