@@ -2571,7 +2571,9 @@ namespace UtilityControl.CommonClass
             if (this.CMVersion == CMVersion.CM1)
             {
                 var data = (byte)ByteData;
-                return Motion.mAcm_DaqDiGetByte(this.Handle, DiPort, ref data);
+                var result = Motion.mAcm_DaqDiGetByte(this.Handle, DiPort, ref data);
+                ByteData = data;
+                return result;
             }
             else
             {
