@@ -473,7 +473,7 @@ static double defval(obj_t *o, U32 id)
         case 9: return 10000;                     /* motion DAQ buffer */
         case 10: return 100;                      /* latch buffer */
         case 11: return 0x01000000;
-        case 50: case 51: return NPORT * 8;
+        case 50: case 51: return NPORT;           /* read as the number of DI/DO ports */
         case 60: return 0.02;                     /* EMG and DI filter base times */
         case 61: return 77;
         case 62: case 63: case 64: case 65: return 1;

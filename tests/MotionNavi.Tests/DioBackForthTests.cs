@@ -15,7 +15,7 @@ using Xunit;
 
 /// <summary>
 /// The Digital I/O window (FrmDIO) and the back-and-forth window (FrmBackForth) through their
-/// handlers, on card 0 of the driver stand-in.
+/// handlers, against the driver stand-in.
 /// </summary>
 public class DioBackForthTests
 {
@@ -33,26 +33,29 @@ public class DioBackForthTests
         return position;
     }
 
-    [Fact]
-    public void DoBitClickedReadsBackOnTheCardAndADiSetOnTheCardShows()
+    /// <summary>Card 0 answers the 2.0 calls, card 1 the 1.0 calls.</summary>
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void DoBitClickedReadsBackOnTheCardAndADiSetOnTheCardShows(int card)
     {
-        MotionDevice device = Common.LstScanDevices[0];
+        MotionDevice device = Common.LstScanDevices[card];
         using (var form = new FrmDIO(device))
         {
             form.Show();
             var grids = Field<List<DataGridView>>(form, "lstDioDgv");
             DataGridView doGrid = grids.First(g => g.Columns[0].HeaderText.Contains("DOUT") && Common.LstDO[(int)g.Tag].BindingDevice == device && Common.LstDO[(int)g.Tag].DAQID == 1);
             DataGridView diGrid = grids.First(g => g.Columns[0].HeaderText.Contains("DIN") && Common.LstDI[(int)g.Tag].BindingDevice == device && Common.LstDI[(int)g.Tag].DAQID == 1);
-            uint bit = 0;
+            uint port = 0;
 
             // The window's timer paints each bit before the first click can come.
             Call(form, "timer1_Tick");
             Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 3));
-            Assert.Equal(0u, device.DoGetBit(11, ref bit));
-            Assert.Equal(1u, bit);
+            Assert.Equal(0u, device.DoGetByte(1, ref port));
+            Assert.Equal(0x08u, port);
             Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 3));
-            Assert.Equal(0u, device.DoGetBit(11, ref bit));
-            Assert.Equal(0u, bit);
+            Assert.Equal(0u, device.DoGetByte(1, ref port));
+            Assert.Equal(0u, port);
 
             // A DI port of the stand-in reads the DO port of its number.
             Assert.Equal(0u, device.DoSetByte(1, 0x20));
@@ -60,6 +63,8 @@ public class DioBackForthTests
             Assert.Equal(Color.Aqua, diGrid.Rows[5].Cells[0].Style.BackColor);
             Assert.NotEqual(Color.Aqua, diGrid.Rows[4].Cells[0].Style.BackColor);
             Assert.Equal(Color.Aqua, doGrid.Rows[5].Cells[0].Style.BackColor);
+            Assert.All(grids.Where(g => g.Columns[0].HeaderText.Contains("DOUT") && Common.LstDO[(int)g.Tag].BindingDevice != device),
+                g => Assert.NotEqual(Color.Aqua, g.Rows[5].Cells[0].Style.BackColor));
             Assert.Equal(0u, device.DoSetByte(1, 0));
         }
     }

@@ -2658,8 +2658,16 @@ namespace UtilityControl.CommonClass
         {
             if (this.CMVersion == CMVersion.CM1)
             {
-                // On CM1 nothing is read, ByteData is left unchanged, and 0 is returned.
-                return 0;
+                // The 1.0 calls read DO bits only: the port's eight channels make the byte.
+                uint result = 0;
+                ByteData = 0;
+                for (int bit = 0; bit < 8 && result == 0; bit++)
+                {
+                    byte data = 0;
+                    result = Motion.mAcm_DaqDoGetBit(this.Handle, (ushort)(DoPort * 8 + bit), ref data);
+                    ByteData |= (uint)data << bit;
+                }
+                return result;
             }
             else
             {
