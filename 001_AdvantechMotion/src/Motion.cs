@@ -158,6 +158,28 @@ namespace Advantech.Motion
         public static extern uint mAcm_AxDiGetBit(IntPtr AxisHandle, ushort DiChannel, ref byte BitData);
         #endregion
 
+        #region Latch
+        /// <summary>
+        /// PositionNo of mAcm_AxGetLatchData: 0 the latched command position, 1 the latched actual
+        /// position. mAcm_AxReadLatchBuffer empties the latch buffer into LatchDataArray, which must
+        /// hold the device's FT_DevLTCBufMaxCount values, and writes how many it read to DataCnt.
+        /// </summary>
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm_AxTriggerLatch(IntPtr AxisHandle);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm_AxResetLatch(IntPtr AxisHandle);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm_AxGetLatchFlag(IntPtr AxisHandle, ref byte LatchFlag);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm_AxGetLatchData(IntPtr AxisHandle, uint PositionNo, ref double Position);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm_AxGetLatchBufferStatus(IntPtr AxisHandle, ref uint RemainCnt, ref uint SpaceCnt);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm_AxReadLatchBuffer(IntPtr AxisHandle, double[] LatchDataArray, ref uint DataCnt);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm_AxResetLatchBuffer(IntPtr AxisHandle);
+        #endregion
+
         #region Group
         /// <summary>
         /// A zero GroupHandle creates the group; the new handle is written back.

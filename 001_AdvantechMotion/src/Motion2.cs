@@ -165,6 +165,26 @@ namespace Advantech.Motion
         public static extern uint mAcm2_AxGetCmpData(uint AxisID, ref double CmpData);
         #endregion
 
+        #region Latch
+        /// <summary>
+        /// The 2.0 twins of Motion's latch calls, on the axis id.
+        /// </summary>
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm2_AxTriggerLatch(uint AxisID);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm2_AxResetLatch(uint AxisID);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm2_AxGetLatchFlag(uint AxisID, ref byte LatchFlag);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm2_AxGetLatchData(uint AxisID, uint PositionNo, ref double Position);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm2_AxGetLatchBufferStatus(uint AxisID, ref uint RemainCnt, ref uint SpaceCnt);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm2_AxReadLatchBuffer(uint AxisID, double[] LatchDataArray, ref uint DataCnt);
+        [DllImport("ADVMOT.dll")]
+        public static extern uint mAcm2_AxResetLatchBuffer(uint AxisID);
+        #endregion
+
         #region Group
         [DllImport("ADVMOT.dll")]
         public static extern uint mAcm2_GpCreate(uint GroupID, uint[] AxisArray, uint AxisCount);

@@ -24,7 +24,8 @@
  *   an import replaces the table that later exports write and that ids are resolved against.
  * - Firmware download steps read the given file and report their progress up to 100 %.
  * - Motion DAQ records the axis value chosen per channel at its period; compare channels step
- *   through each linked axis's compare table as the axis passes the points; PWM tables are kept.
+ *   through each linked axis's compare table as the axis passes the points; PWM tables are kept;
+ *   an axis's software latch trigger latches its positions and fills its latch buffer (motion.c).
  */
 #define _GNU_SOURCE
 #include <pthread.h>
@@ -230,8 +231,10 @@ static void init(void)
             obj_init(&k->ltc[i], k, K_LTC, i);
             obj_init(&k->cmpch[i], k, K_CMP, i);
         }
-        for (int i = 0; i < NMDAQ; i++)
+        for (int i = 0; i < NMDAQ; i++) {
             obj_init(&k->mdaq[i].o, k, K_MDAQ, i);
+            k->mdaq[i].period = 10;                   /* ms */
+        }
     }
     map_default();
     inited = 1;
@@ -432,6 +435,8 @@ static const struct { unsigned char kind; U32 from, to; } alias[] = {
     {K_AX,0x2BF,5202}, {K_GP,0x2BF,7002}, {K_AX,0x2C0,5203}, {K_GP,0x2C0,7003}, {K_AX,0x2C1,5204}, {K_GP,0x2C1,7004},
     {K_GP,0x2C2,7005}, {K_GP,0x2C5,7008}, {K_AX,0x2D1,5220}, {K_AX,0x2D2,5221}, {K_AX,0x2D3,5222}, {K_AX,0x2D4,5223},
     {K_GP,0x325,8004}, {K_GP,0x326,8005}, {K_GP,0x327,8006}, {K_GP,0x328,8007}, {K_GP,0x329,8008},
+    /* the latch settings */
+    {K_AX,0x259,5100}, {K_AX,0x277,5130}, {K_AX,0x287,5146}, {K_AX,0x28B,5150}, {K_AX,0x28C,5151},
     /* the CFG_Crd ids that carry the jog profile on the first generation (Axis.19) */
     {K_AX,0x600,5194}, {K_AX,0x601,5195}, {K_AX,0x602,5196}, {K_AX,0x603,5197}, {K_AX,0x604,5198},
 };
@@ -470,8 +475,8 @@ static double defval(obj_t *o, U32 id)
         case 1: case 13: return NAX;
         case 6: case 7: return 0xF;               /* motion DAQ types and triggers */
         case 8: return NMDAQ;
-        case 9: return 10000;                     /* motion DAQ buffer */
-        case 10: return 100;                      /* latch buffer */
+        case 9: return 2000;                      /* motion DAQ buffer */
+        case 10: return 128;                      /* latch buffer */
         case 11: return 0x01000000;
         case 50: case 51: return NPORT;           /* read as the number of DI/DO ports */
         case 60: return 0.02;                     /* EMG and DI filter base times */

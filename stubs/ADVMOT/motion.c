@@ -989,6 +989,84 @@ API U32 mAcm2_AxGetCmpData(U32 id, double *v)
     return get_d(a, v, a->icmp < a->ncmp ? a->cmp[a->icmp] : a->ncmp ? a->cmp[a->ncmp - 1] : 0);
 }
 
+/* ---- Latch: a software trigger latches the command and actual position of an axis whose latch is
+ * enabled (CFG_AxLatchEnable), and with its latch buffer enabled (CFG_AxLatchBufEnable) buffers the
+ * position its source names (CFG_AxLatchBufSource: command or actual) when that lies at least
+ * CFG_AxLatchBufMinDist from the last buffered one and the buffer has room. ---- */
+
+#define LTCBUF 128        /* FT_DevLTCBufMaxCount */
+static struct latch { int flag; double pos[2]; double buf[LTCBUF]; U32 n; } latches[NCARD][NAX];
+
+static struct latch *latch_of(axis_t *a) { return &latches[a->o.card - cards][a->o.index]; }
+
+static U32 ltc_trigger(axis_t *a)
+{
+    struct latch *l = latch_of(a);
+    double cmd = ax_cmd_at(a, now_s()), act = cmd + a->act_off;
+    double v = prop_get(&a->o, 5149) == 1 ? act : cmd;
+    int on = prop_get(&a->o, 5130) != 0, buffered = prop_get(&a->o, 5146) != 0;
+    if (!on && !buffered)
+        return FAIL(a, E_STATE);
+    if (on) {
+        l->flag = 1;
+        l->pos[0] = cmd;
+        l->pos[1] = act;
+    }
+    if (buffered && l->n < LTCBUF && (!l->n || fabs(v - l->buf[l->n - 1]) >= prop_get(&a->o, 5147)))
+        l->buf[l->n++] = v;
+    return OK;
+}
+
+static U32 ltc_flag(axis_t *a, unsigned char *flag)
+{
+    if (!flag)
+        return FAIL(a, E_PARAM);
+    *flag = (unsigned char)latch_of(a)->flag;
+    return OK;
+}
+
+static U32 ltc_data(axis_t *a, U32 no, double *pos)
+{
+    if (no > 1)
+        return FAIL(a, E_RANGE);
+    return get_d(a, pos, latch_of(a)->pos[no]);
+}
+
+static U32 ltc_status(axis_t *a, U32 *remain, U32 *space)
+{
+    if (!remain || !space)
+        return FAIL(a, E_PARAM);
+    *remain = latch_of(a)->n;
+    *space = LTCBUF - latch_of(a)->n;
+    return OK;
+}
+
+static U32 ltc_read(axis_t *a, double *data, U32 *count)
+{
+    struct latch *l = latch_of(a);
+    if (!data || !count)
+        return FAIL(a, E_PARAM);
+    memcpy(data, l->buf, l->n * sizeof *data);
+    *count = l->n;
+    l->n = 0;
+    return OK;
+}
+
+API U32 mAcm_AxTriggerLatch(void *h) { APIBEGIN; AXH(a, h); return ltc_trigger(a); }
+API U32 mAcm_AxResetLatch(void *h) { APIBEGIN; AXH(a, h); latch_of(a)->flag = 0; return OK; }
+API U32 mAcm_AxGetLatchFlag(void *h, unsigned char *flag) { APIBEGIN; AXH(a, h); return ltc_flag(a, flag); }
+API U32 mAcm_AxGetLatchData(void *h, U32 no, double *pos) { APIBEGIN; AXH(a, h); return ltc_data(a, no, pos); }
+API U32 mAcm_AxGetLatchBufferStatus(void *h, U32 *remain, U32 *space) { APIBEGIN; AXH(a, h); return ltc_status(a, remain, space); }
+API U32 mAcm_AxReadLatchBuffer(void *h, double *data, U32 *count) { APIBEGIN; AXH(a, h); return ltc_read(a, data, count); }
+API U32 mAcm_AxResetLatchBuffer(void *h) { APIBEGIN; AXH(a, h); latch_of(a)->n = 0; return OK; }
+API U32 mAcm2_AxTriggerLatch(U32 id) { APIBEGIN; AXI(a, id); return ltc_trigger(a); }
+API U32 mAcm2_AxResetLatch(U32 id) { APIBEGIN; AXI(a, id); latch_of(a)->flag = 0; return OK; }
+API U32 mAcm2_AxGetLatchFlag(U32 id, unsigned char *flag) { APIBEGIN; AXI(a, id); return ltc_flag(a, flag); }
+API U32 mAcm2_AxGetLatchData(U32 id, U32 no, double *pos) { APIBEGIN; AXI(a, id); return ltc_data(a, no, pos); }
+API U32 mAcm2_AxGetLatchBufferStatus(U32 id, U32 *remain, U32 *space) { APIBEGIN; AXI(a, id); return ltc_status(a, remain, space); }
+API U32 mAcm2_AxReadLatchBuffer(U32 id, double *data, U32 *count) { APIBEGIN; AXI(a, id); return ltc_read(a, data, count); }
+API U32 mAcm2_AxResetLatchBuffer(U32 id) { APIBEGIN; AXI(a, id); latch_of(a)->n = 0; return OK; }
+
 /* ---- Groups ---- */
 
 int gp_state(group_t *g, double t)
