@@ -597,11 +597,11 @@ namespace Advantech.Motion
     }
 
     /// <summary>
-    /// Compare channel output logic (CFG_CH_DaqCmpDoLogic).
+    /// Compare channel output logic (CFG_CH_DaqCmpDoLogic): 0 active high, 1 active low.
     /// </summary>
     public enum CMP_LOGIC : uint
     {
-        CMP_LOGIC_LOW = 0,
+        CMP_LOGIC_LOW = 1,
     }
     #endregion
 
