@@ -24,8 +24,9 @@
  *   an import replaces the table that later exports write and that ids are resolved against.
  * - Firmware download steps read the given file and report their progress up to 100 %.
  * - Motion DAQ records the axis value chosen per channel at its period; compare channels step
- *   through each linked axis's compare table as the axis passes the points; PWM tables are kept;
- *   an axis's software latch trigger latches its positions and fills its latch buffer (motion.c).
+ *   through each linked axis's compare table as the axis passes the points; an enabled PWM table
+ *   gives its channel's PWM value at the speed of the axis the channel follows; an axis's
+ *   software latch trigger latches its positions and fills its latch buffer (motion.c).
  */
 #define _GNU_SOURCE
 #include <pthread.h>
@@ -456,7 +457,8 @@ static int id_kind(U32 id)
     if (id < 300) return K_DEV;
     if (id < 800) return K_AX;
     if (id < 1000) return K_GP;
-    if (id >= 0x600 && id <= 0x605) return K_AX;
+    if (id >= 0x600 && id <= 0x604) return K_AX;
+    if (id == 0x605) return K_CMP;                 /* CFG_PWMPolarity: the PWM control mode */
     if (id < 3000) return K_DEV;
     if (id < 6000) return K_AX;
     if (id < 10000) return K_GP;
@@ -523,15 +525,21 @@ static double defval(obj_t *o, U32 id)
         case 30014: return 1;                     /* PWM frequency, duty, keep time */
         case 30015: return 50;
         case 30016: return 5000;
+        case 30024: return id_of(&o->card->ax[o->index].o);   /* PWM follows the axis of its number */
         }
         return 0;
     }
     return 0;
 }
 
+static int pwm_follow(obj_t *o, U32 id, double *out);
+
 double prop_get(obj_t *o, U32 id)
 {
+    double v;
     id = canon(o->kind, id);
+    if (o->kind == K_CMP && pwm_follow(o, id, &v))
+        return v;
     if (o->kind == K_AX && id == 5051)
         return o->index;
     if (o->kind == K_GP && (id == 8005 || id == 8006 || id == 7005)) {
@@ -1380,6 +1388,31 @@ API U32 mAcm2_ChSetPWMTable(U32 ch, double *vel, double *pwm, U32 count)
     }
     c->npwm[o->index] = count;
     return OK;
+}
+
+/* PWM speed following: while its table is enabled (30020), a channel puts out the table's value at
+ * the speed of the axis it follows (30024): the duty (30015) in the fixed-frequency control mode
+ * (0x605 = 0), else the frequency (30014); interpolated between rows, held beyond the end rows. */
+static int pwm_follow(obj_t *o, U32 id, double *out)
+{
+    card_t *c = o->card;
+    int n = c->npwm[o->index];
+    axis_t *a;
+    double *t, v;
+    if ((id != 30014 && id != 30015) || !n || prop_get(o, 30020) == 0
+        || id != (prop_get(o, 0x605) == 0 ? 30015u : 30014u))
+        return 0;
+    if (!(a = axis_by_id((U32)prop_get(o, 30024))) || a->o.card != c)
+        return 0;
+    t = c->pwm + o->index * PWMMAX * 2;
+    v = fabs(ax_vel_at(a, now_s()));
+    *out = t[2 * n - 1];
+    for (int i = 0; i < n; i++)
+        if (v <= t[2 * i]) {
+            *out = i == 0 ? t[1] : t[2 * i - 1] + (t[2 * i + 1] - t[2 * i - 1]) * (v - t[2 * i - 2]) / (t[2 * i] - t[2 * i - 2]);
+            break;
+        }
+    return 1;
 }
 
 /* ---- Motion DAQ: each started channel records its axis's value every period (ms) ---- */
