@@ -1366,7 +1366,7 @@ API U32 mAcm2_ChLinkCmpFIFO(U32 ch, U32 *axes, U32 count)
     return OK;
 }
 
-#define PWMMAX 32
+#define PWMMAX 128                  /* the 128 points of 004's PWM table (PWMTableStruct) */
 API U32 mAcm2_ChSetPWMTable(U32 ch, double *vel, double *pwm, U32 count)
 {
     APIBEGIN;
