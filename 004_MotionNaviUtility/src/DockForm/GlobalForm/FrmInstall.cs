@@ -17,6 +17,12 @@ namespace MotionNaviUtility.DockForm.GlobalForm
 {
     public partial class FrmInstall : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// The driver's folder: the system folder, or the program's own folder when ADVMOT.dll is
+        /// installed there instead (Program.Main accepts either place).
+        /// </summary>
+        static readonly string SystemDirectory = File.Exists(Environment.SystemDirectory + "\\ADVMOT.dll")
+            ? Environment.SystemDirectory : AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
         int DeviceIndex = -1;
         /// <summary>
         /// This default is only used until a device node is selected, which overwrites it in
@@ -245,7 +251,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             Item_ADV.Text = "ADVMOT.dll";
             // GetVersionInfo throws if the file is absent, so every row read from disk in this way
             // expects its file to be installed.
-            Disc_FileVersion = FileVersionInfo.GetVersionInfo(Environment.SystemDirectory + "\\ADVMOT.dll").FileVersion;
+            Disc_FileVersion = FileVersionInfo.GetVersionInfo(SystemDirectory + "\\ADVMOT.dll").FileVersion;
             Item_ADV.SubItems.Add(Disc_FileVersion);
             if (LanguageType == "en-GB")
             {
@@ -337,7 +343,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 Item_DriverKernel.Text = "ADM" + DeviceType.Substring(3) + "s.sys";
                 // Kernel drivers are read from the drivers subfolder, and user-mode DLLs from the
                 // system folder itself.
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -357,7 +363,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "ADM" + DeviceType.Substring(3) + ".dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -385,7 +391,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 // All four types in this group share the PCI1265 driver files.
                 Item_DriverKernel.Text = "PCI1265s.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -405,7 +411,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "PCI1265.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -484,7 +490,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //内核层驱动
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 Item_DriverKernel.Text = "PCI1285s.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -504,7 +510,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "PCI1285.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -563,7 +569,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //内核层驱动
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 Item_DriverKernel.Text = "MIC3285s.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -583,7 +589,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "MIC3285.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -643,7 +649,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //内核层驱动
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 Item_DriverKernel.Text = "PCI1245L.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -663,7 +669,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "PCI1245L.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -722,7 +728,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //内核层驱动
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 Item_DriverKernel.Text = "PCIE1245s.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -742,7 +748,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "PCIE1245.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -803,7 +809,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 // These types read the PCI1245L driver files.
                 Item_DriverKernel.Text = "PCI1245L.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -823,7 +829,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "PCI1245L.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -883,7 +889,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //内核层驱动
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 Item_DriverKernel.Text = "PCI1245S.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -903,7 +909,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "PCI1245S.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -979,7 +985,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //内核层驱动
                 ListViewItem Item_DriverKernel = new ListViewItem();
                 Item_DriverKernel.Text = "PCI1245HPs.sys";
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
+                sInstallDir = SystemDirectory + "\\drivers\\" + Item_DriverKernel.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverKernel.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -999,7 +1005,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 //用户层驱动
                 ListViewItem Item_DriverUser = new ListViewItem();
                 Item_DriverUser.Text = "PCI1245HP.dll";
-                sInstallDir = Environment.SystemDirectory + "\\" + Item_DriverUser.Text;
+                sInstallDir = SystemDirectory + "\\" + Item_DriverUser.Text;
                 Disc_FileVersion = FileVersionInfo.GetVersionInfo(sInstallDir).FileVersion;
                 Item_DriverUser.SubItems.Add(Disc_FileVersion);
                 if (LanguageType == "en-GB")
@@ -1698,7 +1704,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             if (DeviceType == "PCI1203" || DeviceType == "PCI1203_MAS")
             {
                 //驱动
-                sInstallDir = Environment.SystemDirectory + "\\drivers\\PCI1203s.sys";
+                sInstallDir = SystemDirectory + "\\drivers\\PCI1203s.sys";
                 // Each file is checked for existence first, so a missing driver only removes its
                 // row instead of stopping the list.
                 if (File.Exists(sInstallDir))
@@ -1721,7 +1727,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                     }
                     lV_InstallInfo.Items.Add(Item_DriverKernel);
                 }
-                sInstallDir = Environment.SystemDirectory + "\\PCI1203.dll";
+                sInstallDir = SystemDirectory + "\\PCI1203.dll";
                 if (File.Exists(sInstallDir))
                 {
                     ListViewItem Item_DriverUser = new ListViewItem();
@@ -1768,7 +1774,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 if (strModeType == "V")
                 {
 
-                    sInstallDir = Environment.SystemDirectory + "\\AdvVMCard.dll";
+                    sInstallDir = SystemDirectory + "\\AdvVMCard.dll";
                     if (File.Exists(sInstallDir))
                     {
                         ListViewItem Item_AdvVMCard = new ListViewItem();

@@ -1,0 +1,471 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Advantech.Motion;
+using MotionNaviUtility;
+using MotionNaviUtility.DockForm.GlobalForm;
+using MotionNaviUtility.FunctionalForm.SingleMotion;
+using UtilityControl;
+using UtilityControl.CommonClass;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+/// <summary>
+/// The program's own jobs (004) through FrmMain's handlers, on a UI thread of their own, against
+/// the driver stand-in. Each window is closed again, and closing the main window closes the
+/// cards, so they are scanned again afterwards as a new start of the program would.
+/// </summary>
+public class ExeTests
+{
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+    static T Field<T>(object owner, string name)
+    {
+        Type type = owner.GetType();
+        while (type.GetField(name, Any) == null)
+            type = type.BaseType;
+        return (T)type.GetField(name, Any).GetValue(owner);
+    }
+
+    static void Pump(int milliseconds = 50)
+    {
+        var clock = Stopwatch.StartNew();
+        do
+        {
+            Application.DoEvents();
+            Thread.Sleep(5);
+        } while (clock.ElapsedMilliseconds < milliseconds);
+    }
+
+    static void PumpUntil(Func<bool> done, int milliseconds = 5000)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!done() && clock.ElapsedMilliseconds < milliseconds)
+            Pump(10);
+    }
+
+    /// <summary>Steps still waiting for their moment; a test that ends drops its own.</summary>
+    static readonly List<EventHandler> idleSteps = new List<EventHandler>();
+
+    /// <summary>Runs step at each idle moment of the UI thread (modal loops too) until it returns true.</summary>
+    static void OnIdle(Func<bool> step)
+    {
+        EventHandler idle = null;
+        idle = (s, e) =>
+        {
+            bool finished = true;
+            try
+            {
+                finished = step();
+            }
+            finally
+            {
+                if (finished)
+                {
+                    Application.Idle -= idle;
+                    idleSteps.Remove(idle);
+                }
+            }
+        };
+        idleSteps.Add(idle);
+        Application.Idle += idle;
+    }
+
+    /// <summary>Hands form to act once it is shown (act closes it).</summary>
+    static void WhenShown<T>(Action<T> act) where T : Form
+    {
+        OnIdle(() =>
+        {
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            if (form == null)
+                return false;
+            try
+            {
+                act(form);
+            }
+            finally
+            {
+                if (!form.IsDisposed && form.Visible)
+                    form.Close();
+            }
+            return true;
+        });
+    }
+
+    /// <summary>Answers a file dialog with path once it is up (Mono's dialog: its name box and OK button).</summary>
+    static void AnswerFileDialog(FileDialog dialog, string path)
+    {
+        OnIdle(() =>
+        {
+            Form form = Field<Form>(dialog, "form");
+            if (form == null || !form.Visible)
+                return false;
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Field<Button>(dialog, "openSaveButton").PerformClick();
+            return true;
+        });
+    }
+
+    /// <summary>
+    /// The one UI thread (STA, as Program.Main's) that every window of these tests lives on: the
+    /// program keeps some windows in statics (FormNowLoading, FormGlobalVar.frmShowMessageBox),
+    /// which must stay on the thread that made them.
+    /// </summary>
+    static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
+    static readonly Thread uiThread = StartUiThread();
+
+    static Thread StartUiThread()
+    {
+        var thread = new Thread(() =>
+        {
+            foreach (Action work in uiWork.GetConsumingEnumerable())
+                work();
+        });
+        thread.IsBackground = true;
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        return thread;
+    }
+
+    /// <summary>
+    /// Runs body on the UI thread. An exception the UI reports or a message box (closed at once,
+    /// so that nothing waits for a user) fails the test.
+    /// </summary>
+    static void OnUiThread(Action body)
+    {
+        ExceptionDispatchInfo error = null;
+        var messages = new List<string>();
+        var done = new ManualResetEventSlim();
+        uiWork.Add(() =>
+        {
+            ThreadExceptionEventHandler uiError = (s, e) => error = error ?? ExceptionDispatchInfo.Capture(e.Exception);
+            EventHandler closeMessageBoxes = (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    FieldInfo text = box.GetType().GetField("msgbox_text", Any);
+                    messages.Add(box.Text + ": " + text?.GetValue(box));
+                    box.Close();
+                }
+            };
+            Application.ThreadException += uiError;
+            Application.Idle += closeMessageBoxes;
+            try
+            {
+                body();
+            }
+            catch (Exception e)
+            {
+                error = error ?? ExceptionDispatchInfo.Capture(e);
+            }
+            finally
+            {
+                Application.ThreadException -= uiError;
+                Application.Idle -= closeMessageBoxes;
+                foreach (EventHandler step in idleSteps)
+                    Application.Idle -= step;
+                idleSteps.Clear();
+                done.Set();
+            }
+        });
+        Assert.True(done.Wait(60000), "the UI thread did not finish; open: " +
+            string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")));
+        error?.Throw();
+        Assert.Empty(messages);
+    }
+
+    /// <summary>The main window opened on freshly scanned cards, shown, and closed after body.</summary>
+    static void WithMainWindow(Action<FrmMain> body)
+    {
+        OnUiThread(() =>
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            GlobalVar2.CurLan = "en-GB";
+            Common.UpDate();
+            var main = new FrmMain();
+            try
+            {
+                main.Show();
+                Pump();
+                body(main);
+            }
+            finally
+            {
+                if (!main.IsDisposed)
+                    main.Close();
+                Pump();
+                Common.UpDate();
+            }
+        });
+    }
+
+    /// <summary>Program.Main as the start command runs it; atStart sees the main window, then closes it.</summary>
+    static void RunProgram(Action<FrmMain> atStart)
+    {
+        OnUiThread(() =>
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            WhenShown<FrmMain>(main =>
+            {
+                atStart(main);
+                main.Close();
+            });
+            typeof(FrmMain).Assembly.GetType("MotionNaviUtility.Program").GetMethod("Main", Any).Invoke(null, null);
+            Common.UpDate();
+        });
+    }
+
+    static List<string> TreeCards() =>
+        CommonVar.frmDevice.tviewDevices.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+
+    static DataGridView AxisGrid() => Field<DataGridView>(CommonVar.frmAxisState, "dgvAxisState");
+
+    static void WaitReady(Axis axis)
+    {
+        PumpUntil(() => axis.State != AxisState.STA_AX_PTP_MOT);
+    }
+
+    [Fact]
+    public void StartReadsConfigIniAndWritesItBackOnClose()
+    {
+        File.WriteAllText(Common.SettingFilePath,
+            "[Config]\nLanguage=zh-TW\n[MSLogSection]\nLogEnable=False\n[ErrorHistoryTimerInter]\nTimerInter=1500\n");
+        string language = null, culture = null;
+        bool log = true;
+        uint interval = 0;
+        List<string> cards = null;
+
+        RunProgram(main =>
+        {
+            language = GlobalVar2.CurLan;
+            culture = Thread.CurrentThread.CurrentUICulture.Name;
+            log = GlobalVar2.EnableLog;
+            interval = GlobalVar2.TimerInterval;
+            cards = TreeCards();
+            GlobalVar2.TimerInterval = 2500;
+        });
+
+        Assert.Equal(("zh-TW", "zh-TW", false, 1500u), (language, culture, log, interval));
+        Assert.Equal(Common.LstScanDevices.Select(d => d.DeviceName), cards);
+        var ini = new IniFile(Common.SettingFilePath);
+        Assert.Equal("zh-TW", ini.IniReadValue("Config", "Language"));
+        Assert.Equal("False", ini.IniReadValue("MSLogSection", "LogEnable"));
+        Assert.Equal("2500", ini.IniReadValue("ErrorHistoryTimerInter", "TimerInter"));
+    }
+
+    [Fact]
+    public void StartWithoutConfigIniTakesTheFallbackAndWritesIt()
+    {
+        File.Delete(Common.SettingFilePath);
+        GlobalVar2.EnableLog = false;
+        string language = null;
+        bool log = false;
+
+        RunProgram(main =>
+        {
+            language = GlobalVar2.CurLan;
+            log = GlobalVar2.EnableLog && MSLog.SaveToFileEnable;
+        });
+
+        Assert.Equal(("en-GB", true), (language, log));
+        var ini = new IniFile(Common.SettingFilePath);
+        Assert.Equal("en-GB", ini.IniReadValue("Config", "Language"));
+        Assert.Equal("True", ini.IniReadValue("MSLogSection", "LogEnable"));
+    }
+
+    [Fact]
+    public void DeviceTreeListsTheCardsAndSelectingOneBindsIt()
+    {
+        WithMainWindow(main =>
+        {
+            var tree = CommonVar.frmDevice.tviewDevices;
+            Assert.Equal(new[] { "PCI-1245 BID#0", "PCI-1245E BID#1" }, TreeCards());
+
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+
+            Assert.Same(Common.LstScanDevices[1], Field<MotionDevice>(CommonVar.frmDevice, "bindingDevice"));
+            Assert.Same(CommonVar.frmDevice.contextMenuStrip1, tree.ContextMenuStrip);
+            tree.SelectedNode = tree.Nodes[1];
+            Assert.Null(tree.ContextMenuStrip);
+        });
+    }
+
+    [Fact]
+    public void RefreshDevicesScansAgainAndRebindsTheOpenWindows()
+    {
+        WithMainWindow(main =>
+        {
+            List<MotionDevice> before = Common.LstScanDevices.ToList();
+
+            Field<ToolStripMenuItem>(main, "refreshToolStripMenuItem").PerformClick();
+
+            Assert.Equal(before.Select(d => d.DeviceName), Common.LstScanDevices.Select(d => d.DeviceName));
+            Assert.All(before, d => Assert.DoesNotContain(d, Common.LstScanDevices));
+            Assert.Equal(Common.LstScanDevices.Select(d => d.DeviceName), TreeCards());
+            FrmSingleMotion single = Common.DPanel.Contents.OfType<FrmSingleMotion>().Single();
+            Assert.Same(Common.LstScanDevices[0], Field<MotionDevice>(single, "bindingDevice"));
+            Assert.Equal(Common.LstAxis.Count, AxisGrid().Rows.Count);
+            Assert.True(Field<ToolStripButton>(main, "tsbSaveConfig").Enabled);
+        });
+    }
+
+    [Fact]
+    public void ConfigurationSavedToAFileLoadsBackThroughTheDriver()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".cfg");
+        WithMainWindow(main =>
+        {
+            // The file keys each axis by its AxisID, which the 1.0 card's axes share with the 2.0
+            // card's, so both get the setting.
+            Axis axis = Common.LstScanDevices[0].CollectionAxis[1];
+            axis.VelHigh = 4321;
+            Common.LstScanDevices[1].CollectionAxis[1].VelHigh = 4321;
+
+            AnswerFileDialog(Field<FileDialog>(main, "SaveConfigFile"), path);
+            Field<ToolStripMenuItem>(main, "saveConfigToolStripMenuItem1").PerformClick();
+            string lastSection = "AXIS " + Common.LstAxis.Last().AxisID + " Config";
+            PumpUntil(() => File.Exists(path) && new IniFile(path).IniReadValue(lastSection, "Jerk") != "");
+            Assert.Equal("4321", new IniFile(path).IniReadValue("AXIS " + axis.AxisID + " Config", "VelHigh"));
+
+            axis.VelHigh = 1111;
+            AnswerFileDialog(Field<FileDialog>(main, "OpenConfigFile"), path);
+            Field<ToolStripMenuItem>(main, "loadConfigToolStripMenuItem").PerformClick();
+
+            Assert.Equal(4321, axis.VelHigh);
+        });
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void ViewMenuHidesAndShowsThePanesClosesAllAndResetsTheView()
+    {
+        WithMainWindow(main =>
+        {
+            var tree = Field<ToolStripMenuItem>(main, "tspProjectView");
+            var axisState = Field<ToolStripMenuItem>(main, "tspAxisStateView");
+
+            tree.PerformClick();
+            axisState.PerformClick();
+            Assert.True(CommonVar.frmDevice.IsHidden && CommonVar.frmAxisState.IsHidden);
+            tree.PerformClick();
+            axisState.PerformClick();
+            Assert.Equal((DockState.DockLeft, DockState.DockBottom), (CommonVar.frmDevice.DockState, CommonVar.frmAxisState.DockState));
+
+            Field<ToolStripMenuItem>(main, "tspCloseAllDocView").PerformClick();
+            Assert.Null(CommonVar.frmDevice);
+            Assert.Empty(Common.DPanel.Contents);
+
+            Field<ToolStripMenuItem>(main, "tspResetView").PerformClick();
+            Assert.Equal(6, Common.DPanel.Contents.Count);
+            Field<ToolStripMenuItem>(main, "menuView").PerformClick();
+            Assert.True(tree.Checked && axisState.Checked);
+        });
+    }
+
+    [Fact]
+    public void AxisStatePaneFollowsTheAxesAndItsButtonsActOnAllOfThem()
+    {
+        WithMainWindow(main =>
+        {
+            var pane = CommonVar.frmAxisState;
+            DataGridView grid = AxisGrid();
+            int row = Common.LstAxis.FindIndex(a => a.DeviceName == "PCI-1245 BID#0" && a.PhyID == 2);
+            Axis axis = Common.LstAxis[row];
+            var io = new MOTION_IO();
+
+            Field<ToolStripButton>(pane, "tsb_ResetCounter").PerformClick();
+            axis.SwPelEnable = SwLmtEnable.SLMT_EN;
+            axis.SwPelValue = 500;
+            axis.PTP(ABS_MODE.MOVE_REL, 1000);
+            WaitReady(axis);
+            Pump(300);
+            Assert.Equal(("ERROR_STOP", 500.0), ((string)grid[2, row].Value, (double)grid[14, row].Value));
+
+            Field<ToolStripButton>(pane, "tsb_ResetError").PerformClick();
+            axis.SwPelEnable = SwLmtEnable.SLMT_DIS;
+            Field<ToolStripButton>(pane, "tsb_ResetCounter").PerformClick();
+            Pump(300);
+            Assert.Equal(("READY", 0.0), ((string)grid[2, row].Value, (double)grid[14, row].Value));
+            Assert.All(Common.LstAxis, a => Assert.Equal(AxisState.STA_AX_READY, a.State));
+
+            Field<ToolStripButton>(pane, "tsb_SeveoOn").PerformClick();
+            Pump(300);
+            Assert.All(Common.LstAxis, a => { a.GetMotionIO(ref io); Assert.Equal(1, io.SVON); });
+            Assert.True((bool)grid[3, row].Value);
+            Field<ToolStripButton>(pane, "tsb_ServoOff").PerformClick();
+            Assert.All(Common.LstAxis, a => { a.GetMotionIO(ref io); Assert.Equal(0, io.SVON); });
+        });
+    }
+
+    [Fact]
+    public void AboutShowsTheProgramVersion()
+    {
+        string version = null;
+        WithMainWindow(main =>
+        {
+            WhenShown<FormAbout>(about =>
+            {
+                version = Field<Label>(about, "lbl_Version").Text;
+                about.Close();
+            });
+            Field<ToolStripMenuItem>(main, "aboutAMIDeveloperToolStripMenuItem").PerformClick();
+        });
+        Assert.EndsWith(FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion, version);
+    }
+
+    [Fact]
+    public void DeviceAndDriverInfoListsTheCardsAndTheirDriver()
+    {
+        List<string> cards = null;
+        Dictionary<string, string> rows = null;
+        MotionDevice card = null;
+        WithMainWindow(main =>
+        {
+            card = Common.LstScanDevices[0];
+            WhenShown<FrmInstall>(info =>
+            {
+                var tree = Field<TreeView>(info, "DeviceTree");
+                cards = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                // The rows of the card's driver, as selecting the card adds them after the
+                // program's own files (which the form looks for beside the running exe, here the
+                // test host).
+                info.GetType().GetField("bindingDevice", Any).SetValue(info, card);
+                info.GetType().GetField("DeviceType", Any).SetValue(info, card.DeviceType);
+                info.GetType().GetMethod("DeviceInstallInfo", Any).Invoke(info, null);
+                rows = Field<ListView>(info, "lV_InstallInfo").Items.Cast<ListViewItem>()
+                    .ToDictionary(i => i.Text, i => i.SubItems[1].Text);
+                Field<Button>(info, "btn_OK").PerformClick();
+            });
+            Field<ToolStripMenuItem>(main, "vmCardToolStripMenuItem1").PerformClick();
+        });
+        Assert.Equal(Common.LstScanDevices.Select(d => d.DeviceName), cards);
+        Assert.Equal(new[] { "PCI1265s.sys", "PCI1265.dll", "DSP Firmware", "FPGA Firmware", "FPGA1 Firmware" }, rows.Keys);
+        Assert.Equal(card.FirmVersion + card.MinorFwVersion, rows["DSP Firmware"]);
+    }
+
+    [Fact]
+    public void ExitStopsTheAxesTurnsServoOffAndClosesTheWindow()
+    {
+        Axis Jogging() => Common.LstScanDevices[1].CollectionAxis[3];
+        WithMainWindow(main =>
+        {
+            Assert.Equal(0u, Jogging().SetSvOn(DO_ONOFF.ON));
+            Assert.Equal(0u, Jogging().SoftJog(MOTION_DIRECTION.Positive));
+
+            Field<ToolStripMenuItem>(main, "exitToolStripMenuItem").PerformClick();
+
+            Assert.True(main.IsDisposed);
+        });
+        var io = new MOTION_IO();
+        Jogging().GetMotionIO(ref io);
+        Assert.Equal((AxisState.STA_AX_READY, 0), (Jogging().State, io.SVON));
+    }
+}
