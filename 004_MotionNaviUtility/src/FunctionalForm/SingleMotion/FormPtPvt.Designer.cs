@@ -211,18 +211,24 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
         private void dgvPvtTable_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
             int index = e.Row.Index;
+            // Mono also raises this event when the current cell merely enters the new row, with no
+            // row added; so only empty cells of the row above are filled.
+            if (index < 1)
+            {
+                return;
+            }
             if (index > 1)
             {
                 for (int i = 0; i < dgvPvtTable.ColumnCount; i++)
                 {
-                    dgvPvtTable.Rows[index - 1].Cells[i].Value = dgvPvtTable.Rows[index - 2].Cells[i].Value;
+                    dgvPvtTable.Rows[index - 1].Cells[i].Value ??= dgvPvtTable.Rows[index - 2].Cells[i].Value;
                 }
             }
             else
             {
-                dgvPvtTable.Rows[index - 1].Cells[colVelocity.Index].Value = "8000";
-                dgvPvtTable.Rows[index - 1].Cells[colPosition.Index].Value = "0";
-                dgvPvtTable.Rows[index - 1].Cells[colTime.Index].Value = "0";
+                dgvPvtTable.Rows[index - 1].Cells[colVelocity.Index].Value ??= "8000";
+                dgvPvtTable.Rows[index - 1].Cells[colPosition.Index].Value ??= "0";
+                dgvPvtTable.Rows[index - 1].Cells[colTime.Index].Value ??= "0";
             }
             dgvPvtTable_RowCountChanged(sender, e);
         }
@@ -292,6 +298,13 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
                 Hide();
             }
             timerUpdate.Enabled = false;
+        }
+
+        private void FormPtPvt_VisibleChanged(object sender, EventArgs e)
+        {
+            // The window is hidden, not closed, by the user; showing it again restarts the state
+            // refresh that closing stopped.
+            timerUpdate.Enabled = Visible;
         }
 
         private void btn_DeleteRow_Click(object sender, EventArgs e)
@@ -532,6 +545,7 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             Name = "FormPtPvt";
             toolTip1.SetToolTip(this, resources.GetString("$this.ToolTip"));
             FormClosing += FormPtPvt_FormClosing;
+            VisibleChanged += FormPtPvt_VisibleChanged;
             groupBox1.ResumeLayout(false);
             groupBox1.PerformLayout();
             ((ISupportInitialize)dgvPvtTable).EndInit();

@@ -1,0 +1,264 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Advantech.Motion;
+using MotionNaviUtility.FunctionalForm.SingleMotion;
+using UtilityControl;
+using UtilityControl.CommonClass;
+using Xunit;
+
+/// <summary>
+/// The single-axis motion window (004) and the windows it opens, on card 0 of the driver
+/// stand-in, through their own handlers.
+/// </summary>
+public class SingleMotionTests
+{
+    const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+    static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private | BindingFlags.Public).GetValue(form);
+
+    static void Click(object form, string handler) =>
+        form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
+
+    /// <summary>The window on card 0 with the given axis picked in its axis selector.</summary>
+    static FrmSingleMotion Open(int axis)
+    {
+        var form = new FrmSingleMotion(Common.LstScanDevices[0], null);
+        Field<AxisSelect>(form, "axisSelect1").AxisID = (int)Common.LstScanDevices[0].CollectionAxis[axis].AxisID;
+        return form;
+    }
+
+    static void Pump(int ms)
+    {
+        var clock = Stopwatch.StartNew();
+        while (clock.ElapsedMilliseconds < ms)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    static void WaitReady(Axis axis)
+    {
+        var clock = Stopwatch.StartNew();
+        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
+            Pump(10);
+    }
+
+    static double CommandPosition(Axis axis)
+    {
+        double position = 0;
+        Assert.Equal(0u, axis.GetPosition(POSITION_TYPE.COMMAND_POS, ref position));
+        return position;
+    }
+
+    /// <summary>Acts on the first shown form of type T once a modal loop runs.</summary>
+    static void WhenShown<T>(Action<T> act) where T : Form
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form open in Application.OpenForms)
+                if (open is T shown && shown.Visible)
+                {
+                    timer.Dispose();
+                    act(shown);
+                    return;
+                }
+        };
+        timer.Start();
+    }
+
+    [Fact]
+    public void PointToPointMovesGoTheParameterDistanceOrToItsPosition()
+    {
+        FrmSingleMotion form = Open(1);
+        Axis axis = Field<Axis>(form, "bindingAxis");
+        axis.VelHigh = 50000;
+        axis.NewPos = 1500;
+        double start = CommandPosition(axis);
+        Click(form, "btnP_Click");
+        WaitReady(axis);
+        Assert.Equal(start + 1500, CommandPosition(axis), 6);
+
+        Field<RadioButton>(form, "rdoAbs").Checked = true;
+        Click(form, "btnN_Click");
+        WaitReady(axis);
+        Assert.Equal(-1500, CommandPosition(axis), 6);
+        form.Dispose();
+    }
+
+    [Fact]
+    public void JogMovesUntilStop()
+    {
+        FrmSingleMotion form = Open(2);
+        Axis axis = Field<Axis>(form, "bindingAxis");
+        axis.JogVelHigh = 10000;
+        Field<RadioButton>(form, "rdoJog").Checked = true;
+        double start = CommandPosition(axis);
+        Click(form, "btnN_Click");
+        Thread.Sleep(100);
+        Assert.True(CommandPosition(axis) < start);
+        Click(form, "btnStop_Click");
+        double stopped = CommandPosition(axis);
+        Thread.Sleep(50);
+        Assert.Equal(stopped, CommandPosition(axis));
+        Assert.Equal(AxisState.STA_AX_READY, axis.State);
+        form.Dispose();
+    }
+
+    [Fact]
+    public void ServoButtonFollowsTheCardAndTogglesIt()
+    {
+        FrmSingleMotion form = Open(0);
+        Axis axis = Field<Axis>(form, "bindingAxis");
+        var io = new MOTION_IO();
+        // Switched on behind the window's back: GetSvonErcRst makes the next click switch it off.
+        Assert.Equal(0u, axis.SetSvOn(DO_ONOFF.ON));
+        form.GetSvonErcRst();
+        Click(form, "btnServe_Click");
+        axis.GetMotionIO(ref io);
+        Assert.Equal(0, io.SVON);
+        Click(form, "btnServe_Click");
+        axis.GetMotionIO(ref io);
+        Assert.Equal(1, io.SVON);
+        Click(form, "btnServe_Click");
+        form.Dispose();
+    }
+
+    [Fact]
+    public void HomeEndsAtZero()
+    {
+        FrmSingleMotion form = Open(3);
+        Axis axis = Field<Axis>(form, "bindingAxis");
+        axis.VelHigh = 50000;
+        axis.PTP(ABS_MODE.RELATIVE_MOVE, 700);
+        WaitReady(axis);
+        Assert.NotEqual(0, CommandPosition(axis));
+        Field<RadioButton>(form, "rdoHome").Checked = true;
+        Click(form, "btnN_Click");
+        WaitReady(axis);
+        Assert.Equal(0, CommandPosition(axis));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void AxisSetupDownloadReachesTheCardAndTheParameterPanel()
+    {
+        FrmSingleMotion single = Open(1);
+        Axis axis = Field<Axis>(single, "bindingAxis");
+        var setup = new FrmAxisSetup(axis, single);
+        var view = Field<AxisSetupView>(setup, "axisSetupView1");
+        double velHigh = axis.VelHigh + 111;
+        view.propertyNameValueModify["Vel High"] = velHigh;
+        WhenShown<UtilityControl.GlobalForm.AxisSetupDownProperty>(dialog => dialog.Close());
+        Click(setup, "btnOK_Click");
+        double value = 0;
+        Assert.Equal(0u, Motion2.mAcm2_GetProperty(axis.AxisID, 4001, ref value));
+        Assert.Equal(velHigh, value);
+        Assert.Empty(view.propertyNameValueModify);
+        // btnOK reloads the window's parameter panel from the axis.
+        Assert.Equal(velHigh.ToString(), Field<TextBox>(single.motionParams1, "tbxVH").Text);
+        setup.Dispose();
+        single.Dispose();
+    }
+
+    [Fact]
+    public void PtTableRunEndsAtItsLastPoint()
+    {
+        FrmSingleMotion single = Open(2);
+        Axis axis = Field<Axis>(single, "bindingAxis");
+        var pt = new FormPtPvt(single);
+        pt.Show();
+        var table = Field<DataGridView>(pt, "dgvPvtTable");
+        double start = CommandPosition(axis);
+        table.Rows.Add(start + 100, "50");
+        table.Rows.Add(start + 400, "150");
+        table.Rows.Add(start - 250, "300");
+        // Entering the new row adds no row (Mono still raises UserAddedRow): the last row stays.
+        table.CurrentCell = table[0, table.NewRowIndex];
+        Click(pt, "btnStart_Click");
+        Assert.Equal(AxisState.STA_AX_PTP_MOT, axis.State);
+        WaitReady(axis);
+        Assert.Equal(start - 250, CommandPosition(axis), 6);
+        pt.Dispose();
+        single.Dispose();
+    }
+
+    [Fact]
+    public void MappingRebindsToTheRescannedAxisWithTheSameId()
+    {
+        FrmSingleMotion form = Open(2);
+        Common.GenerateDevices();
+        form.Mapping();
+        Assert.Same(Common.LstScanDevices[0], Field<MotionDevice>(form, "bindingDevice"));
+        Assert.Same(Common.LstScanDevices[0].CollectionAxis[2], Field<Axis>(form, "bindingAxis"));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void ExternalDriveModeReadsBack()
+    {
+        Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
+        var drive = new FrmExternalDrive(axis);
+        drive.Show();
+        Assert.Equal(AxisState.STA_AX_EXT_JOG, axis.State);
+        Field<RadioButton>(drive, "rdoMPG").Checked = true;
+        Assert.Equal(AxisState.STA_AX_EXT_MPG, axis.State);
+        drive.Close();
+        Assert.Equal(AxisState.STA_AX_READY, axis.State);
+    }
+
+    [Fact]
+    public void DiBindingReadsBackAndUnbindingClearsIt()
+    {
+        Axis axis = Common.LstScanDevices[0].CollectionAxis[0];
+        var binding = new BindingDI(axis);
+        binding.Show();
+        // Row 1 is JOG+ (property 5220); its DI cell opens the binding menu.
+        typeof(BindingDI).GetMethod("dataGridView1_CellClick", Private).Invoke(binding, new object[] { null, new DataGridViewCellEventArgs(2, 1) });
+        Field<ContextMenuStrip>(binding, "contextMenuStrip1").Close();
+        WhenShown<DeviceDIs>(dialog =>
+        {
+            TreeView tree = Field<TreeView>(dialog, "treeView1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[1].Nodes[3];
+            Click(dialog, "btn_OK_Click");
+        });
+        Click(binding, "bindingToolStripMenuItem_Click");
+        double di = 0;
+        Motion2.mAcm2_GetProperty(axis.AxisID, 5220, ref di);
+        Assert.Equal(11, di);
+        Assert.Equal("DIN(11)", Field<DataGridView>(binding, "dataGridView1")[2, 1].Value);
+
+        Click(binding, "unBindingToolStripMenuItem_Click");
+        Motion2.mAcm2_GetProperty(axis.AxisID, 5220, ref di);
+        Assert.Equal(uint.MaxValue, di);
+        binding.Dispose();
+    }
+
+    [Fact]
+    public void ScopeCollectsVelocitySamplesWhileTheAxisMoves()
+    {
+        FrmSingleMotion single = Open(3);
+        Axis axis = Field<Axis>(single, "bindingAxis");
+        var chart = new FrmSpeedChart(axis);
+        chart.Show();
+        axis.JogVelHigh = 5000;
+        Field<RadioButton>(single, "rdoJog").Checked = true;
+        Click(chart, "btnStart_Click");
+        Click(single, "btnP_Click");
+        Pump(300);
+        Click(single, "btnStop_Click");
+        Click(chart, "btnStart_Click");
+        var speed = Field<ZedGraph.LineItem>(chart.axisScopeView1, "mySpeedCurve");
+        Assert.True(speed.Points.Count > 3);
+        double fastest = 0;
+        for (int i = 0; i < speed.Points.Count; i++)
+            fastest = Math.Max(fastest, speed.Points[i].Y);
+        Assert.Equal(5000, fastest);
+        chart.Dispose();
+        single.Dispose();
+    }
+}
