@@ -40,19 +40,22 @@ namespace UtilityControl
         {
             set
             {
+                // With OnlyDeviceAxis the ID is looked up among the bound device's axes: the 1.0
+                // cards number their axes from 0 each, so one ID can name axes of several devices.
+                Axis axis = Common.LstAxis.Find(m => m.AxisID == value && (!OnlyDeviceAxis || m.BindingDevice == m_BingdingDevice));
                 // The event fires only for a known axis that differs from the current one, and
                 // before m_AxisID is updated.
-                if (m_AxisID != value && Common.LstAxis.Find(m => m.AxisID == value) != null)
-                    RaiseOnAxisSelChanged(Common.LstAxis.Find(m => m.AxisID == value));
+                if (m_AxisID != value && axis != null)
+                    RaiseOnAxisSelChanged(axis);
 
                 m_AxisID = value;
 
-                if (Common.LstAxis.Find(m => m.AxisID == value) != null)
+                if (axis != null)
                 {
-                    m_BingdingDevice = Common.LstAxis.Find(m => m.AxisID == value).BindingDevice;
+                    m_BingdingDevice = axis.BindingDevice;
                     // Setting SelectedItem fires SelectedIndexChanged, which sets AxisID again.
                     // This time the ID is unchanged, so no second event is raised.
-                    cbxAxisId.SelectedItem = Common.LstAxis.Find(m => m.AxisID == value).Description;
+                    cbxAxisId.SelectedItem = axis.Description;
                 }
             }
             get { return m_AxisID; }

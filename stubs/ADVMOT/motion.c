@@ -319,6 +319,20 @@ static U32 ax_conti(axis_t *a, int negative, double speed)
     return ax_move(a, a->pos + (negative ? -1 : 1) * speed * CONTI_TIME, speed, ST_CONTI, 1);
 }
 
+/* A soft jog; in external JOG mode it stands for the jog input and runs until the mode is
+ * disabled. */
+static U32 ax_jog(axis_t *a, int negative)
+{
+    int ext = a->ext;
+    double speed = prop_get(&a->o, 5195);
+    U32 r;
+    if (ext == 1)
+        a->ext = 0;
+    r = ax_move(a, a->pos + (negative ? -1 : 1) * speed * CONTI_TIME, speed, ext == 1 ? ST_EXT_JOG : ST_CONTI, 1);
+    a->ext = ext;
+    return r;
+}
+
 static U32 ax_home(axis_t *a)
 {
     return ax_move(a, 0, prop_get(&a->o, 4015), ST_HOMING, 0);
@@ -434,7 +448,7 @@ API U32 mAcm_AxResetError(void *h) { APIBEGIN; AXH(a, h); return ax_reset_error(
 API U32 mAcm_AxMoveAbs(void *h, double pos) { APIBEGIN; AXH(a, h); return ax_ptp(a, pos, 1); }
 API U32 mAcm_AxMoveRel(void *h, double dist) { APIBEGIN; AXH(a, h); return ax_ptp(a, dist, 0); }
 API U32 mAcm_AxMoveVel(void *h, unsigned short dir) { APIBEGIN; AXH(a, h); return ax_conti(a, dir, vel_high(a)); }
-API U32 mAcm_AxJog(void *h, unsigned short dir) { APIBEGIN; AXH(a, h); return ax_conti(a, dir, prop_get(&a->o, 5195)); }
+API U32 mAcm_AxJog(void *h, unsigned short dir) { APIBEGIN; AXH(a, h); return ax_jog(a, dir); }
 API U32 mAcm_AxHome(void *h, U32 mode, U32 dir) { APIBEGIN; AXH(a, h); (void)mode; (void)dir; return ax_home(a); }
 API U32 mAcm_AxStopDec(void *h) { APIBEGIN; AXH(a, h); ax_stop(a, now_s()); return OK; }
 API U32 mAcm_AxStopEmg(void *h) { APIBEGIN; AXH(a, h); ax_stop(a, now_s()); return OK; }
@@ -477,6 +491,8 @@ API U32 mAcm_AxSetExtDrive(void *h, unsigned short mode)
         return FAIL(a, E_RANGE);
     if (mode && ax_busy(a))
         return FAIL(a, E_STATE);
+    if (!mode && a->ext == 1 && a->plan)
+        ax_stop(a, now_s());   /* the external jog ends with its mode */
     a->ext = mode;
     return OK;
 }
@@ -638,7 +654,7 @@ API U32 mAcm2_AxResetAlm(U32 id, int on) { APIBEGIN; AXI(a, id); a->rst = on != 
 API U32 mAcm2_AxResetError(U32 id) { APIBEGIN; AXI(a, id); return ax_reset_error(a); }
 API U32 mAcm2_AxPTP(U32 id, int absmode, double d) { APIBEGIN; AXI(a, id); return ax_ptp(a, d, absmode == 1); }
 API U32 mAcm2_AxMoveContinue(U32 id, int dir) { APIBEGIN; AXI(a, id); return ax_conti(a, dir, vel_high(a)); }
-API U32 mAcm2_AxSoftJog(U32 id, int dir) { APIBEGIN; AXI(a, id); return ax_conti(a, dir, prop_get(&a->o, 5195)); }
+API U32 mAcm2_AxSoftJog(U32 id, int dir) { APIBEGIN; AXI(a, id); return ax_jog(a, dir); }
 API U32 mAcm2_AxHome(U32 id, int mode, int dir) { APIBEGIN; AXI(a, id); (void)mode; (void)dir; return ax_home(a); }
 API U32 mAcm2_AxPause(U32 id) { APIBEGIN; AXI(a, id); if (!a->plan) return FAIL(a, E_STATE); ax_pause(a, 1, now_s()); return OK; }
 API U32 mAcm2_AxResume(U32 id) { APIBEGIN; AXI(a, id); if (!a->plan) return FAIL(a, E_STATE); ax_pause(a, 0, now_s()); return OK; }
@@ -779,6 +795,8 @@ API U32 mAcm2_AxEnableExternalMode(U32 id, int mode)
         return FAIL(a, E_RANGE);
     if (mode && ax_busy(a))
         return FAIL(a, E_STATE);
+    if (!mode && a->ext == 1 && a->plan)
+        ax_stop(a, now_s());   /* the external jog ends with its mode */
     a->ext = mode;
     return OK;
 }

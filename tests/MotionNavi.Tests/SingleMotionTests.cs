@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -166,6 +167,24 @@ public class SingleMotionTests
     }
 
     [Fact]
+    public void AxisSetupCopiesToTheCheckedAxisOfItsOwnDevice()
+    {
+        Axis source = Common.LstScanDevices[0].CollectionAxis[1];
+        Axis target = Common.LstScanDevices[1].CollectionAxis[1];
+        source.VelLow = 1234;
+        target.VelLow = 2000;
+        var setup = new FrmAxisSetup(source, Open(1));
+        var targets = Field<CheckedListBox>(setup, "cbxAxis");
+        // Card 0's own axis 1 is left out, card 1's axis 1 (the same ID) is offered.
+        Assert.DoesNotContain("1-Axis(1)  PCI-1245 BID#0", targets.Items.Cast<string>());
+        targets.SetItemChecked(targets.Items.IndexOf("1-Axis(1)  PCI-1245E BID#1"), true);
+        WhenShown<Form>(done => done.Close());
+        Click(setup, "btnCopy_Click");
+        Assert.Equal(1234, target.VelLow);
+        setup.Dispose();
+    }
+
+    [Fact]
     public void PtTableRunEndsAtItsLastPoint()
     {
         FrmSingleMotion single = Open(2);
@@ -199,12 +218,32 @@ public class SingleMotionTests
     }
 
     [Fact]
-    public void ExternalDriveModeReadsBack()
+    public void AxisChoiceOnTheOneZeroCardBindsItsOwnAxis()
+    {
+        var form = new FrmSingleMotion(Common.LstScanDevices[1], null);
+        Field<ComboBox>(Field<AxisSelect>(form, "axisSelect1"), "cbxAxisId").SelectedIndex = 2;
+        Assert.Same(Common.LstScanDevices[1].CollectionAxis[2], Field<Axis>(form, "bindingAxis"));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void ExternalDriveModeReadsBackAndItsJogRunsWhileHeld()
     {
         Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
         var drive = new FrmExternalDrive(axis);
         drive.Show();
         Assert.Equal(AxisState.STA_AX_EXT_JOG, axis.State);
+        // JOG+ held down jogs the axis; released, it stops.
+        axis.JogVelHigh = 10000;
+        double start = CommandPosition(axis);
+        var press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+        typeof(FrmExternalDrive).GetMethod("btnJogP_MouseDown", Private).Invoke(drive, new object[] { null, press });
+        Thread.Sleep(100);
+        typeof(FrmExternalDrive).GetMethod("btnJogP_MouseUp", Private).Invoke(drive, new object[] { null, press });
+        double stopped = CommandPosition(axis);
+        Assert.True(stopped > start);
+        Thread.Sleep(50);
+        Assert.Equal(stopped, CommandPosition(axis));
         Field<RadioButton>(drive, "rdoMPG").Checked = true;
         Assert.Equal(AxisState.STA_AX_EXT_MPG, axis.State);
         drive.Close();

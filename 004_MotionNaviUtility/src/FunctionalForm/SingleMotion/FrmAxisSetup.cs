@@ -63,10 +63,10 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
         private void InitializeView()
         {            
             // Every axis except the bound one is listed, so the bound axis can never be a copy
-            // target.
+            // target. Axes of other devices may carry the same ID, so the axis itself is compared.
             for (int i = 0; i < Common.LstAxis.Count; i++)
             {
-                if (Common.LstAxis[i].AxisID != bindingAxis.AxisID)
+                if (Common.LstAxis[i] != bindingAxis)
                 {
                     cbxAxis.Items.Add(Common.LstAxis[i].Description + "  " + ((UtilityControl.CommonClass.Device)(Common.LstAxis[i].BindingDevice)).DeviceName);
                 }
@@ -216,7 +216,6 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             else
             {
                 ShowProgress();
-                int axId = 0;
                 Axis ax = new Axis();
                 int CheckCount=0;
                 int NowIndex=0;
@@ -237,15 +236,11 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
                 {
                     if (cbxAxis.GetItemCheckState(i) == CheckState.Checked)
                     {
-                        int index = cbxAxis.Items[i].ToString().IndexOf('-');
-                        // Only the text before the first '-' is parsed as the target axis ID, so
-                        // an item reading "3-X  Dev" targets axis 3. The item must hold a '-' with
-                        // a number in front of it, or Substring or int.Parse throws.
-                        axId = int.Parse(cbxAxis.Items[i].ToString().Substring(0, index));
-                        // The lookup goes by ID, not by list position, because the bound axis is
-                        // left out of cbxAxis and item indexes no longer line up with
-                        // Common.LstAxis.
-                        ax = Common.LstAxis.Find(m => ((uint)m.AxisID) == axId);
+                        // The item is matched by its text (description and device name), not by
+                        // list position, because the bound axis is left out of cbxAxis and item
+                        // indexes no longer line up with Common.LstAxis; nor by the ID before its
+                        // '-', which axes of several devices can share.
+                        ax = Common.LstAxis.Find(m => m.Description + "  " + ((UtilityControl.CommonClass.Device)m.BindingDevice).DeviceName == cbxAxis.Items[i].ToString());
                         ax.PPU = axisSetupView1.BindingAxis.PPU;
                         ax.PPUDenominator = axisSetupView1.BindingAxis.PPUDenominator;
                         ax.ModuleRange = axisSetupView1.BindingAxis.ModuleRange;
