@@ -120,11 +120,10 @@ namespace UtilityControl
             }
             else
             {
-                // Restores the previous choice by its position in Common.LstAxis, which assumes
-                // the items were filled from that whole list.
-                for (int i = 0; i < Common.LstAxis.Count; i++)
+                // Restores the previous choice by the axis ID at the start of each item's text.
+                for (int i = 0; i < cbxAxisId.Items.Count; i++)
                 {
-                    if (Common.LstAxis[i].AxisID == selAxisID)
+                    if (cbxAxisId.Items[i].ToString().StartsWith(selAxisID + "-"))
                     {
                         this.cbxAxisId.SelectedIndex = i;
                         break;
@@ -145,9 +144,7 @@ namespace UtilityControl
                 // IndexOf returns -1 and Substring throws. With "Show device name" on, the ID is
                 // still read from the text before the first '-'.
                 AxisID = int.Parse(cbxAxisId.SelectedItem.ToString().Substring(0, nSplitIndex));
-                // SelectedIndex is used as an index into Common.LstAxis, so it only matches when
-                // the combobox lists every axis in the same order, not the single-device list.
-                selAxisID = (int)Common.LstAxis[this.cbxAxisId.SelectedIndex].AxisID;
+                selAxisID = AxisID;
             }
             catch (Exception ex)
             {

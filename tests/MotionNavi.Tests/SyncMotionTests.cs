@@ -176,4 +176,15 @@ public class SyncMotionTests
             plot.Close();
         }
     }
+
+    [Fact]
+    public void MappingKeepsTheChosenMasterAxis()
+    {
+        using (var form = Open(out Axis master, out Axis slave))
+        {
+            form.Mapping();
+            Assert.Equal(master.AxisID, Field<Axis>(form, "selMasterAxis").AxisID);
+            Assert.Equal((int)master.AxisID, Field<AxisSelect>(form, "axisSelMaster").AxisID);
+        }
+    }
 }
