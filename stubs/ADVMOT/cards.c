@@ -995,15 +995,21 @@ API U32 mAcm2_DevImportMappingTable(const char *path)
 
 static U32 fw_write(card_t *c, int which, const char *path, obj_t *who)
 {
-    FILE *f = path ? fopen(path, "rb") : NULL;
-    char buf[4096];
+    char buf[4096], *p;
+    FILE *f = NULL;
     long size, done = 0;
+    c->fw_rate[which] = 0;
+    if (path) {    /* a Windows path, as the callers build it ("Temp\\x.bin") */
+        snprintf(buf, sizeof buf, "%s", path);
+        for (p = buf; (p = strchr(p, '\\')); )
+            *p = '/';
+        f = fopen(buf, "rb");
+    }
     if (!f)
         return FAIL(who, E_FILE);
     fseek(f, 0, SEEK_END);
     size = ftell(f);
     rewind(f);
-    c->fw_rate[which] = 0;
     for (int step = 1; step <= 20; step++) {
         long want = size * step / 20;
         while (done < want) {

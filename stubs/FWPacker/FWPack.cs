@@ -13,8 +13,6 @@ namespace Advantech.FWPacker
     /// <summary>The index of a package: one FileInfo per firmware file in it.</summary>
     public class PackInfo
     {
-        public const string IndexName = "pack.xml";
-
         public List<FileInfo> FileInfos = new List<FileInfo>();
 
         public class FileInfo
@@ -35,6 +33,7 @@ namespace Advantech.FWPacker
     /// <summary>A firmware package read from a file.</summary>
     public class FWPack
     {
+        private const string IndexName = "pack.xml";
         private string packPath;
 
         public PackInfo Info { get; private set; }
@@ -49,9 +48,9 @@ namespace Advantech.FWPacker
         {
             using (ZipArchive zip = ZipFile.OpenRead(path))
             {
-                ZipArchiveEntry index = zip.GetEntry(PackInfo.IndexName);
+                ZipArchiveEntry index = zip.GetEntry(IndexName);
                 if (index == null)
-                    throw new InvalidDataException("No " + PackInfo.IndexName + " in " + path);
+                    throw new InvalidDataException("No " + IndexName + " in " + path);
                 using (Stream s = index.Open())
                 {
                     Info = (PackInfo)new XmlSerializer(typeof(PackInfo)).Deserialize(s);

@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Advantech.FWPacker;
+using Advantech.Motion;
+using MotionNaviUtility.DockForm.GlobalForm;
+using UtilityControl;
+using UtilityControl.CommonClass;
+using Xunit;
+
+/// <summary>
+/// The firmware windows (FormFirmwareDownload, FormFWUpdate) through their handlers, against the
+/// driver stand-in's download steps; dialogs are answered as a user would (file chosen, OK).
+/// </summary>
+public class FirmwareTests
+{
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+    static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+    static object Call(object form, string name, params object[] args) =>
+        form.GetType().GetMethod(name, Any).Invoke(form, args);
+
+    static void Handler(object form, string name) => Call(form, name, null, EventArgs.Empty);
+
+    /// <summary>
+    /// While alive, answers the dialogs that open on any thread: a file dialog with File, a
+    /// message box with OK (its text kept in Messages). Mono raises no Idle in a dialog opened
+    /// within DoEvents, so a timer answers there.
+    /// </summary>
+    sealed class User : IDisposable
+    {
+        public string File;
+        public readonly List<string> Messages = new List<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public User()
+        {
+            Application.Idle += Answer;
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            Form[] open;
+            lock (Messages)
+                open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToArray();
+            foreach (Form form in open)
+            {
+                var dialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
+                if (dialog != null)
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = File;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                }
+                else if (form.GetType().Name == "MessageBoxForm")
+                {
+                    lock (Messages)
+                        Messages.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
+                    form.DialogResult = DialogResult.OK;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= Answer;
+            timer.Dispose();
+        }
+    }
+
+    /// <summary>Runs the UI until done (or 10 s), calling each at every turn.</summary>
+    static void Pump(Func<bool> done, Action each)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!done() && clock.ElapsedMilliseconds < 10000)
+        {
+            Application.DoEvents();
+            each();
+            Thread.Sleep(10);
+        }
+    }
+
+    static string TempFile(string extension, byte[] content)
+    {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+        File.WriteAllBytes(path, content);
+        return path;
+    }
+
+    static byte[] Filler(int length, int seed)
+    {
+        var bytes = new byte[length];
+        new Random(seed).NextBytes(bytes);
+        return bytes;
+    }
+
+    [Fact]
+    public void DspFirmwareOfTheCardDownloadsWithProgressTo100()
+    {
+        // a PCI-1245E image: its identifier, then the 13-character version the window shows
+        byte[] id = Encoding.ASCII.GetBytes("+.+.+.+.+.+.+.+._08_PCI-1245E_1.3.2.0      ");
+        string path = TempFile(".ldr", Filler(2000, 1).Concat(id).Concat(Filler(60000, 2)).ToArray());
+        var form = new FormFirmwareDownload(Common.LstScanDevices[1]);
+        form.Show();
+        var user = new User { File = path };
+        try
+        {
+            Handler(form, "button1_Click");
+            Assert.Equal(path, Field<TextBox>(form, "txb_FilePath").Text);
+            Assert.Equal("1.3.2.0", Field<TextBox>(form, "txb_FileVersion").Text.Trim());
+
+            var bar = Field<ProgressBar>(form, "pb_Firmware");
+            var seen = new List<int>();
+            Handler(form, "btnStartDownload_Click");
+            Pump(() => bar.Value == 100 && user.Messages.Count > 0, () => seen.Add(bar.Value));
+
+            Assert.Contains(seen, v => v > 0 && v < 100);
+            Assert.Equal(100, bar.Value);
+            Assert.StartsWith("Download DSP firmware has completed!", Assert.Single(user.Messages));
+            Assert.True(Field<Button>(form, "btn_StartDownload").Enabled);
+        }
+        finally
+        {
+            form.Close();
+            user.Dispose();
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void FpgaFirmwareDownloadsAndAMissingFileGivesTheDownloadError()
+    {
+        // FPGA .bin header: name at 4, function at 20, hardware version at 28, version at 36
+        byte[] header = Encoding.ASCII.GetBytes("\0\0\0\0PCI-1245E\0\0\0\0\0\0\0U7      1.0     2.1     ");
+        string path = TempFile(".bin", header.Concat(Filler(30000, 3)).ToArray());
+        var form = new FormFirmwareDownload(Common.LstScanDevices[1]);
+        form.Show();
+        var user = new User { File = path };
+        var bar = Field<ProgressBar>(form, "pb_FPGA");
+        var start = Field<Button>(form, "btn_FPGA_StartDownload");
+        try
+        {
+            Handler(form, "btn_FPGA_OpenFile_Click");
+            Assert.Equal("U7", Field<TextBox>(form, "tb_DevFunc").Text.Trim());
+            Assert.Equal("2.1", Field<TextBox>(form, "tb_CPLDVersion").Text.Trim());
+
+            Handler(form, "btn_FPGA_StartDownload_Click");
+            Pump(() => bar.Value == 100 && start.Enabled && user.Messages.Count > 0, () => { });
+            Assert.Equal(100, bar.Value);
+            Assert.StartsWith("Download FPGA firmware has completed!", Assert.Single(user.Messages));
+
+            File.Delete(path);
+            user.Messages.Clear();
+            Handler(form, "btn_FPGA_StartDownload_Click");
+            Pump(() => start.Enabled && user.Messages.Count > 0, () => { });
+            Assert.Equal("Download FPGA Error!", Assert.Single(user.Messages));
+            Pump(() => bar.Value == 0, () => { });
+            Assert.Equal(0, bar.Value);
+        }
+        finally
+        {
+            form.Close();
+            user.Dispose();
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void PackageListsTheCardsFilesAndDownloadsTheChosenOneExtractedByteForByte()
+    {
+        // a PCIE-1245, a 2.0 card: bound to the simulated 2.0 card's id, as the window's designer binds one
+        MotionDevice card = Common.LstScanDevices[0];
+        var device = new MotionDevice
+        {
+            DeviceName = "PCIE-1245 (M15)",
+            DeviceType = "PCIE1245",
+            CMVersion = CMVersion.CM2,
+            LogicalID = card.LogicalID,
+            DeviceNumber = card.DeviceNumber,
+        };
+        byte[] dsp = Filler(40000, 4);
+        var files = new[]
+        {
+            Tuple.Create("fpga.bin", "1.1", "PCIE1245", Filler(100, 5)),
+            Tuple.Create("dsp.ldr", "1.0.0.2", "PCIE1245", dsp),
+            Tuple.Create("ecat.bin", "2.0.0.0", "PCIE1203", Filler(100, 6)),
+        };
+        string package = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bin");
+        var info = new PackInfo();
+        using (ZipArchive zip = ZipFile.Open(package, ZipArchiveMode.Create))
+        {
+            foreach (var f in files)
+            {
+                info.FileInfos.Add(new PackInfo.FileInfo
+                {
+                    Filename = f.Item1,
+                    Version = f.Item2,
+                    Description = "firmware " + f.Item2,
+                    SupportedDevices = { new PackInfo.FileInfo.DeviceType { Type = f.Item3 } },
+                });
+                using (Stream s = zip.CreateEntry(f.Item1).Open())
+                    s.Write(f.Item4, 0, f.Item4.Length);
+            }
+            using (Stream s = zip.CreateEntry("pack.xml").Open())
+                new XmlSerializer(typeof(PackInfo)).Serialize(s, info);
+        }
+
+        var form = new FormFWUpdate(device);
+        form.Show();
+        var user = new User { File = package };
+        try
+        {
+            Handler(form, "btnOpenFile_Click");
+            var grid = Field<DataGridView>(form, "dgvPack");
+            var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+            Assert.Equal(new[] { "fpga.bin", "dsp.ldr" }, rows.Select(r => r.Cells["colName"].Value).ToArray());
+            Assert.Equal(new[] { "1.1", "1.0.0.2" }, rows.Select(r => r.Cells["colVersion"].Value).ToArray());
+            Assert.All(rows, r => Assert.Equal(true, r.Cells["colSel"].Value));
+            Assert.Empty(user.Messages);
+
+            // the user leaves out the first file; the second is extracted as it was packed
+            rows[0].Cells["colSel"].Value = false;
+            string extracted = (string)Call(form, "ExtractPackage", (int)rows[1].Tag);
+            Assert.Equal(dsp, File.ReadAllBytes(extracted));
+
+            var bar = Field<ProgressBar>(form, "pbFirmware");
+            var seen = new List<int>();
+            Handler(form, "btn_StartDownload_Click");
+            Pump(() => user.Messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled, () => seen.Add(bar.Value));
+
+            Assert.Contains(seen, v => v > 0 && v < 100);
+            double rate = 0;
+            Assert.Equal(0u, Motion2.mAcm2_GetDSPFrmWareDwnLoadRate(card.LogicalID, ref rate));
+            Assert.Equal(100, rate);
+            Assert.StartsWith("Download DSP firmware has completed!", user.Messages[1]);
+            Assert.Equal("100.00%", Field<Label>(form, "lblPercentage").Text);
+            Assert.False(Directory.Exists("Temp"));
+        }
+        finally
+        {
+            form.Close();
+            user.Dispose();
+            File.Delete(package);
+        }
+    }
+}
