@@ -115,9 +115,13 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                     // Parses names of the form "<model> (M<board>)", as built in
                     // AddMappingTableData. The model is taken up to two characters before the last
                     // 'M', and the board is the text between that 'M' and the last ')'. A stored
-                    // name without an 'M' at index 1 or later makes Substring throw.
+                    // name of another form (a card's own name, e.g. "PCI-1245 BID#0") is no such board.
                     int index1 = m.DeviceName.LastIndexOf('M');
                     int index2 = m.DeviceName.LastIndexOf(')');
+                    if (index1 < 1 || index2 < index1)
+                    {
+                        return false;
+                    }
                     string name = m.DeviceName.Substring(0, index1 - 1).TrimEnd();
                     // A card is a duplicate only when both the board number and the model match.
                     // The same board number on a different model is accepted.
@@ -133,9 +137,6 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                     this.DialogResult = DialogResult.None;
                     return;
                 }
-                // The result is set to OK before the entries are added, so the dialog closes after
-                // this click returns.
-                this.DialogResult = DialogResult.OK;
                 //获取所要添加设备的DeviceNumber
                 DeviceNumberNative = GetDeviceNumber(DeviceTreeView.SelectedNode.Text, Convert.ToUInt32(cmb_BoardID.SelectedItem));
                 //获取所要添加设备的Name
@@ -149,6 +150,10 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 {
                     EventAddDevice();
                 }
+                // The result is set to OK after the entries are added: a runtime that closes the
+                // dialog (and this form disposes itself on closing) as soon as it is set would
+                // otherwise leave the tree and board list unreadable.
+                this.DialogResult = DialogResult.OK;
             }
         }
 
@@ -191,7 +196,9 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                             LogalID =  (uint)(devicenamrMax+i),
                             Description = DeviceNameNative,
                             DeviceName = DeviceNameNative,
-                            DeviceNumber = DeviceNumberNative
+                            DeviceNumber = DeviceNumberNative,
+                            // saving writes each row's remark text; an exported table has empty ones
+                            Remark = ""
                         });
                 }
 
@@ -213,6 +220,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                         LogicalRingNo = i,
                         SlaveID = i,
                         Local_Logical_Port = i,
+                        Remark = ""
                     });
                 }
             }
