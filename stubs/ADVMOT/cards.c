@@ -296,11 +296,12 @@ U32 fail(obj_t *o, U32 code, const char *fn, int line)
     err_card[nerr] = o ? o->card : NULL;
     if (o) {
         o->last_err = code;
-        r->e.type = o->kind;
+        r->e.type = o->kind + 1;          /* the record counts from Device = 1 (004's ObjectType) */
         r->e.id = id_of(o);
         if (o->kind == K_AX) {
             double t = now_s();
-            r->e.axstate = ax_state((axis_t *)o, t);
+            int s = ax_state((axis_t *)o, t);
+            r->e.axstate = s > ST_READY ? s - ST_READY : 0;   /* from Ready = 0 (AxisStateValue) */
             r->e.axio = ax_io((axis_t *)o, t);
         }
     } else {

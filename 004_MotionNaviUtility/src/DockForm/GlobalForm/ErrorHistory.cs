@@ -227,7 +227,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                         cmb_FilterValueCmb.Items.AddRange(new object[]
                         {
                             "Ready",
-                            "Stopping ",
+                            "Stopping",
                             "ErrorStop",
                             "Homing",
                             "PtPMotion",
@@ -544,9 +544,25 @@ namespace MotionNaviUtility.DockForm.GlobalForm
            
         }
 
+        /// <summary>
+        /// Lists the driver functions that the shown records name, each function and line once,
+        /// in a window of its own.
+        /// </summary>
         private void btn_GetCalledFunctions_Click(object sender, EventArgs e)
         {
-            
+            Form calledFunctions = new Form();
+            calledFunctions.Text = btn_GetCalledFunctions.Text;
+            calledFunctions.StartPosition = FormStartPosition.CenterParent;
+            calledFunctions.Size = new Size(420, 300);
+            DataGridView dgv_CalledFunctions = new DataGridView();
+            dgv_CalledFunctions.AllowUserToAddRows = false;
+            dgv_CalledFunctions.ReadOnly = true;
+            dgv_CalledFunctions.RowHeadersVisible = false;
+            dgv_CalledFunctions.Dock = DockStyle.Fill;
+            dgv_CalledFunctions.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            dgv_CalledFunctions.DataSource = errorTable.DefaultView.ToTable(true, "FunctionName", "Line");
+            calledFunctions.Controls.Add(dgv_CalledFunctions);
+            calledFunctions.Show(this);
         }
 
         private void dgv_ErrorHistory_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -683,6 +699,9 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             // The period comes from GlobalVar2, not from the designer's timer1, which has no Tick
             // handler here.
             Timer.Interval = GlobalVar2.TimerInterval;
+            // Ticks run on the window's thread, as the filter and clear handlers that change
+            // errorTable too.
+            Timer.SynchronizingObject = this;
             Timer.AutoReset = true;
             Timer.Elapsed += this.Timer_Elapsed;
             Timer.Enabled = true;
@@ -696,8 +715,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         private void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             
-             // Runs on a thread-pool thread (System.Timers.Timer), so ticks can overlap; the lock
-             // keeps two ticks from rewriting errorTable at once. If the lock is not taken within
+             // Runs on the window's thread (SynchronizingObject). If the lock is not taken within
              // 5000 ms the tick does nothing, and Exit in the finally block runs only when nT is
              // true.
              bool nT=  Monitor.TryEnter(lockobj, 5000);
@@ -763,10 +781,8 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                         { i.ToString(), st.ToString(), (ObjectType)errorDebugArray[i].public_error.ObjectType, errorDebugArray[i].public_error.ObjectID, Convert.ToString((Int64)errorDebugArray[i].public_error.ErrorCode, 16)
                           , stringBuilder.ToString(), (AxisStateValue)errorDebugArray[i].public_error.AxisState, errorDebugArray[i].FunctionName, errorDebugArray[i].Line.ToString(), tem, img20, img21, img22, img25, img29, img30 };
                     }
-                     // Grid updates must happen on the UI thread, so the rebind is marshalled with
-                     // Invoke. ToTable() hands the grid a snapshot copy, so later edits to
-                     // errorTable from this thread do not touch the bound table while the grid
-                     // draws.
+                     // ToTable() hands the grid a snapshot copy, so later edits to errorTable do
+                     // not touch the bound table while the grid draws.
                      this.Invoke(new Action(()=> {
                          dgv_ErrorHistory.DataSource = errorTable.DefaultView.ToTable();
                      }));
@@ -786,8 +802,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         {
             if (Timer != null)
             {
-                // Disposing stops further ticks. A tick already running can still reach Invoke on
-                // the closing form.
+                // Disposing stops further ticks.
                 Timer.Dispose();
             }
         }
