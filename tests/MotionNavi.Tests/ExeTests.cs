@@ -27,7 +27,7 @@ public class ExeTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-    static T Field<T>(object owner, string name)
+    internal static T Field<T>(object owner, string name)
     {
         Type type = owner.GetType();
         while (type.GetField(name, Any) == null)
@@ -35,7 +35,7 @@ public class ExeTests
         return (T)type.GetField(name, Any).GetValue(owner);
     }
 
-    static void Pump(int milliseconds = 50)
+    internal static void Pump(int milliseconds = 50)
     {
         var clock = Stopwatch.StartNew();
         do
@@ -45,7 +45,7 @@ public class ExeTests
         } while (clock.ElapsedMilliseconds < milliseconds);
     }
 
-    static void PumpUntil(Func<bool> done, int milliseconds = 5000)
+    internal static void PumpUntil(Func<bool> done, int milliseconds = 5000)
     {
         var clock = Stopwatch.StartNew();
         while (!done() && clock.ElapsedMilliseconds < milliseconds)
@@ -80,7 +80,7 @@ public class ExeTests
     }
 
     /// <summary>Hands form to act once it is shown (act closes it).</summary>
-    static void WhenShown<T>(Action<T> act) where T : Form
+    internal static void WhenShown<T>(Action<T> act) where T : Form
     {
         OnIdle(() =>
         {
@@ -137,12 +137,14 @@ public class ExeTests
 
     /// <summary>
     /// Runs body on the UI thread. An exception the UI reports or a message box (closed at once,
-    /// so that nothing waits for a user) fails the test.
+    /// so that nothing waits for a user) fails the test, unless the caller collects the boxes'
+    /// texts in messages.
     /// </summary>
-    static void OnUiThread(Action body)
+    internal static void OnUiThread(Action body, List<string> messages = null)
     {
         ExceptionDispatchInfo error = null;
-        var messages = new List<string>();
+        bool messagesExpected = messages != null;
+        messages = messages ?? new List<string>();
         var done = new ManualResetEventSlim();
         uiWork.Add(() =>
         {
@@ -179,11 +181,12 @@ public class ExeTests
         Assert.True(done.Wait(60000), "the UI thread did not finish; open: " +
             string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")));
         error?.Throw();
-        Assert.Empty(messages);
+        if (!messagesExpected)
+            Assert.Empty(messages);
     }
 
     /// <summary>The main window opened on freshly scanned cards, shown, and closed after body.</summary>
-    static void WithMainWindow(Action<FrmMain> body)
+    internal static void WithMainWindow(Action<FrmMain> body)
     {
         OnUiThread(() =>
         {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
 using MotionNaviUtility;
@@ -16,87 +13,20 @@ using Xunit;
 
 /// <summary>
 /// EMG properties, error history, options and the download password (004) through their own
-/// handlers, on a UI thread of their own, against the driver stand-in's 2.0 card.
+/// handlers, on the UI thread that ExeTests keeps, against the driver stand-in's 2.0 card.
 /// </summary>
 public class OptionsErrorTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-    static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+    static T Field<T>(object owner, string name) => ExeTests.Field<T>(owner, name);
 
     static MotionDevice Card => Common.LstScanDevices[0];
-
-    static void PumpUntil(Func<bool> done, int milliseconds = 3000)
-    {
-        var clock = Stopwatch.StartNew();
-        do
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        } while (!done() && clock.ElapsedMilliseconds < milliseconds);
-    }
-
-    /// <summary>Hands the dialog of type T to act once it is shown (act closes it).</summary>
-    static void WhenShown<T>(Action<T> act) where T : Form
-    {
-        EventHandler idle = null;
-        idle = (s, e) =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-            if (form == null)
-                return;
-            Application.Idle -= idle;
-            act(form);
-        };
-        Application.Idle += idle;
-    }
-
-    /// <summary>
-    /// Runs body on an STA thread as the program's own; message boxes are closed at once and
-    /// their texts returned, an exception the UI reports fails the test.
-    /// </summary>
-    static List<string> OnUiThread(Action body)
-    {
-        ExceptionDispatchInfo error = null;
-        var messages = new List<string>();
-        var thread = new Thread(() =>
-        {
-            ThreadExceptionEventHandler uiError = (s, e) => error = error ?? ExceptionDispatchInfo.Capture(e.Exception);
-            EventHandler closeMessageBoxes = (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", Any)?.GetValue(box));
-                    box.Close();
-                }
-            };
-            Application.ThreadException += uiError;
-            Application.Idle += closeMessageBoxes;
-            try
-            {
-                body();
-            }
-            catch (Exception e)
-            {
-                error = error ?? ExceptionDispatchInfo.Capture(e);
-            }
-            finally
-            {
-                Application.ThreadException -= uiError;
-                Application.Idle -= closeMessageBoxes;
-            }
-        });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        Assert.True(thread.Join(60000), "the UI thread did not finish");
-        error?.Throw();
-        return messages;
-    }
 
     /// <summary>An error history of the card, refreshed every 100 ms, shown for body and closed.</summary>
     static void WithErrorHistory(Action<ErrorHistory, DataGridView> body)
     {
-        Assert.Empty(OnUiThread(() =>
+        ExeTests.OnUiThread(() =>
         {
             uint interval = GlobalVar2.TimerInterval;
             GlobalVar2.TimerInterval = 100;
@@ -111,7 +41,7 @@ public class OptionsErrorTests
             {
                 history.Close();
             }
-        }));
+        });
     }
 
     /// <summary>An axis of the card at rest refuses a pause: the card records the error.</summary>
@@ -124,7 +54,7 @@ public class OptionsErrorTests
     public void EmgLogicAndFilterTimeAppliedReadBackFromTheCard()
     {
         double logic = -1, filterTime = -1;
-        Assert.Empty(OnUiThread(() =>
+        ExeTests.OnUiThread(() =>
         {
             var emg = new EMGPropertiesSetting(Card);
             emg.Show();
@@ -132,7 +62,7 @@ public class OptionsErrorTests
             Field<TextBox>(emg, "txb_EmgFilterTime").Text = "125";
             Field<Button>(emg, "btn_Apply").PerformClick();
             emg.Close();
-        }));
+        });
         Motion2.mAcm2_GetProperty(Card.LogicalID, (uint)PropertyID2.CFG_DevEmgLogic, ref logic);
         Motion2.mAcm2_GetProperty(Card.LogicalID, (uint)PropertyID2.CFG_DevEmgFilterTimeEx, ref filterTime);
         Motion2.mAcm2_SetProperty(Card.LogicalID, (uint)PropertyID2.CFG_DevEmgLogic, 0);
@@ -148,14 +78,14 @@ public class OptionsErrorTests
             Assert.Equal(0, grid.Rows.Count);
 
             uint code = CauseError(3);
-            PumpUntil(() => grid.Rows.Count > 0);
+            ExeTests.PumpUntil(() => grid.Rows.Count > 0);
 
             Assert.Equal(new[] { "Axis" }, Column(grid, "ColumnType"));
             Assert.Equal(new[] { Card.CollectionAxis[3].AxisID.ToString() }, Column(grid, "ColumnID"));
             Assert.Equal(new[] { Convert.ToString((long)code, 16) }, Column(grid, "ColumnErrorCode"));
             Assert.Equal(new[] { "Ready" }, Column(grid, "ColumnAxisState"));
             Field<Button>(history, "btn_ClearErrorHistory").PerformClick();
-            PumpUntil(() => false, 300);
+            ExeTests.Pump(300);
             Assert.Equal(0, grid.Rows.Count);
         });
     }
@@ -173,7 +103,7 @@ public class OptionsErrorTests
             Field<ComboBox>(history, "cmb_FilterType").SelectedIndex = 3;
             Field<TextBox>(history, "txb_FilterValueTxb").Text = kept;
             Field<Button>(history, "btn_FilterSet").PerformClick();
-            PumpUntil(() => false, 300);
+            ExeTests.Pump(300);
 
             Assert.NotEmpty(Column(grid, "ColumnID"));
             Assert.All(Column(grid, "ColumnID"), id => Assert.Equal(kept, id));
@@ -186,7 +116,7 @@ public class OptionsErrorTests
         var pressed = new KeyEventArgs(Keys.Control | Keys.Alt | Keys.P);
         List<string> functions = null;
         bool shown = false, hiddenAgain = false;
-        WithMainWindow(main =>
+        ExeTests.WithMainWindow(main =>
         {
             CommonVar.frmDevice.tviewDevices.SelectedNode = CommonVar.frmDevice.tviewDevices.Nodes[0].Nodes[0];
             CauseError(0);
@@ -212,32 +142,9 @@ public class OptionsErrorTests
         Assert.True(hiddenAgain);
     }
 
-    /// <summary>The main window opened on freshly scanned cards, shown, and closed after body.</summary>
-    static void WithMainWindow(Action<FrmMain> body)
-    {
-        Assert.Empty(OnUiThread(() =>
-        {
-            Common.UpDate();
-            var main = new FrmMain();
-            try
-            {
-                main.Show();
-                PumpUntil(() => false, 50);
-                body(main);
-            }
-            finally
-            {
-                if (!main.IsDisposed)
-                    main.Close();
-                PumpUntil(() => false, 50);
-                Common.UpDate();
-            }
-        }));
-    }
-
     static void ChooseOptions(FrmMain main, string language, bool log, string button)
     {
-        WhenShown<FormOptionMain>(options =>
+        ExeTests.WhenShown<FormOptionMain>(options =>
         {
             Field<RadioButton>(Field<FormLanguage>(options, "formLanguage"), language).Checked = true;
             Field<CheckBox>(Field<FormLogConfig>(options, "formLogConfig"), "cb_EnableOperateLog").Checked = log;
@@ -256,7 +163,7 @@ public class OptionsErrorTests
             "[Config]\nLanguage=en-GB\n[MSLogSection]\nLogEnable=True\n[ErrorHistoryTimerInter]\nTimerInter=3000\n");
         try
         {
-            WithMainWindow(main =>
+            ExeTests.WithMainWindow(main =>
             {
                 ChooseOptions(main, "rdo_SimChinese", false, "btn_OK");
                 ChooseOptions(main, "rdo_TraChinese", true, "btn_Cancel");
@@ -279,16 +186,17 @@ public class OptionsErrorTests
     public void EveryPasswordIsRefusedAndTheDialogStaysOpen()
     {
         bool open = false;
-        List<string> messages = OnUiThread(() =>
+        var messages = new List<string>();
+        ExeTests.OnUiThread(() =>
         {
             var password = new FormDownLoadPassword();
             password.Show();
             Field<TextBox>(password, "txb_Password").Text = "1234";
             Field<Button>(password, "btn_OK").PerformClick();
-            PumpUntil(() => false, 100);
+            ExeTests.Pump(100);
             open = password.Visible && password.DialogResult == DialogResult.None && Field<TextBox>(password, "txb_Password").Text == "";
             password.Close();
-        });
+        }, messages);
         Assert.True(open);
         Assert.Equal(new[] { "MotionNaviUtility: The password is incorrect!" }, messages);
     }

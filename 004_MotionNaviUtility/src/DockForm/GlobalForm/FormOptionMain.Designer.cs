@@ -84,6 +84,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Options";
+            this.Shown += new System.EventHandler(this.FormOptionMain_Shown);
             this.tabControl_Options.ResumeLayout(false);
             this.ResumeLayout(false);
         }

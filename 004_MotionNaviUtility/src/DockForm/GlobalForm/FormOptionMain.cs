@@ -18,17 +18,24 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         {
             InitializeComponent();
 
-            HostPage(formLanguage, tabPage_Language);
-            HostPage(formLogConfig, tabPage_Log);
             formLanguage.IDELanguage = GlobalVar2.CurLan;
             formLogConfig.EnableOperateLog = GlobalVar2.EnableLog;
+        }
+
+        /// <summary>
+        /// The pages go into their tabs once the dialog is up: Mono's modal loop disables every
+        /// form that already has a window, and the pages are forms.
+        /// </summary>
+        private void FormOptionMain_Shown(object sender, EventArgs e)
+        {
+            HostPage(formLanguage, tabPage_Language);
+            HostPage(formLogConfig, tabPage_Log);
         }
 
         private void HostPage(Form page, TabPage tabPage)
         {
             page.TopLevel = false;
             page.Dock = DockStyle.Fill;
-            tabPage.Text = page.Text;
             tabPage.Controls.Add(page);
             page.Show();
         }
