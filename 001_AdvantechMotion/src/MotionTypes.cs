@@ -549,11 +549,6 @@ namespace Advantech.Motion
         Invalid = 0xFFFF,
     }
 
-    public enum EL_Logic : uint
-    {
-        UNDEFINED = 0xFFFF,
-    }
-
     /// <summary>
     /// The state an axis reports; callers show it with the STA_AX_ prefix removed, so every
     /// state has its name.
