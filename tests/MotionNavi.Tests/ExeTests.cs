@@ -335,7 +335,16 @@ public class ExeTests
             AnswerFileDialog(Field<FileDialog>(main, "SaveConfigFile"), path);
             Field<ToolStripMenuItem>(main, "saveConfigToolStripMenuItem1").PerformClick();
             string lastSection = "AXIS " + Common.LstAxis.Last().AxisID + " Config";
-            PumpUntil(() => File.Exists(path) && new IniFile(path).IniReadValue(lastSection, "Jerk") != "");
+            // The save runs on a pool thread and rewrites the file key by key: wait until the
+            // last section is there and the file has stopped changing.
+            var quiet = Stopwatch.StartNew();
+            long length = -1;
+            PumpUntil(() =>
+            {
+                long now = File.Exists(path) ? new FileInfo(path).Length : -1;
+                if (now != length) { length = now; quiet.Restart(); }
+                return quiet.ElapsedMilliseconds > 500 && new IniFile(path).IniReadValue(lastSection, "Jerk") != "";
+            }, 30000);
             Assert.Equal("4321", new IniFile(path).IniReadValue("AXIS " + axis.AxisID + " Config", "VelHigh"));
 
             axis.VelHigh = 1111;
