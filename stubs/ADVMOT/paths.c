@@ -4,7 +4,7 @@
  * and spirals pass their middle point, 3D arcs go straight to their end point; GPDELAY waits its
  * time in ms; DO entries set the device or axis outputs when the path reaches them.
  * Path files are the CSV files FrmLookAhead writes: a header, then PathIndex, Cmd, Mode, Vel_high,
- * Vel_low, Acc, Dec, Center0..2, Endpoint0..n per line. */
+ * Vel_low, Acc, Dec, Center0..2, Endpoint0..n per line; or its binary files (read_bin). */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -146,15 +146,63 @@ U32 path_add(group_t *g, const pentry_t *e)
     return OK;
 }
 
-/* Reads a path CSV file into entries; returns the count, or -1 when the file cannot be read. */
+/* Reads a binary path file of FrmLookAhead (PathStruct): count (int32), then count + 1 entries of
+ * Cmd and Mode (a byte each) and FH, FL, Acc, Dec, 3 centres and n end points (doubles), n taken
+ * from the file size. Returns the count, or -1 when the file is not of that form. */
+static int read_bin(FILE *f, pentry_t **out)
+{
+    int32_t count;
+    long size, per;
+    unsigned char cm[2];
+    double v[7 + 32];
+    fseek(f, 0, SEEK_END);
+    size = ftell(f);
+    rewind(f);
+    if (fread(&count, 4, 1, f) != 1 || count < 0 || count >= PATHMAX || (size - 4) % (count + 1))
+        return -1;
+    per = (size - 4) / (count + 1);
+    if (per < 2 + 8 * 7 || (per - 2) % 8 || (per - 2) / 8 - 7 > 32)
+        return -1;
+    *out = calloc(count + 1, sizeof **out);
+    for (int i = 0; i <= count; i++) {
+        pentry_t *e = &(*out)[i];
+        U32 nv = (U32)(per - 2) / 8;
+        if (fread(cm, 1, 2, f) != 2 || fread(v, 8, nv, f) != nv) {
+            free(*out);
+            *out = NULL;
+            return -1;
+        }
+        e->cmd = cm[0];
+        e->mode = cm[1];
+        e->fh = v[0];
+        e->fl = v[1];
+        e->acc = v[2];
+        e->dec = v[3];
+        for (int j = 0; j < 3; j++)
+            e->cen[j] = v[4 + j];
+        e->nel = nv - 7 < MAXGPAX ? nv - 7 : MAXGPAX;
+        for (U32 j = 0; j < e->nel; j++)
+            e->end[j] = v[7 + j];
+    }
+    return count + 1;
+}
+
+/* Reads a path file (CSV, or the binary form of read_bin) into entries; returns the count, or -1
+ * when the file cannot be read. */
 static int read_csv(const char *file, pentry_t **out)
 {
-    FILE *f = file ? fopen(file, "r") : NULL;
+    FILE *f = file ? fopen(file, "rb") : NULL;
     char line[2048];
     int n = 0;
     *out = NULL;
     if (!f)
         return -1;
+    if ((n = read_bin(f, out)) >= 0) {
+        fclose(f);
+        return n;
+    }
+    n = 0;
+    rewind(f);
     while (fgets(line, sizeof line, f)) {
         double v[10 + MAXGPAX] = { 0 };
         int k = 0;
@@ -528,7 +576,7 @@ API U32 mAcm2_DevPreviewMotion(U32 devid, const char *file, const char *outpath,
     total = g.plan.n ? g.plan.t[g.plan.n - 1] : 0;
     dt = total / 5000 > 0.001 ? total / 5000 : 0.001;
     g.plan.t0 = 0;
-    for (double t = 0; g.plan.n && t <= total + dt / 2; t += dt) {
+    for (double t = 0; g.plan.n && t < total + dt; t += dt) {   /* the last sample is at total */
         double tt = t < total ? t : total, pos[4] = { 0 }, vel[4] = { 0 }, gv = 0, step = 0;
         int k = 0;
         while (k + 1 < g.plan.n && g.plan.t[k + 1] <= tt)

@@ -12,6 +12,21 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
         public FrmAddRowCount()
         {
+            InitializeComponent();
+            nudRowCount.Value = RowsToAdd;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            RowsToAdd = (int)nudRowCount.Value;
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
         }
     }
 }

@@ -459,9 +459,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                         if (dgvPathData.Rows[i].Cells[1].Value.ToString() == "EndPath")
                         {
-                            // The upper bound 18 assumes 8 endpoint columns (10 + 8). It does not
-                            // adjust to endPointCount.
-                            for (int j = 3; j < 18; j++)
+                            for (int j = 3; j < dgvPathData.ColumnCount; j++)
                             {
                                 dgvPathData.Rows[i].Cells[j].Value = 0;
                             }
@@ -554,27 +552,25 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 {
                     if (dgvPathData.CurrentCell.Value.ToString() != PathCmd.EndPath.ToString())
                     {
-                        dgvPathData.Rows.Add();
+                        int newRow = dgvPathData.Rows.Add();
 
-                        // Fixed row index 1 is written here, so the appended row is filled
-                        // correctly only when the table held a single row before the add.
-                        dgvPathData.Rows[1].Cells[0].Value = 0;
-                        dgvPathData.Rows[1].Cells[1].Value = PathCmd.EndPath.ToString();
-                        dgvPathData.Rows[1].Cells[2].Value = "0: BUFFER_MODE";
+                        dgvPathData.Rows[newRow].Cells[0].Value = newRow;
+                        dgvPathData.Rows[newRow].Cells[1].Value = PathCmd.EndPath.ToString();
+                        dgvPathData.Rows[newRow].Cells[2].Value = "0: BUFFER_MODE";
 
-                        dgvPathData.Rows[1].Cells[3].Value = 8000;
-                        dgvPathData.Rows[1].Cells[4].Value = 1000;
-                        dgvPathData.Rows[1].Cells[5].Value = 10000;
-                        dgvPathData.Rows[1].Cells[6].Value = 10000;
-                        dgvPathData.Rows[1].Cells[7].Value = 8000;
-                        dgvPathData.Rows[1].Cells[8].Value = 8000;
-                        dgvPathData.Rows[1].Cells[9].Value = 8000;
+                        dgvPathData.Rows[newRow].Cells[3].Value = 8000;
+                        dgvPathData.Rows[newRow].Cells[4].Value = 1000;
+                        dgvPathData.Rows[newRow].Cells[5].Value = 10000;
+                        dgvPathData.Rows[newRow].Cells[6].Value = 10000;
+                        dgvPathData.Rows[newRow].Cells[7].Value = 8000;
+                        dgvPathData.Rows[newRow].Cells[8].Value = 8000;
+                        dgvPathData.Rows[newRow].Cells[9].Value = 8000;
                         for (int endPoint = 0; endPoint < endPointCount; endPoint++)
                         {
-                            dgvPathData.Rows[1].Cells[10 + endPoint].Value = 10000;
+                            dgvPathData.Rows[newRow].Cells[10 + endPoint].Value = 10000;
                         }
 
-                        UpdateCellBackColor(0);
+                        UpdateCellBackColor(newRow);
                     }
                 }
                 #endregion 
@@ -947,9 +943,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                             iniFileStreamWriter.WriteLine(tempData);
                             string dataToSave;
 
-                            // GetRowCount with DataGridViewElementStates.None counts every row
-                            // regardless of state.
-                            for (int rowNum = 0; rowNum < dgvPathData.Rows.GetRowCount(DataGridViewElementStates.None); rowNum++)
+                            for (int rowNum = 0; rowNum < dgvPathData.Rows.Count; rowNum++)
                             {
                                 tempData = "";
 
@@ -1435,14 +1429,13 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
         }
 
         /// <summary>
-        /// Resets columns 3 to 17 to editable white and then greys out the cells that the row's
-        /// command does not use, choosing by numeric PathCmd value. Columns 3 to 17 must exist, so
-        /// the grid must have at least 8 endpoint columns. Otherwise the reset loop throws before
-        /// reaching the try block.
+        /// Resets the parameter columns from 3 on to editable white and then greys out the cells
+        /// that the row's command does not use, choosing by numeric PathCmd value. Column ranges
+        /// reaching past the last endpoint column stop at it (SetCellReadOnly).
         /// </summary>
         private void UpdateCellBackColor(int RowIndex)
         {
-            for (int Column = 3; Column < 18; Column++)
+            for (int Column = 3; Column < dgvPathData.ColumnCount; Column++)
             {
                 dgvPathData.Rows[RowIndex].Cells[Column].ReadOnly = false;
                 dgvPathData.Rows[RowIndex].Cells[Column].Style.BackColor = Color.White;
@@ -2053,12 +2046,12 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
         }
 
         /// <summary>
-        /// Locks an inclusive column range [Start, End] of one row and greys it. Both ends must be
-        /// valid column indexes.
+        /// Locks an inclusive column range [Start, End] of one row and greys it, up to the last
+        /// column of the grid.
         /// </summary>
         private void SetCellReadOnly(int RowIndex, int Start, int End)
         {
-            for (int Column = Start; Column <= End; Column++)
+            for (int Column = Start; Column <= End && Column < dgvPathData.ColumnCount; Column++)
             {
                 dgvPathData.Rows[RowIndex].Cells[Column].Style.BackColor = Color.LightGray;
                 dgvPathData.Rows[RowIndex].Cells[Column].ReadOnly = true;
@@ -2748,7 +2741,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 tempData = "";
                 string dataToSave;
 
-                for (int rowNum = 0; rowNum < dgvPathData.Rows.GetRowCount(DataGridViewElementStates.None); rowNum++)
+                for (int rowNum = 0; rowNum < dgvPathData.Rows.Count; rowNum++)
                 {
                     for (int colNum = 0; colNum < dgvPathData.ColumnCount; colNum++)
                     {
@@ -3496,9 +3489,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
-                // The upper bound 18 assumes 8 endpoint columns. With fewer columns the indexer
-                // throws.
-                for (int i = 10; i < 18; i++)
+                for (int i = 10; i < dgvPathData.ColumnCount; i++)
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
@@ -3511,7 +3502,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
-                for (int i = 10; i < 18; i++)
+                for (int i = 10; i < dgvPathData.ColumnCount; i++)
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
@@ -3524,7 +3515,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
-                for (int i = 10; i < 18; i++)
+                for (int i = 10; i < dgvPathData.ColumnCount; i++)
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
@@ -3549,7 +3540,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
-                for (int i = 10; i < 18; i++)
+                for (int i = 10; i < dgvPathData.ColumnCount; i++)
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
@@ -3564,7 +3555,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
-                for (int i = 10; i < 18; i++)
+                for (int i = 10; i < dgvPathData.ColumnCount; i++)
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
@@ -3578,7 +3569,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }
-                for (int i = 11; i < 18; i++)
+                for (int i = 11; i < dgvPathData.ColumnCount; i++)
                 {
                     this.dgvPathData[i, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 }

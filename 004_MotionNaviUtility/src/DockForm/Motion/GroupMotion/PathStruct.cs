@@ -1,10 +1,13 @@
 using System;
+using System.IO;
 
 namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 {
     /// <summary>
     /// The path table of FrmLookAhead: entries 0..count (the last one is EndPath), each with
     /// MaxIpoAxesNum end points, kept in memory and written to and read from binary files.
+    /// A file holds count (Int32), then for each entry Cmd and Mode (one byte each), FH, FL, Acc,
+    /// Dec, the MaxArcCenterNum centres and the MaxIpoAxesNum end points (Double, little-endian).
     /// </summary>
     public class PathStruct
     {
@@ -13,7 +16,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
         /// </summary>
         public static int MaxIpoAxesNum = 4;
         public const int MaxArcCenterNum = 3;
-        public const int MaxPathNum = 600;
+        public const int MaxPathNum = 10000;
 
         public int count;
         private PathEntry[] pathData;
@@ -34,12 +37,46 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
         public void WriteToBinaryFile(string fileName)
         {
-            throw new NotImplementedException();
+            using (BinaryWriter writer = new BinaryWriter(File.Create(fileName)))
+            {
+                writer.Write(count);
+                for (int i = 0; i <= count; i++)
+                {
+                    PathEntry entry = pathData[i];
+                    writer.Write(entry.Cmd);
+                    writer.Write(entry.Mode);
+                    writer.Write(entry.FH);
+                    writer.Write(entry.FL);
+                    writer.Write(entry.Acc);
+                    writer.Write(entry.Dec);
+                    for (int j = 0; j < MaxArcCenterNum; j++)
+                        writer.Write(entry.ArcCenter(j).CenterValue);
+                    for (int j = 0; j < MaxIpoAxesNum; j++)
+                        writer.Write(entry.LineArcEnd(j).EndValue);
+                }
+            }
         }
 
         public void ReadFromBinaryFile(string fileName)
         {
-            throw new NotImplementedException();
+            using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
+            {
+                count = reader.ReadInt32();
+                for (int i = 0; i <= count; i++)
+                {
+                    PathEntry entry = pathData[i];
+                    entry.Cmd = reader.ReadByte();
+                    entry.Mode = reader.ReadByte();
+                    entry.FH = reader.ReadDouble();
+                    entry.FL = reader.ReadDouble();
+                    entry.Acc = reader.ReadDouble();
+                    entry.Dec = reader.ReadDouble();
+                    for (int j = 0; j < MaxArcCenterNum; j++)
+                        entry.ArcCenter(j).CenterValue = reader.ReadDouble();
+                    for (int j = 0; j < MaxIpoAxesNum; j++)
+                        entry.LineArcEnd(j).EndValue = reader.ReadDouble();
+                }
+            }
         }
 
         public class PathEntry

@@ -1,0 +1,347 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Advantech.Motion;
+using MotionNaviUtility.DockForm.Motion.GroupMotion;
+using MotionNaviUtility.DockForm.Motion.GroupMotion.Config;
+using MotionNaviUtility.FunctionalForm.GroupMotion;
+using UtilityControl;
+using UtilityControl.CommonClass;
+using Xunit;
+
+/// <summary>
+/// The group motion window and the path table editor with its dialogs, through their handlers,
+/// against the driver stand-in (card 0 answers the 2.0 calls, card 1 the 1.0 calls).
+/// </summary>
+public class GroupMotionTests
+{
+    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+    static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
+
+    static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
+
+    /// <summary>
+    /// Answers the modal dialogs of type T while the returned timer lives: each one that shows
+    /// is filled in and its button pressed.
+    /// </summary>
+    static IDisposable Answer<T>(Action<T> fill) where T : Form
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 20 };
+        timer.Tick += (s, e) =>
+        {
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            if (form != null)
+                fill(form);
+        };
+        timer.Start();
+        return timer;
+    }
+
+    static void Pump(int ms)
+    {
+        var clock = Stopwatch.StartNew();
+        while (clock.ElapsedMilliseconds < ms)
+        {
+            Application.DoEvents();
+            Thread.Sleep(5);
+        }
+    }
+
+    static double Position(Axis axis)
+    {
+        double position = 0;
+        Assert.Equal(0u, axis.GetPosition(POSITION_TYPE.COMMAND_POS, ref position));
+        return position;
+    }
+
+    static void WaitReady(Group group)
+    {
+        uint state = 0;
+        var clock = Stopwatch.StartNew();
+        do
+        {
+            Thread.Sleep(10);
+            group.GetState(ref state);
+        } while (state != 1 && clock.ElapsedMilliseconds < 10000);
+        Assert.Equal(1u, state);
+    }
+
+    /// <summary>
+    /// Opens the window on a card as the device tree does and creates a group of the given axes.
+    /// </summary>
+    static FrmGroupMotion OpenWithGroup(int card, params int[] axes)
+    {
+        var form = new FrmGroupMotion(Common.LstScanDevices[card]);
+        form.Show();
+        var list = Field<CheckedListBox>(form, "clbAxes");
+        foreach (int axis in axes)
+            list.SetItemChecked(axis, true);
+        Click(form, "btnCreateGroup_Click");
+        Assert.True(Field<Group>(form, "selectGroup").IsGroupCreated);
+        return form;
+    }
+
+    /// <summary>
+    /// Closes the editor without its prompt to save the table.
+    /// </summary>
+    static void Close(FrmLookAhead editor)
+    {
+        editor.GetType().GetField("isPathFileSaved", Any).SetValue(editor, true);
+        editor.Close();
+    }
+
+    static Axis GroupAxis(FrmGroupMotion form, int index) => Field<Group>(form, "selectGroup").AxisList[index];
+
+    static BindingList<GroupInterpolationInfo> Entries(FrmGroupMotion form) =>
+        Field<BindingList<GroupInterpolationInfo>>(form, "interpolationInfos");
+
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void LinearMoveOfTwoAxesEndsAtTheEnteredPoint(int card)
+    {
+        FrmGroupMotion form = OpenWithGroup(card, 0, 1);
+        try
+        {
+            double x = Position(GroupAxis(form, 0)) + 3000, y = Position(GroupAxis(form, 1)) - 1500;
+            Entries(form)[0].LineEnd = x;
+            Entries(form)[1].LineEnd = y;
+            Field<RadioButton>(form, "rdoAbs").Checked = true;
+            Click(form, "btnGpMove_Click");
+            WaitReady(Field<Group>(form, "selectGroup"));
+            Assert.Equal(x, Position(GroupAxis(form, 0)), 6);
+            Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+    [Fact]
+    public void ArcMoveEndsAtItsEndPoint()
+    {
+        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+        try
+        {
+            double x = Position(GroupAxis(form, 0)), y = Position(GroupAxis(form, 1));
+            Entries(form)[0].ArcCenter = 1000;
+            Entries(form)[0].ArcEnd = 2000;
+            Field<RadioButton>(form, "rdoArc").Checked = true;
+            Click(form, "btnGpMove_Click");
+            WaitReady(Field<Group>(form, "selectGroup"));
+            Assert.Equal(x + 2000, Position(GroupAxis(form, 0)), 6);
+            Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void StopEndsAMoveOnTheWay()
+    {
+        FrmGroupMotion form = OpenWithGroup(0, 2, 3);
+        try
+        {
+            double x = Position(GroupAxis(form, 0));
+            Entries(form)[0].LineEnd = 500000;
+            Click(form, "btnGpMove_Click");
+            Thread.Sleep(100);
+            Click(form, "btnGpStop_Click");
+            WaitReady(Field<Group>(form, "selectGroup"));
+            double stopped = Position(GroupAxis(form, 0));
+            Assert.InRange(stopped, x + 1, x + 100000);
+            Thread.Sleep(50);
+            Assert.Equal(stopped, Position(GroupAxis(form, 0)));
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+
+    /// <summary>
+    /// Opens the path table editor of the window's group and adds rows through its Add button,
+    /// whose row count comes from FrmAddRowCount: the new rows are 2D relative lines and the last
+    /// one is EndPath.
+    /// </summary>
+    static FrmLookAhead EditorWithRows(FrmGroupMotion form, bool isLookAhead, int rows)
+    {
+        var editor = new FrmLookAhead(Field<MotionDevice>(form, "bindingDevice"), Field<Group>(form, "selectGroup"), form, isLookAhead);
+        editor.Show();
+        using (Answer<FrmAddRowCount>(d =>
+        {
+            Field<NumericUpDown>(d, "nudRowCount").Value = rows;
+            Click(d, "btnOK_Click");
+        }))
+            Click(editor, "btnPathAddRow_Click");
+        return editor;
+    }
+
+    /// <summary>
+    /// Two relative lines, (1000, 500) then (2000, -500), and EndPath.
+    /// </summary>
+    static DataGridView TwoLines(FrmLookAhead editor)
+    {
+        var grid = Field<DataGridView>(editor, "dgvPathData");
+        Assert.Equal(3, grid.RowCount);
+        Assert.Equal(new[] { "Rel2DLine", "Rel2DLine", "EndPath" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+        object[,] ends = { { 1000, 500, 0, 0 }, { 2000, -500, 0, 0 } };
+        for (int row = 0; row < 2; row++)
+            for (int j = 0; j < 4; j++)
+                grid[10 + j, row].Value = ends[row, j];
+        return grid;
+    }
+
+    static string[] Cells(DataGridViewRow row) =>
+        row.Cells.Cast<DataGridViewCell>().Select(c => c.ColumnIndex == 1 || c.ColumnIndex == 2 ? c.Value.ToString() : Convert.ToDouble(c.Value).ToString()).ToArray();
+
+    [Fact]
+    public void PathTableSavedAndLoadedBackIsTheSameAndRunsToItsLastPoint()
+    {
+        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+        FrmLookAhead editor = EditorWithRows(form, false, 3);
+        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bin");
+        try
+        {
+            DataGridView grid = TwoLines(editor);
+            var saved = grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList();
+            Assert.True(editor.BinFileSave(file));
+            Click(editor, "btnPathClearRow_Click");
+            Assert.Equal(0, grid.RowCount);
+            Assert.True(editor.BinFileOpen(file));
+            Assert.Equal(saved, grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList());
+
+            Group group = Field<Group>(form, "selectGroup");
+            Click(form, "btnResetPath_Click");
+            Call(form, "LoadPath", file);
+            Assert.Equal("3", form.txb_PathCnt.Text);
+            double x = Position(GroupAxis(form, 0)), y = Position(GroupAxis(form, 1));
+            Click(form, "btnMovePath_Click");
+            WaitReady(group);
+            Assert.Equal(x + 3000, Position(GroupAxis(form, 0)), 6);
+            Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
+        }
+        finally
+        {
+            File.Delete(file);
+            Close(editor);
+            form.Close();
+        }
+    }
+
+    /// <summary>
+    /// Sets a row's command, then enters one of its cells as the user does, which opens that
+    /// command's dialog.
+    /// </summary>
+    static void EditCell(DataGridView grid, int row, string cmd, int column)
+    {
+        grid[1, row].Value = cmd;
+        grid.CurrentCell = grid[column, row];
+        grid.BeginEdit(false);
+        grid.EndEdit();
+    }
+
+    [Fact]
+    public void EachDialogsValueReachesThePathTable()
+    {
+        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+        FrmLookAhead editor = EditorWithRows(form, false, 5);
+        try
+        {
+            var grid = Field<DataGridView>(editor, "dgvPathData");
+            Assert.Equal(5, grid.RowCount);
+
+            using (Answer<GpDelay>(d =>
+            {
+                Field<TextBox>(d, "txb_DelayTime").Text = "250";
+                Click(d, "btnOK_Click");
+            }))
+                EditCell(grid, 0, "GPDELAY", 3);
+            Assert.Equal("250", grid[3, 0].Value.ToString());
+
+            using (Answer<SetRefPlane>(d =>
+            {
+                Field<ComboBox>(d, "cbx_RefPlane").SelectedIndex = 2;
+                Click(d, "btnOK_Click");
+            }))
+                EditCell(grid, 1, "SetRefPlane", 3);
+            Assert.Equal("2", grid[3, 1].Value.ToString());
+
+            // A wait-for-axis row keeps its range in endpoint 4, which a 4-axis card's table
+            // lacks, so the dialog is checked on what it hands to the table (GlobalVar2).
+            using (Answer<WaitForAxis>(d =>
+            {
+                Field<ComboBox>(d, "cbx_Axis").SelectedIndex = 2;
+                Field<TextBox>(d, "txb_CmpValue").Text = "2500";
+                Click(d, "btnOK_Click");
+            }))
+                Assert.Equal(DialogResult.OK, new WaitForAxis(new WaitForAxisInfo { CmpMode = 1 }, Field<Group>(form, "selectGroup")).ShowDialog(editor));
+            Assert.Equal(Field<MotionDevice>(form, "bindingDevice").CollectionAxis[2].AxisID, GlobalVar2.WaitForAxisInfoValue.AxisNO);
+            Assert.Equal(2500, GlobalVar2.WaitForAxisInfoValue.CmpValue);
+            Assert.Equal(1, GlobalVar2.WaitForAxisInfoValue.CmpMode);
+
+            using (Answer<SetValueDialog>(d =>
+            {
+                Call(d, "pbx_Click", Field<PictureBox>(d, "pbx_0"), EventArgs.Empty);
+                Call(d, "pbx_Click", Field<PictureBox>(d, "pbx_3"), EventArgs.Empty);
+                Click(d, "btn_OK_Click");
+            }))
+                EditCell(grid, 3, "WaitforDevDI", 11);
+            Assert.Equal("0x9", grid[11, 3].Value.ToString());
+
+            using (Answer<FrmAngelParams>(d =>
+            {
+                Field<TextBox>(d, "txb_AngleFloor").Text = "10";
+                Field<TextBox>(d, "txb_AngleCeiling").Text = "150";
+                Field<TextBox>(d, "txb_SpeedRatio").Text = "0.5";
+                Click(d, "btnOK_Click");
+            }))
+                Click(editor, "button1_Click");
+            Group group = Field<Group>(form, "selectGroup");
+            Assert.Equal(new[] { 10, 150, 0.5 }, new[] { group.CornerAngelFloor, group.CornerAngleCeiling, group.CornerSpeedRatio });
+        }
+        finally
+        {
+            Close(editor);
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void LookAheadPreviewLoadsThePathFileAndPlotsIt()
+    {
+        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+        FrmLookAhead editor = EditorWithRows(form, true, 3);
+        try
+        {
+            TwoLines(editor);
+            Field<TabControl>(editor, "tabControl1").SelectedIndex = 1;
+            Assert.Equal("2", form.txb_PathCnt.Text);
+
+            var preview = Field<UtilityControl.LookAhead.advLookAhead>(editor, "advLookAhead1");
+            var bar = Field<Control>(preview, "myProgressBar1");
+            var clock = Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < 10000 && (bar.Visible || Field<ZedGraph.LineItem>(preview, "pathCurve").Points.Count == 0))
+                Pump(20);
+            var points = Field<ZedGraph.LineItem>(preview, "pathCurve").Points;
+            Assert.True(points.Count > 2);
+            Assert.Equal(3000, points[points.Count - 1].X, 3);
+            Assert.Equal(0, points[points.Count - 1].Y, 3);
+        }
+        finally
+        {
+            Close(editor);
+            form.Close();
+        }
+    }
+}
