@@ -22,38 +22,11 @@ public class GroupMotionTests
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+    static T Field<T>(object o, string name) => ExeTests.Field<T>(o, name);
 
     static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
 
     static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
-
-    /// <summary>
-    /// Answers the modal dialogs of type T while the returned timer lives: each one that shows
-    /// is filled in and its button pressed.
-    /// </summary>
-    static IDisposable Answer<T>(Action<T> fill) where T : Form
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 20 };
-        timer.Tick += (s, e) =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-            if (form != null)
-                fill(form);
-        };
-        timer.Start();
-        return timer;
-    }
-
-    static void Pump(int ms)
-    {
-        var clock = Stopwatch.StartNew();
-        while (clock.ElapsedMilliseconds < ms)
-        {
-            Application.DoEvents();
-            Thread.Sleep(5);
-        }
-    }
 
     static double Position(Axis axis)
     {
@@ -108,65 +81,75 @@ public class GroupMotionTests
     [InlineData(1)]
     public void LinearMoveOfTwoAxesEndsAtTheEnteredPoint(int card)
     {
-        FrmGroupMotion form = OpenWithGroup(card, 0, 1);
-        try
+        ExeTests.OnUiThread(() =>
         {
-            double x = Position(GroupAxis(form, 0)) + 3000, y = Position(GroupAxis(form, 1)) - 1500;
-            Entries(form)[0].LineEnd = x;
-            Entries(form)[1].LineEnd = y;
-            Field<RadioButton>(form, "rdoAbs").Checked = true;
-            Click(form, "btnGpMove_Click");
-            WaitReady(Field<Group>(form, "selectGroup"));
-            Assert.Equal(x, Position(GroupAxis(form, 0)), 6);
-            Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
-        }
-        finally
-        {
-            form.Close();
-        }
+            FrmGroupMotion form = OpenWithGroup(card, 0, 1);
+            try
+            {
+                double x = Position(GroupAxis(form, 0)) + 3000, y = Position(GroupAxis(form, 1)) - 1500;
+                Entries(form)[0].LineEnd = x;
+                Entries(form)[1].LineEnd = y;
+                Field<RadioButton>(form, "rdoAbs").Checked = true;
+                Click(form, "btnGpMove_Click");
+                WaitReady(Field<Group>(form, "selectGroup"));
+                Assert.Equal(x, Position(GroupAxis(form, 0)), 6);
+                Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
+            }
+            finally
+            {
+                form.Close();
+            }
+        });
     }
+
     [Fact]
     public void ArcMoveEndsAtItsEndPoint()
     {
-        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
-        try
+        ExeTests.OnUiThread(() =>
         {
-            double x = Position(GroupAxis(form, 0)), y = Position(GroupAxis(form, 1));
-            Entries(form)[0].ArcCenter = 1000;
-            Entries(form)[0].ArcEnd = 2000;
-            Field<RadioButton>(form, "rdoArc").Checked = true;
-            Click(form, "btnGpMove_Click");
-            WaitReady(Field<Group>(form, "selectGroup"));
-            Assert.Equal(x + 2000, Position(GroupAxis(form, 0)), 6);
-            Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
-        }
-        finally
-        {
-            form.Close();
-        }
+            FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+            try
+            {
+                double x = Position(GroupAxis(form, 0)), y = Position(GroupAxis(form, 1));
+                Entries(form)[0].ArcCenter = 1000;
+                Entries(form)[0].ArcEnd = 2000;
+                Field<RadioButton>(form, "rdoArc").Checked = true;
+                Click(form, "btnGpMove_Click");
+                WaitReady(Field<Group>(form, "selectGroup"));
+                Assert.Equal(x + 2000, Position(GroupAxis(form, 0)), 6);
+                Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
+            }
+            finally
+            {
+                form.Close();
+            }
+        });
     }
 
     [Fact]
     public void StopEndsAMoveOnTheWay()
     {
-        FrmGroupMotion form = OpenWithGroup(0, 2, 3);
-        try
+        ExeTests.OnUiThread(() =>
         {
-            double x = Position(GroupAxis(form, 0));
-            Entries(form)[0].LineEnd = 500000;
-            Click(form, "btnGpMove_Click");
-            Thread.Sleep(100);
-            Click(form, "btnGpStop_Click");
-            WaitReady(Field<Group>(form, "selectGroup"));
-            double stopped = Position(GroupAxis(form, 0));
-            Assert.InRange(stopped, x + 1, x + 100000);
-            Thread.Sleep(50);
-            Assert.Equal(stopped, Position(GroupAxis(form, 0)));
-        }
-        finally
-        {
-            form.Close();
-        }
+            FrmGroupMotion form = OpenWithGroup(0, 2, 3);
+            try
+            {
+                double x = Position(GroupAxis(form, 0));
+                Entries(form)[0].LineEnd = 500000;
+                Click(form, "btnGpMove_Click");
+                Thread.Sleep(100);
+                Click(form, "btnGpStop_Click");
+                WaitReady(Field<Group>(form, "selectGroup"));
+                double stopped = Position(GroupAxis(form, 0));
+                Assert.InRange(stopped, x + 1, x + 100000);
+                Thread.Sleep(50);
+                Assert.Equal(stopped, Position(GroupAxis(form, 0)));
+            }
+            finally
+            {
+                form.Close();
+            }
+        });
     }
 
     /// <summary>
@@ -178,12 +161,12 @@ public class GroupMotionTests
     {
         var editor = new FrmLookAhead(Field<MotionDevice>(form, "bindingDevice"), Field<Group>(form, "selectGroup"), form, isLookAhead);
         editor.Show();
-        using (Answer<FrmAddRowCount>(d =>
+        ExeTests.WhenShown<FrmAddRowCount>(d =>
         {
             Field<NumericUpDown>(d, "nudRowCount").Value = rows;
             Click(d, "btnOK_Click");
-        }))
-            Click(editor, "btnPathAddRow_Click");
+        });
+        Click(editor, "btnPathAddRow_Click");
         return editor;
     }
 
@@ -208,35 +191,38 @@ public class GroupMotionTests
     [Fact]
     public void PathTableSavedAndLoadedBackIsTheSameAndRunsToItsLastPoint()
     {
-        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
-        FrmLookAhead editor = EditorWithRows(form, false, 3);
-        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bin");
-        try
+        ExeTests.OnUiThread(() =>
         {
-            DataGridView grid = TwoLines(editor);
-            var saved = grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList();
-            Assert.True(editor.BinFileSave(file));
-            Click(editor, "btnPathClearRow_Click");
-            Assert.Equal(0, grid.RowCount);
-            Assert.True(editor.BinFileOpen(file));
-            Assert.Equal(saved, grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList());
+            FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+            FrmLookAhead editor = EditorWithRows(form, false, 3);
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bin");
+            try
+            {
+                DataGridView grid = TwoLines(editor);
+                var saved = grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList();
+                Assert.True(editor.BinFileSave(file));
+                Click(editor, "btnPathClearRow_Click");
+                Assert.Equal(0, grid.RowCount);
+                Assert.True(editor.BinFileOpen(file));
+                Assert.Equal(saved, grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList());
 
-            Group group = Field<Group>(form, "selectGroup");
-            Click(form, "btnResetPath_Click");
-            Call(form, "LoadPath", file);
-            Assert.Equal("3", form.txb_PathCnt.Text);
-            double x = Position(GroupAxis(form, 0)), y = Position(GroupAxis(form, 1));
-            Click(form, "btnMovePath_Click");
-            WaitReady(group);
-            Assert.Equal(x + 3000, Position(GroupAxis(form, 0)), 6);
-            Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
-        }
-        finally
-        {
-            File.Delete(file);
-            Close(editor);
-            form.Close();
-        }
+                Group group = Field<Group>(form, "selectGroup");
+                Click(form, "btnResetPath_Click");
+                Call(form, "LoadPath", file);
+                Assert.Equal("3", form.txb_PathCnt.Text);
+                double x = Position(GroupAxis(form, 0)), y = Position(GroupAxis(form, 1));
+                Click(form, "btnMovePath_Click");
+                WaitReady(group);
+                Assert.Equal(x + 3000, Position(GroupAxis(form, 0)), 6);
+                Assert.Equal(y, Position(GroupAxis(form, 1)), 6);
+            }
+            finally
+            {
+                File.Delete(file);
+                Close(editor);
+                form.Close();
+            }
+        });
     }
 
     /// <summary>
@@ -254,94 +240,98 @@ public class GroupMotionTests
     [Fact]
     public void EachDialogsValueReachesThePathTable()
     {
-        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
-        FrmLookAhead editor = EditorWithRows(form, false, 5);
-        try
+        ExeTests.OnUiThread(() =>
         {
-            var grid = Field<DataGridView>(editor, "dgvPathData");
-            Assert.Equal(5, grid.RowCount);
-
-            using (Answer<GpDelay>(d =>
+            FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+            FrmLookAhead editor = EditorWithRows(form, false, 5);
+            try
             {
-                Field<TextBox>(d, "txb_DelayTime").Text = "250";
-                Click(d, "btnOK_Click");
-            }))
+                var grid = Field<DataGridView>(editor, "dgvPathData");
+                Assert.Equal(5, grid.RowCount);
+
+                ExeTests.WhenShown<GpDelay>(d =>
+                {
+                    Field<TextBox>(d, "txb_DelayTime").Text = "250";
+                    Click(d, "btnOK_Click");
+                });
                 EditCell(grid, 0, "GPDELAY", 3);
-            Assert.Equal("250", grid[3, 0].Value.ToString());
+                Assert.Equal("250", grid[3, 0].Value.ToString());
 
-            using (Answer<SetRefPlane>(d =>
-            {
-                Field<ComboBox>(d, "cbx_RefPlane").SelectedIndex = 2;
-                Click(d, "btnOK_Click");
-            }))
+                ExeTests.WhenShown<SetRefPlane>(d =>
+                {
+                    Field<ComboBox>(d, "cbx_RefPlane").SelectedIndex = 2;
+                    Click(d, "btnOK_Click");
+                });
                 EditCell(grid, 1, "SetRefPlane", 3);
-            Assert.Equal("2", grid[3, 1].Value.ToString());
+                Assert.Equal("2", grid[3, 1].Value.ToString());
 
-            // A wait-for-axis row keeps its range in endpoint 4, which a 4-axis card's table
-            // lacks, so the dialog is checked on what it hands to the table (GlobalVar2).
-            using (Answer<WaitForAxis>(d =>
-            {
-                Field<ComboBox>(d, "cbx_Axis").SelectedIndex = 2;
-                Field<TextBox>(d, "txb_CmpValue").Text = "2500";
-                Click(d, "btnOK_Click");
-            }))
+                // A wait-for-axis row keeps its range in endpoint 4, which a 4-axis card's table
+                // lacks, so the dialog is checked on what it hands to the table (GlobalVar2).
+                ExeTests.WhenShown<WaitForAxis>(d =>
+                {
+                    Field<ComboBox>(d, "cbx_Axis").SelectedIndex = 2;
+                    Field<TextBox>(d, "txb_CmpValue").Text = "2500";
+                    Click(d, "btnOK_Click");
+                });
                 Assert.Equal(DialogResult.OK, new WaitForAxis(new WaitForAxisInfo { CmpMode = 1 }, Field<Group>(form, "selectGroup")).ShowDialog(editor));
-            Assert.Equal(Field<MotionDevice>(form, "bindingDevice").CollectionAxis[2].AxisID, GlobalVar2.WaitForAxisInfoValue.AxisNO);
-            Assert.Equal(2500, GlobalVar2.WaitForAxisInfoValue.CmpValue);
-            Assert.Equal(1, GlobalVar2.WaitForAxisInfoValue.CmpMode);
+                Assert.Equal(Field<MotionDevice>(form, "bindingDevice").CollectionAxis[2].AxisID, GlobalVar2.WaitForAxisInfoValue.AxisNO);
+                Assert.Equal(2500, GlobalVar2.WaitForAxisInfoValue.CmpValue);
+                Assert.Equal(1, GlobalVar2.WaitForAxisInfoValue.CmpMode);
 
-            using (Answer<SetValueDialog>(d =>
-            {
-                Call(d, "pbx_Click", Field<PictureBox>(d, "pbx_0"), EventArgs.Empty);
-                Call(d, "pbx_Click", Field<PictureBox>(d, "pbx_3"), EventArgs.Empty);
-                Click(d, "btn_OK_Click");
-            }))
+                ExeTests.WhenShown<SetValueDialog>(d =>
+                {
+                    Call(d, "pbx_Click", Field<PictureBox>(d, "pbx_0"), EventArgs.Empty);
+                    Call(d, "pbx_Click", Field<PictureBox>(d, "pbx_3"), EventArgs.Empty);
+                    Click(d, "btn_OK_Click");
+                });
                 EditCell(grid, 3, "WaitforDevDI", 11);
-            Assert.Equal("0x9", grid[11, 3].Value.ToString());
+                Assert.Equal("0x9", grid[11, 3].Value.ToString());
 
-            using (Answer<FrmAngelParams>(d =>
-            {
-                Field<TextBox>(d, "txb_AngleFloor").Text = "10";
-                Field<TextBox>(d, "txb_AngleCeiling").Text = "150";
-                Field<TextBox>(d, "txb_SpeedRatio").Text = "0.5";
-                Click(d, "btnOK_Click");
-            }))
+                ExeTests.WhenShown<FrmAngelParams>(d =>
+                {
+                    Field<TextBox>(d, "txb_AngleFloor").Text = "10";
+                    Field<TextBox>(d, "txb_AngleCeiling").Text = "150";
+                    Field<TextBox>(d, "txb_SpeedRatio").Text = "0.5";
+                    Click(d, "btnOK_Click");
+                });
                 Click(editor, "button1_Click");
-            Group group = Field<Group>(form, "selectGroup");
-            Assert.Equal(new[] { 10, 150, 0.5 }, new[] { group.CornerAngelFloor, group.CornerAngleCeiling, group.CornerSpeedRatio });
-        }
-        finally
-        {
-            Close(editor);
-            form.Close();
-        }
+                Group group = Field<Group>(form, "selectGroup");
+                Assert.Equal(new[] { 10, 150, 0.5 }, new[] { group.CornerAngelFloor, group.CornerAngleCeiling, group.CornerSpeedRatio });
+            }
+            finally
+            {
+                Close(editor);
+                form.Close();
+            }
+        });
     }
 
     [Fact]
     public void LookAheadPreviewLoadsThePathFileAndPlotsIt()
     {
-        FrmGroupMotion form = OpenWithGroup(0, 0, 1);
-        FrmLookAhead editor = EditorWithRows(form, true, 3);
-        try
+        ExeTests.OnUiThread(() =>
         {
-            TwoLines(editor);
-            Field<TabControl>(editor, "tabControl1").SelectedIndex = 1;
-            Assert.Equal("2", form.txb_PathCnt.Text);
+            FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+            FrmLookAhead editor = EditorWithRows(form, true, 3);
+            try
+            {
+                TwoLines(editor);
+                Field<TabControl>(editor, "tabControl1").SelectedIndex = 1;
+                Assert.Equal("2", form.txb_PathCnt.Text);
 
-            var preview = Field<UtilityControl.LookAhead.advLookAhead>(editor, "advLookAhead1");
-            var bar = Field<Control>(preview, "myProgressBar1");
-            var clock = Stopwatch.StartNew();
-            while (clock.ElapsedMilliseconds < 10000 && (bar.Visible || Field<ZedGraph.LineItem>(preview, "pathCurve").Points.Count == 0))
-                Pump(20);
-            var points = Field<ZedGraph.LineItem>(preview, "pathCurve").Points;
-            Assert.True(points.Count > 2);
-            Assert.Equal(3000, points[points.Count - 1].X, 3);
-            Assert.Equal(0, points[points.Count - 1].Y, 3);
-        }
-        finally
-        {
-            Close(editor);
-            form.Close();
-        }
+                var preview = Field<UtilityControl.LookAhead.advLookAhead>(editor, "advLookAhead1");
+                var bar = Field<Control>(preview, "myProgressBar1");
+                ExeTests.PumpUntil(() => !bar.Visible && Field<ZedGraph.LineItem>(preview, "pathCurve").Points.Count > 0, 10000);
+                var points = Field<ZedGraph.LineItem>(preview, "pathCurve").Points;
+                Assert.True(points.Count > 2);
+                Assert.Equal(3000, points[points.Count - 1].X, 3);
+                Assert.Equal(0, points[points.Count - 1].Y, 3);
+            }
+            finally
+            {
+                Close(editor);
+                form.Close();
+            }
+        });
     }
 }
