@@ -288,15 +288,21 @@ public class SingleMotionTests
         Field<RadioButton>(single, "rdoJog").Checked = true;
         Click(chart, "btnStart_Click");
         Click(single, "btnP_Click");
-        Pump(300);
+        // Samples come from the scope's timer: wait for them rather than for a fixed time.
+        Func<double> fastest = () =>
+        {
+            var curve = Field<ZedGraph.LineItem>(chart.axisScopeView1, "mySpeedCurve");
+            double top = 0;
+            for (int i = 0; curve != null && i < curve.Points.Count; i++)
+                top = Math.Max(top, curve.Points[i].Y);
+            return curve != null && curve.Points.Count > 3 ? top : 0;
+        };
+        var clock = Stopwatch.StartNew();
+        while (fastest() < 5000 && clock.ElapsedMilliseconds < 10000)
+            Pump(50);
         Click(single, "btnStop_Click");
         Click(chart, "btnStart_Click");
-        var speed = Field<ZedGraph.LineItem>(chart.axisScopeView1, "mySpeedCurve");
-        Assert.True(speed.Points.Count > 3);
-        double fastest = 0;
-        for (int i = 0; i < speed.Points.Count; i++)
-            fastest = Math.Max(fastest, speed.Points[i].Y);
-        Assert.Equal(5000, fastest);
+        Assert.Equal(5000, fastest());
         chart.Dispose();
         single.Dispose();
     }
