@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
@@ -12,6 +10,7 @@ using MotionNaviUtility.FunctionalForm.PWM.Config;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The compare window (FrmCompare) and the PWM windows (FrmPWM, PWMTable) through their handlers,
@@ -19,26 +18,13 @@ using Xunit;
 /// </summary>
 public class ComparePwmTests
 {
-    static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-    static void Handler(object form, string name) =>
-        form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-
-    static double CommandPosition(uint axisID)
-    {
-        double position = 0;
-        Assert.Equal(0u, Motion2.mAcm2_AxGetPosition(axisID, POSITION_TYPE.COMMAND_POS, ref position));
-        return position;
-    }
-
     /// <summary>Adds rows through the table's Add Row button and gives them these values.</summary>
     static void FillTable(PWMTable table, double[,] rows)
     {
         var grid = Field<DataGridView>(table, "dgv_PWMTable");
         for (int i = 0; i < rows.GetLength(0); i++)
         {
-            Handler(table, "btn_AddRow_Click");
+            Click(table, "btn_AddRow_Click");
             grid[1, i].Value = rows[i, 0].ToString();
             grid[2, i].Value = rows[i, 1].ToString();
         }
@@ -56,13 +42,6 @@ public class ComparePwmTests
         return rows;
     }
 
-    static void WaitReady(Axis axis)
-    {
-        var clock = Stopwatch.StartNew();
-        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
-            Thread.Sleep(10);
-    }
-
     [Fact]
     public void AutoCompareReadsBackAndCountsAMoveAcrossIt()
     {
@@ -74,14 +53,14 @@ public class ComparePwmTests
             Axis axis = Field<MotionDevice>(form, "bindingDevice").CollectionAxis[3];
             var link = Field<DataGridView>(form, "dgv_PhyChannel0LinkAxis");
             link[0, 3].Value = "True";
-            Handler(form, "btn_PhyChannel0Link_Click");
+            Click(form, "btn_PhyChannel0Link_Click");
 
-            double start = CommandPosition(axis.AxisID);
+            double start = Position(axis);
             var auto = Field<DataGridView>(form, "dgv_PhyChannel0CmpAuto");
             auto[1, 0].Value = (start + 100).ToString();
             auto[2, 0].Value = (start + 1000).ToString();
             auto[3, 0].Value = "100";
-            Handler(form, "btn_PhyChannel0SetCmpAuto_Click");
+            Click(form, "btn_PhyChannel0SetCmpAuto_Click");
             double data = 0;
             Assert.Equal(0u, Motion2.mAcm2_AxGetCmpData(axis.AxisID, ref data));
             Assert.Equal(start + 100, data);
@@ -89,14 +68,14 @@ public class ComparePwmTests
             // five points passed: the next one is the compare data the window shows
             Assert.Equal(0u, axis.PTP(ABS_MODE.ABSOLUTE, start + 550));
             WaitReady(axis);
-            Handler(form, "timer1_Tick");
+            Click(form, "timer1_Tick");
             Assert.Equal(0u, Motion2.mAcm2_AxGetCmpData(axis.AxisID, ref data));
             Assert.Equal(start + 600, data);
             Assert.Equal(data.ToString(), Field<DataGridView>(form, "dgv_PhyChannel0CmpData")[0, 0].Value);
         }
         finally
         {
-            Handler(form, "btn_PhyChannel0UnLinkAll_Click");
+            Click(form, "btn_PhyChannel0UnLinkAll_Click");
             form.Close();
         }
     }
@@ -112,7 +91,7 @@ public class ComparePwmTests
             Field<RadioButton>(form, "rdo_PhyChannel0OutputToggleMode").Checked = true;
             Field<ComboBox>(form, "cmb_PhyChannel0CmpLogic").SelectedIndex = 1;
             Field<TextBox>(form, "txb_PhyChannel0CmpDoDelay").Text = "20";
-            Handler(form, "btn_PhyChannel0Apply_Click");
+            Click(form, "btn_PhyChannel0Apply_Click");
             Assert.Equal((uint)CMP_DO_OUT_MODE.CMP_DO_OUT_MODE_TOGGLE, channel.CmpDoOutputMode);
             Assert.Equal(1u, channel.CmpDoLogic);
             Assert.Equal(20u, channel.CmpDoDelay);
@@ -169,22 +148,22 @@ public class ComparePwmTests
             using (var table = new PWMTable(channel))
             {
                 FillTable(table, new double[,] { { 0, 30 }, { 10000, 80 } });
-                Handler(table, "btn_SetPWMTable_Click");
+                Click(table, "btn_SetPWMTable_Click");
             }
             Field<ComboBox>(form, "cmb_ControlMode").SelectedIndex = (int)PWM_CONTROL_MODE.PWM_MODE_FIXED_FREQ;
-            Handler(form, "btn_Apply_Click");
+            Click(form, "btn_Apply_Click");
             follow.Checked = true;
-            Handler(form, "chk_SpeedFollowing_Click");
+            Click(form, "chk_SpeedFollowing_Click");
 
             // the channel follows its axis: at rest the first row, at 5000 halfway between the rows
             Axis axis = Field<MotionDevice>(form, "bindingDevice").CollectionAxis.Find(channel.CmpDoPWMTableObjID);
-            Handler(form, "timer1_Tick");
+            Click(form, "timer1_Tick");
             Assert.Equal("Enabled", Field<Label>(form, "lbl_FollowingState").Text);
             Assert.Equal("30", Field<Label>(form, "lbl_PWMValue").Text);
             axis.JogVelHigh = 5000;
             Assert.Equal(0u, axis.SoftJog(MOTION_DIRECTION.Positive));
             Thread.Sleep(50);
-            Handler(form, "timer1_Tick");
+            Click(form, "timer1_Tick");
             Assert.Equal(55u, channel.CmpDoPWMDuty);
             Assert.Equal(0u, axis.AxStopDec());
             Assert.Equal("55", Field<Label>(form, "lbl_PWMValue").Text);
@@ -192,7 +171,7 @@ public class ComparePwmTests
         finally
         {
             follow.Checked = false;
-            Handler(form, "chk_SpeedFollowing_Click");
+            Click(form, "chk_SpeedFollowing_Click");
             form.Close();
         }
     }
@@ -208,7 +187,7 @@ public class ComparePwmTests
         {
             Field<ComboBox>(form, "cmb_ControlMode").SelectedIndex = (int)PWM_CONTROL_MODE.PWM_MODE_FIXED_DUTY;
             Field<ComboBox>(form, "cmb_Polarity").SelectedIndex = 1;
-            Handler(form, "btn_Apply_Click");
+            Click(form, "btn_Apply_Click");
             double mode = 0;
             Assert.Equal(0u, Motion2.mAcm2_GetProperty(channel.DAQID, (uint)PropertyID.CFG_PWMPolarity, ref mode));
             Assert.Equal(PWM_CONTROL_MODE.PWM_MODE_FIXED_DUTY, (PWM_CONTROL_MODE)(int)mode);

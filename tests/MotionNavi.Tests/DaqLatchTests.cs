@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
@@ -10,6 +8,7 @@ using MotionNaviUtility.DockForm.Motion;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 using ZedGraphControl = ZedGraph.ZedGraphControl;
 
 /// <summary>
@@ -18,27 +17,6 @@ using ZedGraphControl = ZedGraph.ZedGraphControl;
 /// </summary>
 public class DaqLatchTests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-    static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
-
-    static void Call(object form, string handler, object e = null) =>
-        form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, e ?? EventArgs.Empty });
-
-    static double Position(Axis axis, POSITION_TYPE type = POSITION_TYPE.CMD_POS)
-    {
-        double position = 0;
-        Assert.Equal(0u, axis.GetPosition(type, ref position));
-        return position;
-    }
-
-    static void WaitReady(Axis axis)
-    {
-        var clock = Stopwatch.StartNew();
-        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
-            Thread.Sleep(10);
-    }
-
     /// <summary>Edits one cell of the channel table as a user does: a choice in its drop-down, then the end of the edit.</summary>
     static void EditCell(FormMotionDAQ form, int row, int column, string value)
     {
@@ -65,12 +43,12 @@ public class DaqLatchTests
 
             axis.VelHigh = 20000;
             double start = Position(axis);
-            Call(form, "buttonStart_Click");
+            Click(form, "buttonStart_Click");
             Assert.Equal(0u, axis.PTP(ABS_MODE.MOVE_REL, 3000));
             WaitReady(axis);
             Thread.Sleep(50);
-            Call(form, "buttonStop_Click");
-            Call(form, "timer1_Tick");
+            Click(form, "buttonStop_Click");
+            Click(form, "timer1_Tick");
 
             var points = Field<ZedGraphControl>(form, "advGraphControl_MotionDAQ").GraphPane.CurveList.Single().Points;
             var ys = Enumerable.Range(0, points.Count).Select(i => points[i].Y).ToArray();
@@ -79,7 +57,7 @@ public class DaqLatchTests
             Assert.Equal(start + 3000, ys.Last(), 6);
             Assert.True(ys.Zip(ys.Skip(1), (a, b) => b >= a).All(rising => rising));
 
-            Call(form, "btn_ClearCurve_Click");
+            Click(form, "btn_ClearCurve_Click");
             Assert.Equal(0, points.Count);
         }
     }
@@ -99,7 +77,7 @@ public class DaqLatchTests
             Field<ComboBox>(form, "cmb_LatchBufEdge").SelectedItem = "LATCH_BUF_BOTH_EDGE";
             Field<TextBox>(form, "txb_LatchBufMinDist").Text = "100";
             Field<TextBox>(form, "txb_LatchBufEventNum").Text = "5";
-            Call(form, "btn_Apply_Click");
+            Click(form, "btn_Apply_Click");
             double enable = 0, edge = 0;
             Motion2.mAcm2_GetProperty(axis.AxisID, (uint)PropertyID2.CFG_AxLatchEnable, ref enable);
             Motion2.mAcm2_GetProperty(axis.AxisID, (uint)PropertyID2.CFG_AxLatchBufEdge, ref edge);
@@ -108,17 +86,17 @@ public class DaqLatchTests
             Assert.Equal(new uint[] { 100, 5 }, new[] { axis.LatchBufMinDist, axis.LatchBufEventNum });
 
             // Two triggers 500 apart fill the buffer twice; the second at 50 from it adds nothing.
-            Call(form, "btn_Reset_Click");
+            Click(form, "btn_Reset_Click");
             axis.VelHigh = 50000;
             double first = Position(axis, POSITION_TYPE.POSITION_ACT);
-            Call(form, "btn_SoftTrigger_Click");
+            Click(form, "btn_SoftTrigger_Click");
             foreach (double step in new[] { 500, 50 })
             {
                 Assert.Equal(0u, axis.PTP(ABS_MODE.MOVE_REL, step));
                 WaitReady(axis);
-                Call(form, "btn_SoftTrigger_Click");
+                Click(form, "btn_SoftTrigger_Click");
             }
-            Call(form, "timer1_Tick");
+            Click(form, "timer1_Tick");
             double command = 0, actual = 0;
             uint remain = 0, space = 0;
             Assert.Equal(0u, Motion2.mAcm2_AxGetLatchData(axis.AxisID, 0, ref command));
@@ -130,10 +108,10 @@ public class DaqLatchTests
             Assert.Equal(new[] { "Latched", command.ToString(), actual.ToString(), "2" },
                 new[] { "txb_LatchFlag", "txb_LatchCmdPos", "txb_LatchActPos", "txb_LatchBufCount" }.Select(name => Field<TextBox>(form, name).Text));
 
-            Call(form, "btn_ReadBuffer_Click");
+            Click(form, "btn_ReadBuffer_Click");
             Assert.Equal(new[] { first.ToString(), (first + 500).ToString() }, Field<ListBox>(form, "lst_LatchBufData").Items.Cast<string>());
-            Call(form, "btn_Reset_Click");
-            Call(form, "timer1_Tick");
+            Click(form, "btn_Reset_Click");
+            Click(form, "timer1_Tick");
             Assert.Equal(new[] { "Not latched", "0" }, new[] { Field<TextBox>(form, "txb_LatchFlag").Text, Field<TextBox>(form, "txb_LatchBufCount").Text });
         }
     }

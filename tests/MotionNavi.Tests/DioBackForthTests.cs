@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
@@ -12,6 +11,7 @@ using MotionNaviUtility.FunctionalForm.SingleMotion;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The Digital I/O window (FrmDIO) and the back-and-forth window (FrmBackForth) through their
@@ -19,20 +19,6 @@ using Xunit;
 /// </summary>
 public class DioBackForthTests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-    static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
-
-    static void Call(object owner, string handler, params object[] args) =>
-        owner.GetType().GetMethod(handler, Any).Invoke(owner, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
-
-    static double CommandPosition(Axis axis)
-    {
-        double position = 0;
-        Assert.Equal(0u, axis.GetPosition(POSITION_TYPE.COMMAND_POS, ref position));
-        return position;
-    }
-
     /// <summary>Card 0 answers the 2.0 calls, card 1 the 1.0 calls.</summary>
     [Theory]
     [InlineData(0)]
@@ -49,7 +35,7 @@ public class DioBackForthTests
             uint port = 0;
 
             // The window's timer paints each bit before the first click can come.
-            Call(form, "timer1_Tick");
+            Click(form, "timer1_Tick");
             Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 3));
             Assert.Equal(0u, device.DoGetByte(1, ref port));
             Assert.Equal(0x08u, port);
@@ -59,7 +45,7 @@ public class DioBackForthTests
 
             // A DI port of the stand-in reads the DO port of its number.
             Assert.Equal(0u, device.DoSetByte(1, 0x20));
-            Call(form, "timer1_Tick");
+            Click(form, "timer1_Tick");
             Assert.Equal(Color.Aqua, diGrid.Rows[5].Cells[0].Style.BackColor);
             Assert.NotEqual(Color.Aqua, diGrid.Rows[4].Cells[0].Style.BackColor);
             Assert.Equal(Color.Aqua, doGrid.Rows[5].Cells[0].Style.BackColor);
@@ -95,7 +81,7 @@ public class DioBackForthTests
         var clock = Stopwatch.StartNew();
         do
         {
-            Call(form, "timer1_Tick");
+            Click(form, "timer1_Tick");
             Thread.Sleep(5);
         } while (!until() && clock.ElapsedMilliseconds < 10000);
     }
@@ -103,9 +89,7 @@ public class DioBackForthTests
     static void ReturnHome(Axis axis)
     {
         axis.PTP(ABS_MODE.ABSOLUTE, 0);
-        var clock = Stopwatch.StartNew();
-        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
-            Thread.Sleep(10);
+        WaitReady(axis);
     }
 
     [Fact]
@@ -114,13 +98,13 @@ public class DioBackForthTests
         Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
         using (FrmBackForth form = BackForthOnAxis3("2"))
         {
-            Call(form, "btnStart_Click");
+            Click(form, "btnStart_Click");
             Assert.True(Record(form).Start);
             Tick(form, () => !Record(form).Start);
 
             Assert.False(Record(form).Start);
             Assert.Equal(2u, Record(form).DoneTimes);
-            Assert.Equal(-300, CommandPosition(axis), 6);
+            Assert.Equal(-300, Position(axis), 6);
             var state = Field<System.ComponentModel.BindingList<BackForthStateInfo>>(form, "lstStateInfo")[3];
             Assert.Equal(2, state.DoneCount);
             Assert.Equal(-300, state.DPOS, 6);
@@ -134,17 +118,17 @@ public class DioBackForthTests
         Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
         using (FrmBackForth form = BackForthOnAxis3("100"))
         {
-            Call(form, "btnStart_Click");
+            Click(form, "btnStart_Click");
             Tick(form, () => Record(form).DoneTimes >= 1);
-            Call(form, "btnStop_Click");
+            Click(form, "btnStop_Click");
             Tick(form, () => axis.State == AxisState.STA_AX_READY);
-            double stopped = CommandPosition(axis);
+            double stopped = Position(axis);
             Thread.Sleep(100);
             Tick(form, () => true);
 
             Assert.False(Record(form).Start);
             Assert.InRange(Record(form).DoneTimes, 1u, 2u);
-            Assert.Equal(stopped, CommandPosition(axis));
+            Assert.Equal(stopped, Position(axis));
         }
         ReturnHome(axis);
     }

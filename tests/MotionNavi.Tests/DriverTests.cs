@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -6,6 +5,7 @@ using Advantech.Motion;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// 006's devices and axes against the driver stand-in (stubs/ADVMOT): card 0 answers the 2.0
@@ -14,20 +14,6 @@ using Xunit;
 public class DriverTests
 {
     static Axis AxisOf(int card, int axis) => Common.LstScanDevices[card].CollectionAxis[axis];
-
-    static void WaitReady(Axis axis)
-    {
-        var clock = Stopwatch.StartNew();
-        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
-            Thread.Sleep(10);
-    }
-
-    static double CommandPosition(Axis axis)
-    {
-        double position = 0;
-        Assert.Equal(0u, axis.GetPosition(POSITION_TYPE.COMMAND_POS, ref position));
-        return position;
-    }
 
     [Fact]
     public void DeviceScanFindsBothCardsWithTheirAxes()
@@ -47,11 +33,11 @@ public class DriverTests
     {
         Axis axis = AxisOf(card, 1);
         axis.VelHigh = 50000;
-        double target = CommandPosition(axis) + 2000;
+        double target = Position(axis) + 2000;
         Assert.Equal(0u, axis.PTP(ABS_MODE.ABSOLUTE, target));
         Assert.Equal(AxisState.STA_AX_PTP_MOT, axis.State);
         WaitReady(axis);
-        Assert.Equal(target, CommandPosition(axis), 6);
+        Assert.Equal(target, Position(axis), 6);
     }
 
     [Theory]
@@ -61,14 +47,14 @@ public class DriverTests
     {
         Axis axis = AxisOf(card, 2);
         axis.JogVelHigh = 10000;
-        double start = CommandPosition(axis);
+        double start = Position(axis);
         Assert.Equal(0u, axis.SoftJog(MOTION_DIRECTION.Positive));
         Thread.Sleep(100);
-        Assert.True(CommandPosition(axis) > start);
+        Assert.True(Position(axis) > start);
         Assert.Equal(0u, axis.AxStopDec());
-        double stopped = CommandPosition(axis);
+        double stopped = Position(axis);
         Thread.Sleep(50);
-        Assert.Equal(stopped, CommandPosition(axis));
+        Assert.Equal(stopped, Position(axis));
         Assert.Equal(AxisState.STA_AX_READY, axis.State);
     }
 

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,6 +16,7 @@ using UtilityControl;
 using UtilityControl.CommonClass;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The program's own jobs (004) through FrmMain's handlers, on a UI thread of their own, against
@@ -25,33 +25,6 @@ using Xunit;
 /// </summary>
 public class ExeTests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-    internal static T Field<T>(object owner, string name)
-    {
-        Type type = owner.GetType();
-        while (type.GetField(name, Any) == null)
-            type = type.BaseType;
-        return (T)type.GetField(name, Any).GetValue(owner);
-    }
-
-    internal static void Pump(int milliseconds = 50)
-    {
-        var clock = Stopwatch.StartNew();
-        do
-        {
-            Application.DoEvents();
-            Thread.Sleep(5);
-        } while (clock.ElapsedMilliseconds < milliseconds);
-    }
-
-    internal static void PumpUntil(Func<bool> done, int milliseconds = 5000)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!done() && clock.ElapsedMilliseconds < milliseconds)
-            Pump(10);
-    }
-
     /// <summary>Steps still waiting for their moment; a test that ends drops its own.</summary>
     static readonly List<EventHandler> idleSteps = new List<EventHandler>();
 
@@ -100,19 +73,8 @@ public class ExeTests
         });
     }
 
-    /// <summary>Answers a file dialog with path once it is up (Mono's dialog: its name box and OK button).</summary>
-    static void AnswerFileDialog(FileDialog dialog, string path)
-    {
-        OnIdle(() =>
-        {
-            Form form = Field<Form>(dialog, "form");
-            if (form == null || !form.Visible)
-                return false;
-            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
-            Field<Button>(dialog, "openSaveButton").PerformClick();
-            return true;
-        });
-    }
+    /// <summary>Answers a file dialog with path once it is up.</summary>
+    static void AnswerFileDialog(FileDialog dialog, string path) => OnIdle(() => FileDialogAnswered(dialog, path));
 
     /// <summary>
     /// The one UI thread (STA, as Program.Main's) that every window of these tests lives on: the
@@ -149,15 +111,7 @@ public class ExeTests
         uiWork.Add(() =>
         {
             ThreadExceptionEventHandler uiError = (s, e) => error = error ?? ExceptionDispatchInfo.Capture(e.Exception);
-            EventHandler closeMessageBoxes = (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", Any);
-                    messages.Add(box.Text + ": " + text?.GetValue(box));
-                    box.Close();
-                }
-            };
+            EventHandler closeMessageBoxes = (s, e) => CloseMessageBoxes(messages);
             Application.ThreadException += uiError;
             Application.Idle += closeMessageBoxes;
             try
@@ -451,7 +405,7 @@ public class ExeTests
                 // test host).
                 info.GetType().GetField("bindingDevice", Any).SetValue(info, card);
                 info.GetType().GetField("DeviceType", Any).SetValue(info, card.DeviceType);
-                info.GetType().GetMethod("DeviceInstallInfo", Any).Invoke(info, null);
+                Call(info, "DeviceInstallInfo");
                 rows = Field<ListView>(info, "lV_InstallInfo").Items.Cast<ListViewItem>()
                     .ToDictionary(i => i.Text, i => i.SubItems[1].Text);
                 Field<Button>(info, "btn_OK").PerformClick();

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +14,7 @@ using MotionNaviUtility.DockForm.GlobalForm;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The firmware windows (FormFirmwareDownload, FormFWUpdate) through their handlers, against the
@@ -22,15 +22,6 @@ using Xunit;
 /// </summary>
 public class FirmwareTests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-    static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
-
-    static object Call(object form, string name, params object[] args) =>
-        form.GetType().GetMethod(name, Any).Invoke(form, args);
-
-    static void Handler(object form, string name) => Call(form, name, null, EventArgs.Empty);
-
     /// <summary>
     /// While alive, answers the dialogs that open on any thread: a file dialog with File, a
     /// message box with OK (its text kept in Messages). Mono raises no Idle in a dialog opened
@@ -58,10 +49,7 @@ public class FirmwareTests
             {
                 var dialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
                 if (dialog != null)
-                {
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = File;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
-                }
+                    FileDialogAnswered(dialog, File);
                 else if (form.GetType().Name == "MessageBoxForm")
                 {
                     lock (Messages)
@@ -115,13 +103,13 @@ public class FirmwareTests
         var user = new User { File = path };
         try
         {
-            Handler(form, "button1_Click");
+            Click(form, "button1_Click");
             Assert.Equal(path, Field<TextBox>(form, "txb_FilePath").Text);
             Assert.Equal("1.3.2.0", Field<TextBox>(form, "txb_FileVersion").Text.Trim());
 
             var bar = Field<ProgressBar>(form, "pb_Firmware");
             var seen = new List<int>();
-            Handler(form, "btnStartDownload_Click");
+            Click(form, "btnStartDownload_Click");
             Pump(() => bar.Value == 100 && user.Messages.Count > 0, () => seen.Add(bar.Value));
 
             Assert.Contains(seen, v => v > 0 && v < 100);
@@ -150,18 +138,18 @@ public class FirmwareTests
         var start = Field<Button>(form, "btn_FPGA_StartDownload");
         try
         {
-            Handler(form, "btn_FPGA_OpenFile_Click");
+            Click(form, "btn_FPGA_OpenFile_Click");
             Assert.Equal("U7", Field<TextBox>(form, "tb_DevFunc").Text.Trim());
             Assert.Equal("2.1", Field<TextBox>(form, "tb_CPLDVersion").Text.Trim());
 
-            Handler(form, "btn_FPGA_StartDownload_Click");
+            Click(form, "btn_FPGA_StartDownload_Click");
             Pump(() => bar.Value == 100 && start.Enabled && user.Messages.Count > 0, () => { });
             Assert.Equal(100, bar.Value);
             Assert.StartsWith("Download FPGA firmware has completed!", Assert.Single(user.Messages));
 
             File.Delete(path);
             user.Messages.Clear();
-            Handler(form, "btn_FPGA_StartDownload_Click");
+            Click(form, "btn_FPGA_StartDownload_Click");
             Pump(() => start.Enabled && user.Messages.Count > 0, () => { });
             Assert.Equal("Download FPGA Error!", Assert.Single(user.Messages));
             Pump(() => bar.Value == 0, () => { });
@@ -220,7 +208,7 @@ public class FirmwareTests
         var user = new User { File = package };
         try
         {
-            Handler(form, "btnOpenFile_Click");
+            Click(form, "btnOpenFile_Click");
             var grid = Field<DataGridView>(form, "dgvPack");
             var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
             Assert.Equal(new[] { "fpga.bin", "dsp.ldr" }, rows.Select(r => r.Cells["colName"].Value).ToArray());
@@ -235,7 +223,7 @@ public class FirmwareTests
 
             var bar = Field<ProgressBar>(form, "pbFirmware");
             var seen = new List<int>();
-            Handler(form, "btn_StartDownload_Click");
+            Click(form, "btn_StartDownload_Click");
             Pump(() => user.Messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled, () => seen.Add(bar.Value));
 
             Assert.Contains(seen, v => v > 0 && v < 100);

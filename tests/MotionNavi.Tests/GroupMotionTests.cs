@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
@@ -13,6 +12,7 @@ using MotionNaviUtility.FunctionalForm.GroupMotion;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The group motion window and the path table editor with its dialogs, through their handlers,
@@ -20,21 +20,6 @@ using Xunit;
 /// </summary>
 public class GroupMotionTests
 {
-    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-    static T Field<T>(object o, string name) => ExeTests.Field<T>(o, name);
-
-    static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
-
-    static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
-
-    static double Position(Axis axis)
-    {
-        double position = 0;
-        Assert.Equal(0u, axis.GetPosition(POSITION_TYPE.COMMAND_POS, ref position));
-        return position;
-    }
-
     static void WaitReady(Group group)
     {
         uint state = 0;
@@ -321,7 +306,7 @@ public class GroupMotionTests
 
                 var preview = Field<UtilityControl.LookAhead.advLookAhead>(editor, "advLookAhead1");
                 var bar = Field<Control>(preview, "myProgressBar1");
-                ExeTests.PumpUntil(() => !bar.Visible && Field<ZedGraph.LineItem>(preview, "pathCurve").Points.Count > 0, 10000);
+                PumpUntil(() => !bar.Visible && Field<ZedGraph.LineItem>(preview, "pathCurve").Points.Count > 0, 10000);
                 var points = Field<ZedGraph.LineItem>(preview, "pathCurve").Points;
                 Assert.True(points.Count > 2);
                 Assert.Equal(3000, points[points.Count - 1].X, 3);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advantech.Motion;
 using MotionNaviUtility;
@@ -12,6 +11,7 @@ using UtilityControl;
 using UtilityControl.CommonClass;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The mapping-table editor (MappingTable, FrmMapTabAddDevice, RepetitiveIDList) opened as the
@@ -23,18 +23,6 @@ public class MappingTableTests
     /// <summary>The editor's own folder and file, named as it names them.</summary>
     static readonly string SaveFolder = AppDomain.CurrentDomain.BaseDirectory + "MappingTableFile";
     static readonly string SavedTable = SaveFolder + "/MappingTable.xml";
-
-    static T Field<T>(object owner, string name)
-    {
-        Type type = owner.GetType();
-        while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
-            type = type.BaseType;
-        return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-    }
-
-    static void Click(object form, string handler) =>
-        form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(form, new object[] { null, EventArgs.Empty });
 
     /// <summary>The first failure of a step or of the windows, reported at the end of the test.</summary>
     static Exception error;
@@ -63,16 +51,8 @@ public class MappingTableTests
         timer.Start();
     }
 
-    /// <summary>Answers the file dialog with path once it is up (Mono's dialog: its name box and button).</summary>
-    static void Answer(FileDialog dialog, string path) => Every(() =>
-    {
-        Form form = Field<Form>(dialog, "form");
-        if (form == null || !form.Visible)
-            return false;
-        Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
-        Field<Button>(dialog, "openSaveButton").PerformClick();
-        return true;
-    });
+    /// <summary>Answers the file dialog with path once it is up.</summary>
+    static void Answer(FileDialog dialog, string path) => Every(() => FileDialogAnswered(dialog, path));
 
     /// <summary>Types text into a cell as a user does and leaves the cell.</summary>
     static void Edit(DataGridView grid, int column, int row, string text)
@@ -123,11 +103,7 @@ public class MappingTableTests
             sync.Show(panel, DockState.Document);
             Every(() =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
-                    box.Close();
-                }
+                CloseMessageBoxes(messages);
                 return done;
             });
             Every(() =>
@@ -147,8 +123,7 @@ public class MappingTableTests
                 return true;
             });
             TreeNode node = tree.tviewDevices.Nodes[1].Nodes[LanMsg.GetMessage(MsgKey.MappingTable)];
-            tree.GetType().GetMethod("tviewDevices_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(tree, new object[] { null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+            Call(tree, "tviewDevices_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
         }
         finally
         {

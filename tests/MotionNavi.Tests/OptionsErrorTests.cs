@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advantech.Motion;
 using MotionNaviUtility;
@@ -10,6 +9,7 @@ using MotionNaviUtility.DockForm.GlobalForm;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// EMG properties, error history, options and the download password (004) through their own
@@ -17,10 +17,6 @@ using Xunit;
 /// </summary>
 public class OptionsErrorTests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-    static T Field<T>(object owner, string name) => ExeTests.Field<T>(owner, name);
-
     static MotionDevice Card => Common.LstScanDevices[0];
 
     /// <summary>An error history of the card, refreshed every 100 ms, shown for body and closed.</summary>
@@ -78,14 +74,14 @@ public class OptionsErrorTests
             Assert.Equal(0, grid.Rows.Count);
 
             uint code = CauseError(3);
-            ExeTests.PumpUntil(() => grid.Rows.Count > 0);
+            PumpUntil(() => grid.Rows.Count > 0);
 
             Assert.Equal(new[] { "Axis" }, Column(grid, "ColumnType"));
             Assert.Equal(new[] { Card.CollectionAxis[3].AxisID.ToString() }, Column(grid, "ColumnID"));
             Assert.Equal(new[] { Convert.ToString((long)code, 16) }, Column(grid, "ColumnErrorCode"));
             Assert.Equal(new[] { "Ready" }, Column(grid, "ColumnAxisState"));
             Field<Button>(history, "btn_ClearErrorHistory").PerformClick();
-            ExeTests.Pump(300);
+            Pump(300);
             Assert.Equal(0, grid.Rows.Count);
         });
     }
@@ -103,7 +99,7 @@ public class OptionsErrorTests
             Field<ComboBox>(history, "cmb_FilterType").SelectedIndex = 3;
             Field<TextBox>(history, "txb_FilterValueTxb").Text = kept;
             Field<Button>(history, "btn_FilterSet").PerformClick();
-            ExeTests.Pump(300);
+            Pump(300);
 
             Assert.NotEmpty(Column(grid, "ColumnID"));
             Assert.All(Column(grid, "ColumnID"), id => Assert.Equal(kept, id));
@@ -124,16 +120,15 @@ public class OptionsErrorTests
             ErrorHistory history = main.errorHistory;
             var expert = Field<RadioButton>(history, "rdo_ExpertMode");
             var calledFunctions = Field<Button>(history, "btn_GetCalledFunctions");
-            MethodInfo keyDown = typeof(FrmMain).GetMethod("FrmMain_KeyDown", Any);
 
-            keyDown.Invoke(main, new object[] { main, pressed });
+            Call(main, "FrmMain_KeyDown", main, pressed);
             shown = expert.Visible && calledFunctions.Visible;
             expert.Checked = true;
             calledFunctions.PerformClick();
             Form view = history.OwnedForms.Single();
             functions = view.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
             view.Close();
-            keyDown.Invoke(main, new object[] { main, pressed });
+            Call(main, "FrmMain_KeyDown", main, pressed);
             hiddenAgain = !expert.Visible && !calledFunctions.Visible && !expert.Checked;
             history.Close();
         });
@@ -193,7 +188,7 @@ public class OptionsErrorTests
             password.Show();
             Field<TextBox>(password, "txb_Password").Text = "1234";
             Field<Button>(password, "btn_OK").PerformClick();
-            ExeTests.Pump(100);
+            Pump(100);
             open = password.Visible && password.DialogResult == DialogResult.None && Field<TextBox>(password, "txb_Password").Text == "";
             password.Close();
         }, messages);

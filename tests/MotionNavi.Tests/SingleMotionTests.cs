@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
@@ -9,6 +8,7 @@ using MotionNaviUtility.FunctionalForm.SingleMotion;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The single-axis motion window (004) and the windows it opens, on card 0 of the driver
@@ -16,13 +16,6 @@ using Xunit;
 /// </summary>
 public class SingleMotionTests
 {
-    const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-    static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private | BindingFlags.Public).GetValue(form);
-
-    static void Click(object form, string handler) =>
-        form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
-
     /// <summary>The window on card 0 with the given axis picked in its axis selector.</summary>
     static FrmSingleMotion Open(int axis)
     {
@@ -31,29 +24,8 @@ public class SingleMotionTests
         return form;
     }
 
-    static void Pump(int ms)
-    {
-        var clock = Stopwatch.StartNew();
-        while (clock.ElapsedMilliseconds < ms)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
-    }
-
-    static void WaitReady(Axis axis)
-    {
-        var clock = Stopwatch.StartNew();
-        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
-            Pump(10);
-    }
-
-    static double CommandPosition(Axis axis)
-    {
-        double position = 0;
-        Assert.Equal(0u, axis.GetPosition(POSITION_TYPE.COMMAND_POS, ref position));
-        return position;
-    }
+    /// <summary>Waits for the axis with the windows' timers running.</summary>
+    static void WaitReady(Axis axis) => PumpUntil(() => axis.State == AxisState.STA_AX_READY);
 
     /// <summary>Acts on the first shown form of type T once a modal loop runs.</summary>
     static void WhenShown<T>(Action<T> act) where T : Form
@@ -79,15 +51,15 @@ public class SingleMotionTests
         Axis axis = Field<Axis>(form, "bindingAxis");
         axis.VelHigh = 50000;
         axis.NewPos = 1500;
-        double start = CommandPosition(axis);
+        double start = Position(axis);
         Click(form, "btnP_Click");
         WaitReady(axis);
-        Assert.Equal(start + 1500, CommandPosition(axis), 6);
+        Assert.Equal(start + 1500, Position(axis), 6);
 
         Field<RadioButton>(form, "rdoAbs").Checked = true;
         Click(form, "btnN_Click");
         WaitReady(axis);
-        Assert.Equal(-1500, CommandPosition(axis), 6);
+        Assert.Equal(-1500, Position(axis), 6);
         form.Dispose();
     }
 
@@ -98,14 +70,14 @@ public class SingleMotionTests
         Axis axis = Field<Axis>(form, "bindingAxis");
         axis.JogVelHigh = 10000;
         Field<RadioButton>(form, "rdoJog").Checked = true;
-        double start = CommandPosition(axis);
+        double start = Position(axis);
         Click(form, "btnN_Click");
         Thread.Sleep(100);
-        Assert.True(CommandPosition(axis) < start);
+        Assert.True(Position(axis) < start);
         Click(form, "btnStop_Click");
-        double stopped = CommandPosition(axis);
+        double stopped = Position(axis);
         Thread.Sleep(50);
-        Assert.Equal(stopped, CommandPosition(axis));
+        Assert.Equal(stopped, Position(axis));
         Assert.Equal(AxisState.STA_AX_READY, axis.State);
         form.Dispose();
     }
@@ -137,11 +109,11 @@ public class SingleMotionTests
         axis.VelHigh = 50000;
         axis.PTP(ABS_MODE.RELATIVE_MOVE, 700);
         WaitReady(axis);
-        Assert.NotEqual(0, CommandPosition(axis));
+        Assert.NotEqual(0, Position(axis));
         Field<RadioButton>(form, "rdoHome").Checked = true;
         Click(form, "btnN_Click");
         WaitReady(axis);
-        Assert.Equal(0, CommandPosition(axis));
+        Assert.Equal(0, Position(axis));
         form.Dispose();
     }
 
@@ -192,7 +164,7 @@ public class SingleMotionTests
         var pt = new FormPtPvt(single);
         pt.Show();
         var table = Field<DataGridView>(pt, "dgvPvtTable");
-        double start = CommandPosition(axis);
+        double start = Position(axis);
         table.Rows.Add(start + 100, "50");
         table.Rows.Add(start + 400, "150");
         table.Rows.Add(start - 250, "300");
@@ -201,7 +173,7 @@ public class SingleMotionTests
         Click(pt, "btnStart_Click");
         Assert.Equal(AxisState.STA_AX_PTP_MOT, axis.State);
         WaitReady(axis);
-        Assert.Equal(start - 250, CommandPosition(axis), 6);
+        Assert.Equal(start - 250, Position(axis), 6);
         pt.Dispose();
         single.Dispose();
     }
@@ -235,15 +207,15 @@ public class SingleMotionTests
         Assert.Equal(AxisState.STA_AX_EXT_JOG, axis.State);
         // JOG+ held down jogs the axis; released, it stops.
         axis.JogVelHigh = 10000;
-        double start = CommandPosition(axis);
+        double start = Position(axis);
         var press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-        typeof(FrmExternalDrive).GetMethod("btnJogP_MouseDown", Private).Invoke(drive, new object[] { null, press });
+        Call(drive, "btnJogP_MouseDown", null, press);
         Thread.Sleep(100);
-        typeof(FrmExternalDrive).GetMethod("btnJogP_MouseUp", Private).Invoke(drive, new object[] { null, press });
-        double stopped = CommandPosition(axis);
+        Call(drive, "btnJogP_MouseUp", null, press);
+        double stopped = Position(axis);
         Assert.True(stopped > start);
         Thread.Sleep(50);
-        Assert.Equal(stopped, CommandPosition(axis));
+        Assert.Equal(stopped, Position(axis));
         Field<RadioButton>(drive, "rdoMPG").Checked = true;
         Assert.Equal(AxisState.STA_AX_EXT_MPG, axis.State);
         drive.Close();
@@ -257,7 +229,7 @@ public class SingleMotionTests
         var binding = new BindingDI(axis);
         binding.Show();
         // Row 1 is JOG+ (property 5220); its DI cell opens the binding menu.
-        typeof(BindingDI).GetMethod("dataGridView1_CellClick", Private).Invoke(binding, new object[] { null, new DataGridViewCellEventArgs(2, 1) });
+        Call(binding, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(2, 1));
         Field<ContextMenuStrip>(binding, "contextMenuStrip1").Close();
         WhenShown<DeviceDIs>(dialog =>
         {

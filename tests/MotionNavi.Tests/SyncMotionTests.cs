@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
@@ -9,6 +8,7 @@ using MotionNaviUtility.FunctionalForm.SyncMotion;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The synchronized-motion window (FrmSyncMotion) through its own handlers, on the 2.0 card of
@@ -16,27 +16,6 @@ using Xunit;
 /// </summary>
 public class SyncMotionTests
 {
-    static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-    static void Click(object form, string handler) =>
-        form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(form, new object[] { null, EventArgs.Empty });
-
-    static double Position(Axis axis, POSITION_TYPE type = POSITION_TYPE.CMD_POS)
-    {
-        double position = 0;
-        Assert.Equal(0u, axis.GetPosition(type, ref position));
-        return position;
-    }
-
-    static void WaitReady(Axis axis)
-    {
-        var clock = Stopwatch.StartNew();
-        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
-            Thread.Sleep(10);
-    }
-
     static FrmSyncMotion Open(out Axis master, out Axis slave)
     {
         var form = new FrmSyncMotion(Common.LstScanDevices[0]);
