@@ -172,6 +172,10 @@ double plan_now(plan_t *p, double t);
 void plan_start(plan_t *p, int state, double t);
 void gp_stop(group_t *g, double t);
 int gp_state(group_t *g, double t);
+U32 gp_begin(group_t *g, double *cur);
+/* A group by its first-generation handle, by its second-generation id. */
+#define GPH(g, h) group_t *g = (group_t *)by_handle(h, K_GP); if (!g) return FAIL(NULL, E_HANDLE)
+#define GPI(g, id) group_t *g = (group_t *)by_id(K_GP, id); if (!g) return FAIL(NULL, cm2_ready ? E_ID : E_NOINIT)
 
 /* paths.c */
 U32 path_load_csv(group_t *g, const char *file, U32 *count);

@@ -1119,7 +1119,7 @@ static double gp_vel(group_t *g, double t)
 }
 
 /* Checks that the group can start a move and sets its plan up at the axes' positions. */
-static U32 gp_begin(group_t *g, double *cur)
+U32 gp_begin(group_t *g, double *cur)
 {
     double t = now_s();
     if (!g->nax)
@@ -1177,8 +1177,7 @@ static U32 arc_cmd(U32 base, int rel, int ccw)
     return base + (ccw ? 2 : 0) + rel;     /* 3-point arcs and spirals */
 }
 
-/* First generation: the group handle is the group's address; zero creates a group on the axis's card. */
-#define GPH(g, h) group_t *g = (group_t *)by_handle(h, K_GP); if (!g) return FAIL(NULL, E_HANDLE)
+/* First generation: the group handle is the group's address (GPH); zero creates a group on the axis's card. */
 
 static U32 gp_add_axis(group_t *g, axis_t *a)
 {
@@ -1344,8 +1343,7 @@ API U32 mAcm_GpResumeMotion(void *gh) { APIBEGIN; GPH(g, gh); return gp_pause(g,
 API U32 mAcm_GpStopDec(void *gh) { APIBEGIN; GPH(g, gh); gp_stop(g, now_s()); return OK; }
 API U32 mAcm_GpStopEmg(void *gh) { APIBEGIN; GPH(g, gh); gp_stop(g, now_s()); return OK; }
 
-/* Second generation: groups by the mapping table's group ids. */
-#define GPI(g, id) group_t *g = (group_t *)by_id(K_GP, id); if (!g) return FAIL(NULL, cm2_ready ? E_ID : E_NOINIT)
+/* Second generation: groups by the mapping table's group ids (GPI). */
 
 API U32 mAcm2_GpCreate(U32 id, U32 *axes, U32 n)
 {

@@ -263,22 +263,14 @@ U32 path_load_csv(group_t *g, const char *file, U32 *count)
 /* Runs entries run_first..run_last of the buffer, repeat times. */
 static U32 path_start(group_t *g, U32 first, U32 last, U32 repeat)
 {
-    double t = now_s(), cur[MAXGPAX];
+    double cur[MAXGPAX];
+    U32 rc;
     if (!g->nax)
         return FAIL(g, E_NOTGROUPED);
     if (!g->npath || first > last || last >= (U32)g->npath)
         return FAIL(g, E_RANGE);
-    if (gp_state(g, t) != GS_READY)
-        return FAIL(g, E_STATE);
-    for (int j = 0; j < g->nax; j++)
-        if (ax_busy(g->ax[j]) || ax_state(g->ax[j], t) != ST_READY)
-            return FAIL(g, E_STATE);
-    plan_clear(&g->plan);
-    g->plan.nax = g->nax;
-    for (int j = 0; j < g->nax; j++) {
-        g->plan.ax[j] = g->ax[j];
-        cur[j] = g->ax[j]->pos;
-    }
+    if ((rc = gp_begin(g, cur)) != OK)
+        return rc;
     for (U32 r = 0; r < (repeat ? repeat : 1); r++)
         for (U32 i = first; i <= last; i++)
             if (path_entry_plan(g, &g->path[i], cur, i))
@@ -286,7 +278,7 @@ static U32 path_start(group_t *g, U32 first, U32 last, U32 repeat)
     g->run_first = first;
     g->run_last = last;
     g->pathing = 1;
-    plan_start(&g->plan, ST_SYNC, t);
+    plan_start(&g->plan, ST_SYNC, now_s());
     return OK;
 }
 
@@ -312,8 +304,6 @@ static void path_status(group_t *g, U32 *cur, U32 *func, U32 *remain, U32 *free_
 }
 
 /* ---- First-generation path calls: the path handle is the group's buffer ---- */
-
-#define GPH(g, h) group_t *g = (group_t *)by_handle(h, K_GP); if (!g) return FAIL(NULL, E_HANDLE)
 
 API U32 mAcm_GpLoadPath(void *gh, const char *file, void **ph, U32 *count)
 {
@@ -379,8 +369,6 @@ API U32 mAcm_GpGetPathStatus(void *gh, U32 *cur, U32 *func, U32 *remain, U32 *fr
 }
 
 /* ---- Second-generation path calls ---- */
-
-#define GPI(g, id) group_t *g = (group_t *)by_id(K_GP, id); if (!g) return FAIL(NULL, cm2_ready ? E_ID : E_NOINIT)
 
 API U32 mAcm2_GpLoadPath(U32 id, const char *file, U32 *count)
 {
