@@ -1,4 +1,8 @@
+using System;
+using System.Linq;
 using MotionNaviUtility.DockForm.GlobalForm;
+using UtilityControl;
+using WeifenLuo.WinFormsUI.Docking;
 
 namespace MotionNaviUtility
 {
@@ -9,5 +13,20 @@ namespace MotionNaviUtility
         /// </summary>
         public static FormDevices frmDevice;
         public static FrmAxisState frmAxisState;
+
+        /// <summary>
+        /// Closes the documents that match, leaving the device tree and the axis-state view open
+        /// (the tab menus of the motion windows).
+        /// </summary>
+        public static void CloseDocuments(Func<IDockContent, bool> match)
+        {
+            foreach (IDockContent content in Common.DPanel.Contents.ToList())
+            {
+                if (!(content is FormDevices) && !(content is FrmAxisState) && match(content))
+                {
+                    (content as DockContent)?.Close();
+                }
+            }
+        }
     }
 }

@@ -1,17 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using UtilityControl;
 using UtilityControl.CommonClass;
 using WeifenLuo.WinFormsUI.Docking;
 using Advantech.Motion;
-using MotionNaviUtility.FunctionalForm;
-using MotionNaviUtility.FunctionalForm.DIO;
-using MotionNaviUtility.FunctionalForm.GroupMotion;
-using MotionNaviUtility.FunctionalForm.SingleMotion;
-using MotionNaviUtility.FunctionalForm.SyncMotion;
-using MotionNaviUtility.DockForm.GlobalForm;
-using MotionNaviUtility.FunctionalForm.PWM;
 
 namespace MotionNaviUtility.DockForm.Motion
 {
@@ -240,14 +232,7 @@ namespace MotionNaviUtility.DockForm.Motion
         /// </summary>
         private void toolStripMenuItem_CloseTheDocument_Click(object sender, EventArgs e)
         {
-            try
-            {
-                CloseDocument(Common.DPanel.ActiveContent);
-            }
-            catch (Exception)
-            {
-
-            }
+            CommonVar.CloseDocuments(m => m == Common.DPanel.ActiveContent);
         }
 
         /// <summary>
@@ -255,7 +240,7 @@ namespace MotionNaviUtility.DockForm.Motion
         /// </summary>
         private void closeAllDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseDocuments(false);
+            CommonVar.CloseDocuments(m => true);
         }
 
         /// <summary>
@@ -263,44 +248,8 @@ namespace MotionNaviUtility.DockForm.Motion
         /// </summary>
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseDocuments(true);
-        }
-
-        private void CloseDocuments(bool keepActive)
-        {
-            try
-            {
-                // Targets are collected first because closing a document removes it from
-                // DPanel.Contents.
-                List<IDockContent> lstDocums = new List<IDockContent>();
-                for (int i = 0; i < Common.DPanel.Contents.Count; i++)
-                {
-                    if (!(Common.DPanel.Contents[i] is FormDevices) && !(Common.DPanel.Contents[i] is FrmAxisState) && !(keepActive && Common.DPanel.Contents[i] == Common.DPanel.ActiveContent))
-                    {
-                        lstDocums.Add(Common.DPanel.Contents[i]);
-                    }
-                }
-                for (int i = 0; i < lstDocums.Count; i++)
-                {
-                    CloseDocument(lstDocums[i]);
-                }
-            }
-            catch (Exception)
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// Closes the document windows only; other content is left open.
-        /// </summary>
-        private static void CloseDocument(IDockContent actCont)
-        {
-            if (actCont is FrmSingleMotion || actCont is FrmGroupMotion || actCont is FrmSyncMotion || actCont is FrmDIO || actCont is FrmAIO
-                || actCont is FrmBackForth || actCont is FormMotionDAQ || actCont is FrmLatch || actCont is FrmCompare || actCont is FrmPWM)
-            {
-                ((Form)actCont).Close();
-            }
+            IDockContent active = Common.DPanel.ActiveContent;
+            CommonVar.CloseDocuments(m => m != active);
         }
     }
 }

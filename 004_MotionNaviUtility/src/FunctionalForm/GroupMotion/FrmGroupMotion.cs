@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Advantech.Motion;
 using UtilityControl;
 using UtilityControl.CommonClass;
-using MotionNaviUtility.DockForm.GlobalForm;
 using MotionNaviUtility.DockForm.Motion.GroupMotion;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -284,59 +283,18 @@ namespace MotionNaviUtility.FunctionalForm.GroupMotion
         #region 右键菜单
         private void toolStripMenuItem_CloseTheDocumnet_Click(object sender, EventArgs e)
         {
-            try
-            {
-                IDockContent content = Common.DPanel.ActiveContent;
-                if (content is DockContent)
-                {
-                    ((DockContent)content).Close();
-                }
-            }
-            catch (Exception)
-            {
-            }
+            CommonVar.CloseDocuments(m => m == Common.DPanel.ActiveContent);
         }
 
         private void closeAllDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            try
-            {
-                List<IDockContent> listContents = new List<IDockContent>();
-
-                for (int i = 0; i < Common.DPanel.Contents.Count; i++)
-                {
-                    if (!(Common.DPanel.Contents[i] is FormDevices || Common.DPanel.Contents[i] is FrmAxisState))
-                        listContents.Add(Common.DPanel.Contents[i]);
-                }
-                for (int i = 0; i < listContents.Count; i++)
-                {
-                    ((DockContent)listContents[i]).Close();
-                }
-            }
-            catch (Exception)
-            {
-            }
+            CommonVar.CloseDocuments(m => true);
         }
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            try
-            {
-                List<IDockContent> listContents = new List<IDockContent>();
-
-                for (int i = 0; i < Common.DPanel.Contents.Count; i++)
-                {
-                    if (!(Common.DPanel.Contents[i] is FormDevices || Common.DPanel.Contents[i] is FrmAxisState) && Common.DPanel.Contents[i] != Common.DPanel.ActiveContent)
-                        listContents.Add(Common.DPanel.Contents[i]);
-                }
-                for (int i = 0; i < listContents.Count; i++)
-                {
-                    ((DockContent)listContents[i]).Close();
-                }
-            }
-            catch (Exception)
-            {
-            }
+            IDockContent active = Common.DPanel.ActiveContent;
+            CommonVar.CloseDocuments(m => m != active);
         }
         #endregion
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using Advantech.Motion;
-using MotionNaviUtility.DockForm.GlobalForm;
 using MotionNaviUtility.FunctionalForm.PWM.Config;
 using UtilityControl;
 using UtilityControl.CommonClass;
@@ -150,34 +148,20 @@ namespace MotionNaviUtility.FunctionalForm.PWM
             lbl_PWMValue.Text = status.PWMValue.ToString();
         }
 
-        /// <summary>
-        /// Closes the documents that match, leaving the device tree and the axis-state view open.
-        /// </summary>
-        private static void CloseDocuments(Func<IDockContent, bool> match)
-        {
-            foreach (IDockContent content in Common.DPanel.Contents.ToList())
-            {
-                if (!(content is FormDevices) && !(content is FrmAxisState) && match(content))
-                {
-                    (content as DockContent)?.Close();
-                }
-            }
-        }
-
         private void toolStripMenuItem_CloseTheDocument_Click(object sender, EventArgs e)
         {
-            CloseDocuments(m => m == Common.DPanel.ActiveContent);
+            CommonVar.CloseDocuments(m => m == Common.DPanel.ActiveContent);
         }
 
         private void closeAllDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseDocuments(m => true);
+            CommonVar.CloseDocuments(m => true);
         }
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             IDockContent active = Common.DPanel.ActiveContent;
-            CloseDocuments(m => m != active);
+            CommonVar.CloseDocuments(m => m != active);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 using Advantech.Motion;
 using UtilityControl;
@@ -176,18 +175,14 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             Close();
         }
 
-        // Closes all document windows; the device tree and the axis-state pane are not documents.
         private void closeAllDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (IDockContent content in Common.DPanel.Documents.ToArray())
-                content.DockHandler.Close();
+            CommonVar.CloseDocuments(m => true);
         }
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (IDockContent content in Common.DPanel.Documents.ToArray())
-                if (content != this)
-                    content.DockHandler.Close();
+            CommonVar.CloseDocuments(m => m != this);
         }
         #endregion
     }

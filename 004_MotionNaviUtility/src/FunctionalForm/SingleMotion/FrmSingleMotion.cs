@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Advantech.Motion;
-using MotionNaviUtility.DockForm.GlobalForm;
 using MotionNaviUtility.Properties;
 using UtilityControl;
 using UtilityControl.CommonClass;
@@ -280,28 +278,12 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
 
         private void closeAllDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseDocuments(null);
+            CommonVar.CloseDocuments(m => true);
         }
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseDocuments(this);
-        }
-
-        /// <summary>
-        /// Closes every document but the one kept; the device tree and axis state windows stay.
-        /// Targets are collected first, so closing does not shift the Contents being walked.
-        /// </summary>
-        private void CloseDocuments(IDockContent keep)
-        {
-            List<DockContent> listContents = new List<DockContent>();
-            foreach (IDockContent content in Common.DPanel.Contents)
-            {
-                if (!(content is FormDevices || content is FrmAxisState) && content != keep)
-                    listContents.Add((DockContent)content);
-            }
-            foreach (DockContent content in listContents)
-                content.Close();
+            CommonVar.CloseDocuments(m => m != this);
         }
         #endregion
 
