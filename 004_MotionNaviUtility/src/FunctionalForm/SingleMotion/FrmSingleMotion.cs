@@ -298,13 +298,7 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             bindingDevice = Common.LstScanDevices.Find(m => m.DeviceName == bindingDevice.DeviceName);
             boardSelect1.InitComboboxItems();
             axisSelect1.BingdingDevice = bindingDevice;
-            Axis axis = null;
-            foreach (Axis item in bindingDevice.CollectionAxis)
-            {
-                if (item.AxisID == axisID)
-                    axis = item;
-            }
-            BindAxis(axis ?? bindingDevice.CollectionAxis[0]);
+            BindAxis(bindingDevice.CollectionAxis.Find(axisID) ?? bindingDevice.CollectionAxis[0]);
             axisSelect1.AxisID = (int)bindingAxis.AxisID;
             errorMsg1.BindingDevice = bindingDevice;
         }
