@@ -5,9 +5,9 @@
  *   are trimmed and lose one pair of enclosing quotes, a missing section or key gives the default,
  *   a write replaces the key's line, adds the key at the end of its section, or adds the section
  *   at the end of the file (created if absent); lines are written with CRLF as Windows writes them.
- * - LCMapStringW / LCMapStringA with LCMAP_TRADITIONAL_CHINESE (LanMsg.ChineseString): simplified
- *   to traditional Chinese, one character for one, over the characters of the program's texts.
- *   Mono passes strings as UTF-8 to the A entry and as UTF-16 to the W entry (CharSet.Unicode).
+ * - LCMapStringW with LCMAP_TRADITIONAL_CHINESE (LanMsg.ChineseString): simplified to
+ *   traditional Chinese, one character for one, over the characters of the program's texts.
+ *   LanMsg declares it with CharSet.Unicode, so Mono calls the W entry with UTF-16 strings.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -186,28 +186,3 @@ int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_
     return n;
 }
 
-/* The same over UTF-8 text; counts are in bytes, and the mapped characters keep their length. */
-int LCMapStringA(int locale, int flags, const char *src, int cchSrc, char *dest, int cchDest)
-{
-    const unsigned char *s = (const unsigned char *)src;
-    int i = 0, n = cchSrc < 0 ? (int)strlen(src) + 1 : cchSrc;
-    if (cchDest == 0)
-        return n;
-    if (n > cchDest)
-        return 0;
-    while (i < n) {
-        uint32_t c = map_char(flags, (s[i] & 0xF0) == 0xE0 && i + 2 < n
-                                         ? (uint32_t)(s[i] & 0x0F) << 12 | (s[i + 1] & 0x3F) << 6 | (s[i + 2] & 0x3F)
-                                         : s[i]);
-        if ((s[i] & 0xF0) == 0xE0 && i + 2 < n) {
-            dest[i] = (char)(0xE0 | c >> 12);
-            dest[i + 1] = (char)(0x80 | (c >> 6 & 0x3F));
-            dest[i + 2] = (char)(0x80 | (c & 0x3F));
-            i += 3;
-        } else {
-            dest[i] = (char)s[i];
-            i++;
-        }
-    }
-    return n;
-}
