@@ -78,6 +78,18 @@ public class FirmwareTests
         }
     }
 
+    /// <summary>
+    /// Closes the window once its download threads have ended: their last steps Invoke the UI,
+    /// and FormClosing joins them.
+    /// </summary>
+    static void Close(Form form, params string[] threads)
+    {
+        Func<bool> ended = () => threads.All(name => Field<Thread>(form, name)?.IsAlive != true);
+        Pump(ended, () => { });
+        if (ended())
+            form.Close();
+    }
+
     static string TempFile(string extension, byte[] content)
     {
         string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
@@ -119,7 +131,7 @@ public class FirmwareTests
         }
         finally
         {
-            form.Close();
+            Close(form, "thread", "thread1");
             user.Dispose();
             File.Delete(path);
         }
@@ -157,7 +169,7 @@ public class FirmwareTests
         }
         finally
         {
-            form.Close();
+            Close(form, "thread", "thread1");
             user.Dispose();
             File.Delete(path);
         }
@@ -231,12 +243,13 @@ public class FirmwareTests
             Assert.Equal(0u, Motion2.mAcm2_GetDSPFrmWareDwnLoadRate(card.LogicalID, ref rate));
             Assert.Equal(100, rate);
             Assert.StartsWith("Download DSP firmware has completed!", user.Messages[1]);
-            Assert.Equal("100.00%", Field<Label>(form, "lblPercentage").Text);
+            // the finished text, or the rate timer's last tick after it ("100.00 %")
+            Assert.Equal("100.00%", Field<Label>(form, "lblPercentage").Text.Replace(" ", ""));
             Assert.False(Directory.Exists("Temp"));
         }
         finally
         {
-            form.Close();
+            Close(form, "downloadThread");
             user.Dispose();
             File.Delete(package);
         }

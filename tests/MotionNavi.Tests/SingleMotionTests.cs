@@ -27,14 +27,17 @@ public class SingleMotionTests
     /// <summary>Waits for the axis with the windows' timers running.</summary>
     static void WaitReady(Axis axis) => PumpUntil(() => axis.State == AxisState.STA_AX_READY);
 
-    /// <summary>Acts on the first shown form of type T once a modal loop runs.</summary>
-    static void WhenShown<T>(Action<T> act) where T : Form
+    /// <summary>
+    /// Acts on the first modal form of type T once a modal loop runs; disposed when the step that
+    /// opens it is done, so that it never acts in a later test.
+    /// </summary>
+    static IDisposable WhenShown<T>(Action<T> act) where T : Form
     {
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
             foreach (Form open in Application.OpenForms)
-                if (open is T shown && shown.Visible)
+                if (open is T shown && shown.Visible && shown.Modal)
                 {
                     timer.Dispose();
                     act(shown);
@@ -42,6 +45,7 @@ public class SingleMotionTests
                 }
         };
         timer.Start();
+        return timer;
     }
 
     [Fact]
@@ -126,8 +130,8 @@ public class SingleMotionTests
         var view = Field<AxisSetupView>(setup, "axisSetupView1");
         double velHigh = axis.VelHigh + 111;
         view.propertyNameValueModify["Vel High"] = velHigh;
-        WhenShown<UtilityControl.GlobalForm.AxisSetupDownProperty>(dialog => dialog.Close());
-        Click(setup, "btnOK_Click");
+        using (WhenShown<UtilityControl.GlobalForm.AxisSetupDownProperty>(dialog => dialog.Close()))
+            Click(setup, "btnOK_Click");
         double value = 0;
         Assert.Equal(0u, Motion2.mAcm2_GetProperty(axis.AxisID, 4001, ref value));
         Assert.Equal(velHigh, value);
@@ -150,8 +154,8 @@ public class SingleMotionTests
         // Card 0's own axis 1 is left out, card 1's axis 1 (the same ID) is offered.
         Assert.DoesNotContain("1-Axis(1)  PCI-1245 BID#0", targets.Items.Cast<string>());
         targets.SetItemChecked(targets.Items.IndexOf("1-Axis(1)  PCI-1245E BID#1"), true);
-        WhenShown<Form>(done => done.Close());
-        Click(setup, "btnCopy_Click");
+        using (WhenShown<Form>(done => done.Close()))
+            Click(setup, "btnCopy_Click");
         Assert.Equal(1234, target.VelLow);
         setup.Dispose();
     }
@@ -231,13 +235,13 @@ public class SingleMotionTests
         // Row 1 is JOG+ (property 5220); its DI cell opens the binding menu.
         Call(binding, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(2, 1));
         Field<ContextMenuStrip>(binding, "contextMenuStrip1").Close();
-        WhenShown<DeviceDIs>(dialog =>
+        using (WhenShown<DeviceDIs>(dialog =>
         {
             TreeView tree = Field<TreeView>(dialog, "treeView1");
             tree.SelectedNode = tree.Nodes[0].Nodes[1].Nodes[3];
             Click(dialog, "btn_OK_Click");
-        });
-        Click(binding, "bindingToolStripMenuItem_Click");
+        }))
+            Click(binding, "bindingToolStripMenuItem_Click");
         double di = 0;
         Motion2.mAcm2_GetProperty(axis.AxisID, 5220, ref di);
         Assert.Equal(11, di);
