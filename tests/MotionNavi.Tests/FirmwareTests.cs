@@ -85,7 +85,7 @@ public class FirmwareTests
     static void Close(Form form, params string[] threads)
     {
         Func<bool> ended = () => threads.All(name => Field<Thread>(form, name)?.IsAlive != true);
-        Pump(ended, () => { });
+        PumpUntil(ended, 10000);
         if (ended())
             form.Close();
     }
@@ -155,16 +155,16 @@ public class FirmwareTests
             Assert.Equal("2.1", Field<TextBox>(form, "tb_CPLDVersion").Text.Trim());
 
             Click(form, "btn_FPGA_StartDownload_Click");
-            Pump(() => bar.Value == 100 && start.Enabled && user.Messages.Count > 0, () => { });
+            PumpUntil(() => bar.Value == 100 && start.Enabled && user.Messages.Count > 0, 10000);
             Assert.Equal(100, bar.Value);
             Assert.StartsWith("Download FPGA firmware has completed!", Assert.Single(user.Messages));
 
             File.Delete(path);
             user.Messages.Clear();
             Click(form, "btn_FPGA_StartDownload_Click");
-            Pump(() => start.Enabled && user.Messages.Count > 0, () => { });
+            PumpUntil(() => start.Enabled && user.Messages.Count > 0, 10000);
             Assert.Equal("Download FPGA Error!", Assert.Single(user.Messages));
-            Pump(() => bar.Value == 0, () => { });
+            PumpUntil(() => bar.Value == 0, 10000);
             Assert.Equal(0, bar.Value);
         }
         finally
