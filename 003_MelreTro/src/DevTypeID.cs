@@ -48,6 +48,7 @@ namespace MelreTro
         PCIE1203 = 0x63,
         PCI1203_MAS = 0x64,
         PCIE1203_MAS = 0x65,
+        PCIE1245 = 0x66,
         PCI1285HT = 0x80,
         /// <summary>
         /// Entries from 0xA7 to 0xBC are the matching non-V ids plus 0x80; PCI1245 is 0x27 and

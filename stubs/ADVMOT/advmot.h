@@ -39,7 +39,7 @@ enum { ST_DISABLE, ST_READY, ST_STOPPING, ST_ERROR_STOP, ST_HOMING, ST_PTP, ST_C
        ST_EXT_JOG, ST_EXT_MPG, ST_PAUSE, ST_BUSY };
 enum { GS_READY = 1, GS_MOTION = 4, GS_PATHING = 6, GS_PAUSE = 7 };
 
-#define NCARD 2
+#define NCARD 3
 #define NAX 4
 #define NGP 4
 #define NPORT 2           /* 8-bit DI and DO ports per card */

@@ -1,14 +1,15 @@
-/* Stand-in for the motion-card driver ADVMOT.dll and the two cards behind it. Built by ADVMOT.targets
+/* Stand-in for the motion-card driver ADVMOT.dll and the three cards behind it. Built by ADVMOT.targets
  * with gcc into the output folder of the importing project as an ELF file named ADVMOT.dll (the
  * name Program.Main checks for and Mono's DllImport loads). It exports every mAcm_ and mAcm2_
  * function that 001_AdvantechMotion declares, with the same parameter layout.
  *
  * It is a plain simulation, computed from the calls, not a rebuilt driver:
- * - Two 4-axis cards: a PCI-1245 (type 0x27, device number 0x27000000) listed by
+ * - Three 4-axis cards: a PCI-1245 (type 0x27, device number 0x27000000) listed by
  *   mAcm2_GetAvailableDevs and addressed through the mapping table (Common Motion 2.0), and a
- *   PCI-1245E (type 0x29, device number 0x29001000) listed by mAcm_GetAvailableDevs and addressed by
- *   handles (1.0). Each has 4 axes, 4 groups, two 8-bit DI and DO ports (each DI port reads the DO
- *   port of the same number, wired back), two latch and two compare channels (compare channels
+ *   PCI-1245E (type 0x29, device number 0x29001000) and a PCIE-1245 (type 0x66, device number
+ *   0x66002000) listed by mAcm_GetAvailableDevs and addressed by handles (1.0). Each has 4 axes,
+ *   4 groups, two 8-bit DI and DO ports (each DI port reads the DO port of the same number, wired
+ *   back), two latch and two compare channels (compare channels
  *   also drive PWM) and four motion-DAQ channels.
  * - Properties: SetProperty stores, GetProperty reads back; first-generation ids are taken as the
  *   second-generation id of the same name, so both numberings reach one value. Unset properties
@@ -207,6 +208,7 @@ static void init(void)
     static const struct { U32 num; const char *name; int cm2; } defs[NCARD] = {
         { 0x27000000, "PCI-1245 BID#0", 1 },
         { 0x29001000, "PCI-1245E BID#1", 0 },
+        { 0x66002000, "PCIE-1245 BID#2", 0 },
     };
     t_start = now_s();
     for (int c = 0; c < NCARD; c++) {
@@ -1045,11 +1047,12 @@ API U32 mAcm_DevDownLoadDSPFrmWare_STP1(void *h)
     return OK;
 }
 
+/* Writes without an erase first too, as the 2.0 form does (the package window calls this step alone). */
 API U32 mAcm_DevDownLoadDSPFrmWare_STP2(void *h, const char *path)
 {
     APIBEGIN;
     DEVH(c, h);
-    return c->fw_step[0] != 1 ? FAIL(c, E_STEP) : fw_write(c, 0, path, &c->o);
+    return fw_write(c, 0, path, &c->o);
 }
 
 API U32 mAcm_DevDownLoadDSPFrmWare_STP3(void *h)

@@ -16,14 +16,14 @@ public class DriverTests
     static Axis AxisOf(int card, int axis) => Common.LstScanDevices[card].CollectionAxis[axis];
 
     [Fact]
-    public void DeviceScanFindsBothCardsWithTheirAxes()
+    public void DeviceScanFindsTheCardsWithTheirAxes()
     {
         var devices = Common.LstScanDevices;
-        Assert.Equal(new[] { "PCI-1245 BID#0", "PCI-1245E BID#1" }, devices.Select(d => d.DeviceName));
-        Assert.Equal(new[] { "PCI1245", "PCI1245E" }, devices.Select(d => d.DeviceType));
-        Assert.Equal(new[] { CMVersion.CM2, CMVersion.CM1 }, devices.Select(d => d.CMVersion).ToArray());
+        Assert.Equal(new[] { "PCI-1245 BID#0", "PCI-1245E BID#1", "PCIE-1245 BID#2" }, devices.Select(d => d.DeviceName));
+        Assert.Equal(new[] { "PCI1245", "PCI1245E", "PCIE1245" }, devices.Select(d => d.DeviceType));
+        Assert.Equal(new[] { CMVersion.CM2, CMVersion.CM1, CMVersion.CM1 }, devices.Select(d => d.CMVersion).ToArray());
         Assert.All(devices, d => Assert.Equal(4, d.CollectionAxis.Count));
-        Assert.Equal(8, Common.LstAxis.Count);
+        Assert.Equal(12, Common.LstAxis.Count);
     }
 
     [Theory]

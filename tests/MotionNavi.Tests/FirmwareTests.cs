@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Advantech.FWPacker;
 using Advantech.Motion;
+using MotionNaviUtility;
 using MotionNaviUtility.DockForm.GlobalForm;
 using UtilityControl;
 using UtilityControl.CommonClass;
@@ -88,6 +89,22 @@ public class FirmwareTests
         PumpUntil(ended, 10000);
         if (ended())
             form.Close();
+    }
+
+    /// <summary>Runs steps from a message that DoEvents dispatches, and returns when they have ended.</summary>
+    static void RunWithinDoEvents(Control control, Action steps)
+    {
+        Exception error = null;
+        bool ended = false;
+        control.BeginInvoke((Action)(() =>
+        {
+            try { steps(); }
+            catch (Exception e) { error = e; }
+            ended = true;
+        }));
+        PumpUntil(() => ended, 60000);
+        if (error != null)
+            throw error;
     }
 
     static string TempFile(string extension, byte[] content)
@@ -175,26 +192,9 @@ public class FirmwareTests
         }
     }
 
-    [Fact]
-    public void PackageListsTheCardsFilesAndDownloadsTheChosenOneExtractedByteForByte()
+    /// <summary>A package (the stand-in's format) of files: name, version, supported type, content.</summary>
+    static string Package(params Tuple<string, string, string, byte[]>[] files)
     {
-        // a PCIE-1245, a 2.0 card: bound to the simulated 2.0 card's id, as the window's designer binds one
-        MotionDevice card = Common.LstScanDevices[0];
-        var device = new MotionDevice
-        {
-            DeviceName = "PCIE-1245 (M15)",
-            DeviceType = "PCIE1245",
-            CMVersion = CMVersion.CM2,
-            LogicalID = card.LogicalID,
-            DeviceNumber = card.DeviceNumber,
-        };
-        byte[] dsp = Filler(40000, 4);
-        var files = new[]
-        {
-            Tuple.Create("fpga.bin", "1.1", "PCIE1245", Filler(100, 5)),
-            Tuple.Create("dsp.ldr", "1.0.0.2", "PCIE1245", dsp),
-            Tuple.Create("ecat.bin", "2.0.0.0", "PCIE1203", Filler(100, 6)),
-        };
         string package = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bin");
         var info = new PackInfo();
         using (ZipArchive zip = ZipFile.Open(package, ZipArchiveMode.Create))
@@ -214,44 +214,78 @@ public class FirmwareTests
             using (Stream s = zip.CreateEntry("pack.xml").Open())
                 new XmlSerializer(typeof(PackInfo)).Serialize(s, info);
         }
+        return package;
+    }
 
-        var form = new FormFWUpdate(device);
-        form.Show();
-        var user = new User { File = package };
+    [Fact]
+    public void PackageListsTheSelectedCardsFilesAndDownloadsTheChosenOneExtractedByteForByte()
+    {
+        byte[] dsp = Filler(40000, 4);
+        var ecat = Tuple.Create("ecat.bin", "2.0.0.0", "PCIE1203", Filler(100, 6));
+        string package = Package(Tuple.Create("fpga.bin", "1.1", "PCIE1245", Filler(100, 5)),
+            Tuple.Create("dsp.ldr", "1.0.0.2", "PCIE1245", dsp), ecat);
+        string otherCards = Package(ecat);
         try
         {
-            Click(form, "btnOpenFile_Click");
-            var grid = Field<DataGridView>(form, "dgvPack");
-            var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
-            Assert.Equal(new[] { "fpga.bin", "dsp.ldr" }, rows.Select(r => r.Cells["colName"].Value).ToArray());
-            Assert.Equal(new[] { "1.1", "1.0.0.2" }, rows.Select(r => r.Cells["colVersion"].Value).ToArray());
-            Assert.All(rows, r => Assert.Equal(true, r.Cells["colSel"].Value));
-            Assert.Empty(user.Messages);
+            ExeTests.WithMainWindow(main =>
+            {
+                // the PCIE-1245, a 1.0 card, chosen in the device tree; Tool > Firmware download
+                var tree = CommonVar.frmDevice.tviewDevices;
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "PCIE-1245 BID#2");
+                MotionDevice card = Common.LstScanDevices.Single(d => d.DeviceName == "PCIE-1245 BID#2");
+                var user = new User { File = otherCards };
+                // The steps run within DoEvents, where Mono raises no Idle: the boxes are the
+                // user's to answer, not the UI thread's idle handler's to close.
+                ExeTests.WhenShown<FormFWUpdate>(form => RunWithinDoEvents(form, () =>
+                {
+                    try
+                    {
+                        Assert.Same(card, Field<MotionDevice>(form, "blindingDevice"));
+                        Click(form, "btnOpenFile_Click");
+                        Assert.Equal(new[] { "No supported firmware in this package." }, user.Messages);
+                        user.Messages.Clear();
 
-            // the user leaves out the first file; the second is extracted as it was packed
-            rows[0].Cells["colSel"].Value = false;
-            string extracted = (string)Call(form, "ExtractPackage", (int)rows[1].Tag);
-            Assert.Equal(dsp, File.ReadAllBytes(extracted));
+                        user.File = package;
+                        Click(form, "btnOpenFile_Click");
+                        var grid = Field<DataGridView>(form, "dgvPack");
+                        var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+                        Assert.Equal(new[] { "fpga.bin", "dsp.ldr" }, rows.Select(r => r.Cells["colName"].Value).ToArray());
+                        Assert.Equal(new[] { "1.1", "1.0.0.2" }, rows.Select(r => r.Cells["colVersion"].Value).ToArray());
+                        Assert.All(rows, r => Assert.Equal(true, r.Cells["colSel"].Value));
+                        Assert.Empty(user.Messages);
 
-            var bar = Field<ProgressBar>(form, "pbFirmware");
-            var seen = new List<int>();
-            Click(form, "btn_StartDownload_Click");
-            Pump(() => user.Messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled, () => seen.Add(bar.Value));
+                        // the user leaves out the first file; the second is extracted as it was packed
+                        rows[0].Cells["colSel"].Value = false;
+                        string extracted = (string)Call(form, "ExtractPackage", (int)rows[1].Tag);
+                        Assert.Equal(dsp, File.ReadAllBytes(extracted));
 
-            Assert.Contains(seen, v => v > 0 && v < 100);
-            double rate = 0;
-            Assert.Equal(0u, Motion2.mAcm2_GetDSPFrmWareDwnLoadRate(card.LogicalID, ref rate));
-            Assert.Equal(100, rate);
-            Assert.StartsWith("Download DSP firmware has completed!", user.Messages[1]);
-            // the finished text, or the rate timer's last tick after it ("100.00 %")
-            Assert.Equal("100.00%", Field<Label>(form, "lblPercentage").Text.Replace(" ", ""));
-            Assert.False(Directory.Exists("Temp"));
+                        var bar = Field<ProgressBar>(form, "pbFirmware");
+                        var seen = new List<int>();
+                        Click(form, "btn_StartDownload_Click");
+                        Pump(() => user.Messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled, () => seen.Add(bar.Value));
+
+                        Assert.Contains(seen, v => v > 0 && v < 100);
+                        double rate = 0;
+                        Assert.Equal(0u, card.GetDSPFrmWareDwnLoadRate(ref rate));
+                        Assert.Equal(100, rate);
+                        Assert.StartsWith("Download DSP firmware has completed!", user.Messages[1]);
+                        // the finished text, or the rate timer's last tick after it ("100.00 %")
+                        Assert.Equal("100.00%", Field<Label>(form, "lblPercentage").Text.Replace(" ", ""));
+                        Assert.False(Directory.Exists("Temp"));
+                    }
+                    finally
+                    {
+                        Close(form, "downloadThread");
+                        user.Dispose();
+                    }
+                }));
+                Field<ToolStripButton>(main, "DSPDownLoad").PerformClick();
+            });
         }
         finally
         {
-            Close(form, "downloadThread");
-            user.Dispose();
             File.Delete(package);
+            File.Delete(otherCards);
         }
     }
 }
