@@ -1156,6 +1156,9 @@ namespace UtilityControl
 
                 for (int j = 0; j < LstAxis.Count; j++)
                 {
+                    // The file is loaded through Motion2 (mAcm2_DevLoadAllConfig), which keys axes by
+                    // their 2.0 ID; a 1.0 axis with the same ID would overwrite that section.
+                    if (LstAxis[j].BindingDevice.CMVersion == CMVersion.CM1) continue;
                     theGUID_Name = "AXIS " + LstAxis[j].AxisID + " Config";
                     string strBuf;
                     Axis curAxis = LstAxis[j];

@@ -244,7 +244,7 @@ public class ExeTests
         WithMainWindow(main =>
         {
             var tree = CommonVar.frmDevice.tviewDevices;
-            Assert.Equal(new[] { "PCI-1245 BID#0", "PCI-1245E BID#1" }, TreeCards());
+            Assert.Equal(new[] { "PCI-1245 BID#0", "PCI-1245E BID#1", "PCIE-1245 BID#2" }, TreeCards());
 
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
 
@@ -280,11 +280,11 @@ public class ExeTests
         string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".cfg");
         WithMainWindow(main =>
         {
-            // The file keys each axis by its AxisID, which the 1.0 card's axes share with the 2.0
-            // card's, so both get the setting.
+            // The file keys each axis by its AxisID, which the 1.0 cards' axes share with the 2.0
+            // card's: theirs must not overwrite the section that the load reads.
             Axis axis = Common.LstScanDevices[0].CollectionAxis[1];
             axis.VelHigh = 4321;
-            Common.LstScanDevices[1].CollectionAxis[1].VelHigh = 4321;
+            Common.LstScanDevices[1].CollectionAxis[1].VelHigh = 1234;
 
             AnswerFileDialog(Field<FileDialog>(main, "SaveConfigFile"), path);
             Field<ToolStripMenuItem>(main, "saveConfigToolStripMenuItem1").PerformClick();
@@ -345,6 +345,8 @@ public class ExeTests
             DataGridView grid = AxisGrid();
             int row = Common.LstAxis.FindIndex(a => a.DeviceName == "PCI-1245 BID#0" && a.PhyID == 2);
             Axis axis = Common.LstAxis[row];
+            // the 1.0 card's axis of the same ID, which stays where it is
+            int other = Common.LstAxis.FindIndex(a => a.DeviceName == "PCI-1245E BID#1" && a.AxisID == axis.AxisID);
             var io = new MOTION_IO();
 
             Field<ToolStripButton>(pane, "tsb_ResetCounter").PerformClick();
@@ -354,6 +356,7 @@ public class ExeTests
             WaitReady(axis);
             Pump(300);
             Assert.Equal(("ERROR_STOP", 500.0), ((string)grid[2, row].Value, (double)grid[14, row].Value));
+            Assert.Equal(("READY", 0.0), ((string)grid[2, other].Value, (double)grid[14, other].Value));
 
             Field<ToolStripButton>(pane, "tsb_ResetError").PerformClick();
             axis.SwPelEnable = SwLmtEnable.SLMT_DIS;

@@ -47,22 +47,31 @@ public class OptionsErrorTests
         grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
 
     [Fact]
-    public void EmgLogicAndFilterTimeAppliedReadBackFromTheCard()
+    public void EmgLogicAndFilterTimeAppliedOnEitherCardShowWhenTheDialogOpensAgain()
     {
-        double logic = -1, filterTime = -1;
-        ExeTests.OnUiThread(() =>
+        var shown = new List<(int, string)>();
+        ExeTests.WithMainWindow(main =>
         {
-            var emg = new EMGPropertiesSetting(Card);
-            emg.Show();
-            Field<ComboBox>(emg, "cmb_EmgLogic").SelectedIndex = 1;
-            Field<TextBox>(emg, "txb_EmgFilterTime").Text = "125";
-            Field<Button>(emg, "btn_Apply").PerformClick();
-            emg.Close();
+            var tree = CommonVar.frmDevice.tviewDevices;
+            var menu = Field<ToolStripMenuItem>(main, "eMGPropertiesSettingsToolStripMenuItem");
+            // the 2.0 card, then the 1.0 card
+            foreach (TreeNode card in tree.Nodes[0].Nodes.Cast<TreeNode>().Take(2).ToList())
+            {
+                tree.SelectedNode = card;
+                ExeTests.WhenShown<EMGPropertiesSetting>(emg =>
+                {
+                    Field<ComboBox>(emg, "cmb_EmgLogic").SelectedIndex = 1;
+                    Field<TextBox>(emg, "txb_EmgFilterTime").Text = "125";
+                    Field<Button>(emg, "btn_Apply").PerformClick();
+                });
+                menu.PerformClick();
+                ExeTests.WhenShown<EMGPropertiesSetting>(emg =>
+                    shown.Add((Field<ComboBox>(emg, "cmb_EmgLogic").SelectedIndex, Field<TextBox>(emg, "txb_EmgFilterTime").Text)));
+                menu.PerformClick();
+            }
+            Common.LstScanDevices.ForEach(d => d.EmgLogic = 0);
         });
-        Motion2.mAcm2_GetProperty(Card.LogicalID, (uint)PropertyID2.CFG_DevEmgLogic, ref logic);
-        Motion2.mAcm2_GetProperty(Card.LogicalID, (uint)PropertyID2.CFG_DevEmgFilterTimeEx, ref filterTime);
-        Motion2.mAcm2_SetProperty(Card.LogicalID, (uint)PropertyID2.CFG_DevEmgLogic, 0);
-        Assert.Equal((1.0, 125.0), (logic, filterTime));
+        Assert.Equal(new[] { (1, "125"), (1, "125") }, shown);
     }
 
     [Fact]

@@ -9,11 +9,8 @@ namespace MotionNaviUtility.DockForm.GlobalForm
     public partial class EMGPropertiesSetting : Form
     {
         /// <summary>
-        /// Property IDs passed to mAcm2_SetProperty and mAcm2_GetProperty. The two masks below are
-        /// capability bits, tested against FunctionMap and EmgMap.
+        /// The two masks below are capability bits, tested against FunctionMap and EmgMap.
         /// </summary>
-        private const uint EmgLogicPropertyID = 2019;
-        private const uint EmgFilterTimePropertyID = 2107;
         private const uint EmgSignalControlFunction = 2048;
         private const uint EmgFilterControlMap = 1;
 
@@ -40,7 +37,10 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 // The combo index is sent as the logic value, so the item order must match the
                 // driver's values (index 0 sends 0.0).
                 int EmgLogic = cmb_EmgLogic.SelectedIndex;
-                uint err = Advantech.Motion.Motion2.mAcm2_SetProperty(BindingDevice.LogicalID, EmgLogicPropertyID, (double)EmgLogic);
+                // The device chooses the 1.0 or the 2.0 call; a value that does not read back
+                // reports the device's last error.
+                BindingDevice.EmgLogic = (uint)EmgLogic;
+                uint err = BindingDevice.EmgLogic == (uint)EmgLogic ? 0 : BindingDevice.LastError;
                 if (err != 0)
                 {
                     // The error code is shown both in hex and as its ErrorCode enum name.
@@ -67,24 +67,16 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 uint EmgFilterTimeEx = Convert.ToUInt32(txb_EmgFilterTime.Text);
                 // This is a multiplier of EmgFilterBasicTime, not microseconds. For example, a
                 // basic time of 0.02us times 250 gives 5us.
-                uint err = Advantech.Motion.Motion2.mAcm2_SetProperty(BindingDevice.LogicalID, EmgFilterTimePropertyID, (double)EmgFilterTimeEx);
-                if (err != 0)
-                {
-                    MessageBox.Show("Set EmgFilterTime=" + EmgFilterTimeEx.ToString() + " failed with Error Code[0x" + Convert.ToString((long)err, 16) + "]:" + (Advantech.Motion.ErrorCode)(int)err,
-                        "EMGPropertiesSetting", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                    double curEmgFilterTimeEx = 0;
-                    // Unlike EmgLogic, the filter time is refreshed from the card itself.
-                    Advantech.Motion.Motion2.mAcm2_GetProperty(BindingDevice.LogicalID, EmgFilterTimePropertyID, ref curEmgFilterTimeEx);
-                    txb_EmgFilterTime.Text = curEmgFilterTimeEx.ToString();
-                }
+                // The device's setter chooses the 1.0 or the 2.0 call and reports a failed write
+                // itself; unlike EmgLogic, the box then shows what the device kept.
+                BindingDevice.EmgFilterTimeEx = EmgFilterTimeEx;
+                txb_EmgFilterTime.Text = BindingDevice.EmgFilterTimeEx.ToString();
             }
             catch (Exception)
             {
                 MessageBox.Show("Invalid input parameters.",
                         "EMGPropertiesSetting", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                double curEmgFilterTimeEx = 0;
-                Advantech.Motion.Motion2.mAcm2_GetProperty(BindingDevice.LogicalID, EmgFilterTimePropertyID, ref curEmgFilterTimeEx);
-                txb_EmgFilterTime.Text = curEmgFilterTimeEx.ToString();
+                txb_EmgFilterTime.Text = BindingDevice.EmgFilterTimeEx.ToString();
             }
             #endregion EmgFilterTimeEx
 

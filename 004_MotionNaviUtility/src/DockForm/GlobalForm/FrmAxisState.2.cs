@@ -279,7 +279,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             List<AxisStatusInfo> lstAxisstatutsinfo = new List<AxisStatusInfo>();
             try
             {
-                // One MOTION_IO instance is shared by all axes. Each mAcm2_AxGetMotionIO call
+                // One MOTION_IO instance is shared by all axes. Each GetMotionIO call
                 // overwrites it before its fields are copied out.
                 MOTION_IO motionIo = new MOTION_IO();
                 // On an exception the catch returns the axes read so far, so the list can hold
@@ -289,14 +289,14 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 {
                     uint state = 0;
                     double command = 0, feedback = 0, commandVel = 0;
-                    Motion2.mAcm2_AxGetState(Common.LstAxis[i].AxisID, AXIS_STATUS_TYPE.STA, ref state);
-                    Motion2.mAcm2_AxGetPosition(Common.LstAxis[i].AxisID, POSITION_TYPE.COMMAND, ref command);
-                    Motion2.mAcm2_AxGetPosition(Common.LstAxis[i].AxisID, POSITION_TYPE.FEEDBACK, ref feedback);
-                    Motion2.mAcm2_AxGetVel(Common.LstAxis[i].AxisID, VELOCITY_TYPE.COMMAND, ref commandVel);
-                    Motion2.mAcm2_AxGetMotionIO(Common.LstAxis[i].AxisID, ref motionIo);
+                    Common.LstAxis[i].GetState(AXIS_STATUS_TYPE.STA, ref state);
+                    Common.LstAxis[i].GetPosition(POSITION_TYPE.COMMAND, ref command);
+                    Common.LstAxis[i].GetPosition(POSITION_TYPE.FEEDBACK, ref feedback);
+                    Common.LstAxis[i].GetVel(VELOCITY_TYPE.COMMAND, ref commandVel);
+                    Common.LstAxis[i].GetMotionIO(ref motionIo);
                     // Trailing periods are trimmed from the driver message. For example, "Axis
                     // error." is shown as "Axis error".
-                    string runError = Common.GetErrorMessage(Motion2.mAcm2_GetLastError(ADV_OBJ_TYPE.AXIS, Common.LstAxis[i].AxisID)).TrimEnd(new char[] { '.' });
+                    string runError = Common.GetErrorMessage(Common.LstAxis[i].GetLastError()).TrimEnd(new char[] { '.' });
                     // The "STA_AX_" prefix is stripped, so a state named STA_AX_ERROR_STOP appears
                     // as "ERROR_STOP". RefreshAxisStatusInfo compares against these shortened
                     // names.
