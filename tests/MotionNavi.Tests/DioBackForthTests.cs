@@ -19,40 +19,50 @@ using static TestSupport;
 /// </summary>
 public class DioBackForthTests
 {
-    /// <summary>Card 0 answers the 2.0 calls, card 1 the 1.0 calls.</summary>
+    /// <summary>
+    /// The Digital I/O tab that startup opens, its own timer refreshing it: card 0 answers the
+    /// 2.0 calls, card 1 the 1.0 calls, and a DI port of the stand-in reads the DO port of its
+    /// number, so the DI grid shows the DO bit clicked once the grid has drawn it again.
+    /// </summary>
     [Theory]
     [InlineData(0)]
     [InlineData(1)]
-    public void DoBitClickedReadsBackOnTheCardAndADiSetOnTheCardShows(int card)
+    public void DoBitClickedReadsBackOnTheCardAndShowsOnItsDiGrid(int card)
     {
-        MotionDevice device = Common.LstScanDevices[card];
-        using (var form = new FrmDIO(device))
+        ExeTests.WithMainWindow(main =>
         {
-            form.Show();
+            MotionDevice device = Common.LstScanDevices[card];
+            FrmDIO form = Common.DPanel.Contents.OfType<FrmDIO>().Single();
+            form.Activate();
             var grids = Field<List<DataGridView>>(form, "lstDioDgv");
             DataGridView doGrid = grids.First(g => g.Columns[0].HeaderText.Contains("DOUT") && Common.LstDO[(int)g.Tag].BindingDevice == device && Common.LstDO[(int)g.Tag].DAQID == 1);
             DataGridView diGrid = grids.First(g => g.Columns[0].HeaderText.Contains("DIN") && Common.LstDI[(int)g.Tag].BindingDevice == device && Common.LstDI[(int)g.Tag].DAQID == 1);
+            Field<Panel>(form, "panel2").ScrollControlIntoView(diGrid);
+            var drawn = new Dictionary<int, Color>();
+            diGrid.CellPainting += (s, e) =>
+            {
+                if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+                    drawn[e.RowIndex] = e.CellStyle.BackColor;
+            };
             uint port = 0;
 
             // The window's timer paints each bit before the first click can come.
-            Click(form, "timer1_Tick");
-            Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 3));
+            PumpUntil(() => doGrid.Rows[5].Cells[0].Style.BackColor == GlobalVar2.DGVGridColor && drawn.ContainsKey(5));
+            Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 5));
             Assert.Equal(0u, device.DoGetByte(1, ref port));
-            Assert.Equal(0x08u, port);
-            Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 3));
-            Assert.Equal(0u, device.DoGetByte(1, ref port));
-            Assert.Equal(0u, port);
-
-            // A DI port of the stand-in reads the DO port of its number.
-            Assert.Equal(0u, device.DoSetByte(1, 0x20));
-            Click(form, "timer1_Tick");
-            Assert.Equal(Color.Aqua, diGrid.Rows[5].Cells[0].Style.BackColor);
-            Assert.NotEqual(Color.Aqua, diGrid.Rows[4].Cells[0].Style.BackColor);
-            Assert.Equal(Color.Aqua, doGrid.Rows[5].Cells[0].Style.BackColor);
+            Assert.Equal(0x20u, port);
+            PumpUntil(() => drawn[5] == Color.Aqua);
+            Assert.Equal(Color.Aqua, drawn[5]);
+            Assert.NotEqual(Color.Aqua, drawn[4]);
             Assert.All(grids.Where(g => g.Columns[0].HeaderText.Contains("DOUT") && Common.LstDO[(int)g.Tag].BindingDevice != device),
                 g => Assert.NotEqual(Color.Aqua, g.Rows[5].Cells[0].Style.BackColor));
-            Assert.Equal(0u, device.DoSetByte(1, 0));
-        }
+
+            Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 5));
+            Assert.Equal(0u, device.DoGetByte(1, ref port));
+            Assert.Equal(0u, port);
+            PumpUntil(() => drawn[5] != Color.Aqua);
+            Assert.NotEqual(Color.Aqua, drawn[5]);
+        });
     }
 
     /// <summary>Opens the window on card 0 with axis 3's row filled in and selected.</summary>

@@ -257,6 +257,8 @@ namespace MotionNaviUtility.FunctionalForm.DIO
 
             dataGridView.CellClick += DgvDio_CellClick;
             dataGridView.CellMouseEnter += DgvDio_CellMouseEnter;
+            // Mono's grid does not redraw a cell whose style changes, as timer1_Tick's colours do.
+            dataGridView.CellStyleChanged += (sender, e) => dataGridView.InvalidateCell(e.ColumnIndex, e.RowIndex);
             return dataGridView;
         }
 
