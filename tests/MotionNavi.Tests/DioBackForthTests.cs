@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.Motion;
+using MotionNaviUtility;
 using MotionNaviUtility.FunctionalForm.DIO;
 using MotionNaviUtility.FunctionalForm.SingleMotion;
 using UtilityControl;
@@ -14,8 +15,8 @@ using Xunit;
 using static TestSupport;
 
 /// <summary>
-/// The Digital I/O window (FrmDIO) and the back-and-forth window (FrmBackForth) through their
-/// handlers, against the driver stand-in.
+/// The Digital I/O window (FrmDIO) and the back-and-forth window (FrmBackForth), as startup and
+/// the Motion menu open them, through their handlers, against the driver stand-in.
 /// </summary>
 public class DioBackForthTests
 {
@@ -65,19 +66,31 @@ public class DioBackForthTests
         });
     }
 
-    /// <summary>Opens the window on card 0 with axis 3's row filled in and selected.</summary>
-    static FrmBackForth BackForthOnAxis3(string times)
+    /// <summary>Types text into cell and ends the edit with Enter, as a user does.</summary>
+    static void Type(DataGridView grid, DataGridViewCell cell, string text)
     {
-        var form = new FrmBackForth(Common.LstScanDevices[0]);
-        form.Show();
+        grid.CurrentCell = cell;
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = text;
+        Call(grid, "ProcessDialogKey", Keys.Enter);
+    }
+
+    /// <summary>
+    /// Opens the window from the Motion menu on card 0 (the card selected at start) with axis 3's
+    /// row typed in and selected.
+    /// </summary>
+    static FrmBackForth BackForthOnAxis3(FrmMain main, string times)
+    {
+        Field<ToolStripMenuItem>(main, "backAndForthToolStripMenuItem").PerformClick();
+        FrmBackForth form = Common.DPanel.Contents.OfType<FrmBackForth>().Single();
         Common.LstScanDevices[0].CollectionAxis[3].VelHigh = 50000;
         var grid = Field<DataGridView>(form, "dgvBackForth");
         DataGridViewRow row = grid.Rows[3];
-        row.Cells[(int)BackForthMotion.PositionP].Value = "700";
-        row.Cells[(int)BackForthMotion.WaitTimeP].Value = "20";
-        row.Cells[(int)BackForthMotion.PositionN].Value = "-300";
-        row.Cells[(int)BackForthMotion.WaitTimeN].Value = "20";
-        row.Cells[(int)BackForthMotion.Times].Value = times;
+        Type(grid, row.Cells[(int)BackForthMotion.PositionP], "700");
+        Type(grid, row.Cells[(int)BackForthMotion.WaitTimeP], "20");
+        Type(grid, row.Cells[(int)BackForthMotion.PositionN], "-300");
+        Type(grid, row.Cells[(int)BackForthMotion.WaitTimeN], "20");
+        Type(grid, row.Cells[(int)BackForthMotion.Times], times);
         row.Cells[(int)BackForthMotion.Direction].Value = "Positive";
         row.Cells[(int)BackForthMotion.MotionMode].Value = "Absolute";
         grid.CurrentCell = row.Cells[0];
@@ -105,9 +118,19 @@ public class DioBackForthTests
     [Fact]
     public void BackAndForthRunOfTwoTimesEndsAtItsLastPointWithTwoDone()
     {
-        Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
-        using (FrmBackForth form = BackForthOnAxis3("2"))
+        var messages = new List<string>();
+        ExeTests.WithMainWindow(main =>
         {
+            Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
+            FrmBackForth form = BackForthOnAxis3(main, "x");
+            // Times typed as "x": the window's own check answers Start, and nothing runs.
+            Click(form, "btnStart_Click");
+            Assert.False(Record(form).Start);
+            Assert.Equal(AxisState.STA_AX_READY, axis.State);
+
+            var grid = Field<DataGridView>(form, "dgvBackForth");
+            Type(grid, grid.Rows[3].Cells[(int)BackForthMotion.Times], "2");
+            grid.CurrentCell = grid.Rows[3].Cells[0];
             Click(form, "btnStart_Click");
             Assert.True(Record(form).Start);
             Tick(form, () => !Record(form).Start);
@@ -118,16 +141,18 @@ public class DioBackForthTests
             var state = Field<System.ComponentModel.BindingList<BackForthStateInfo>>(form, "lstStateInfo")[3];
             Assert.Equal(2, state.DoneCount);
             Assert.Equal(-300, state.DPOS, 6);
-        }
-        ReturnHome(axis);
+            ReturnHome(axis);
+        }, messages);
+        Assert.Equal(new[] { "BackForth: Invalid input parameters." }, messages);
     }
 
     [Fact]
     public void StopEndsARunEarly()
     {
-        Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
-        using (FrmBackForth form = BackForthOnAxis3("100"))
+        ExeTests.WithMainWindow(main =>
         {
+            Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
+            FrmBackForth form = BackForthOnAxis3(main, "100");
             Click(form, "btnStart_Click");
             Tick(form, () => Record(form).DoneTimes >= 1);
             Click(form, "btnStop_Click");
@@ -139,7 +164,7 @@ public class DioBackForthTests
             Assert.False(Record(form).Start);
             Assert.InRange(Record(form).DoneTimes, 1u, 2u);
             Assert.Equal(stopped, Position(axis));
-        }
-        ReturnHome(axis);
+            ReturnHome(axis);
+        });
     }
 }

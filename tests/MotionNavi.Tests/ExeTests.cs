@@ -139,8 +139,8 @@ public class ExeTests
             Assert.Empty(messages);
     }
 
-    /// <summary>The main window opened on freshly scanned cards, shown, and closed after body.</summary>
-    internal static void WithMainWindow(Action<FrmMain> body)
+    /// <summary>The main window opened on freshly scanned cards, shown, and closed after body (messages as OnUiThread's).</summary>
+    internal static void WithMainWindow(Action<FrmMain> body, List<string> messages = null)
     {
         OnUiThread(() =>
         {
@@ -161,7 +161,7 @@ public class ExeTests
                 Pump();
                 Common.UpDate();
             }
-        });
+        }, messages);
     }
 
     /// <summary>Program.Main as the start command runs it; atStart sees the main window, then closes it.</summary>

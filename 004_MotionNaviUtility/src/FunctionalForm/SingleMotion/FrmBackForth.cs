@@ -26,7 +26,7 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             backForths = new BackAndForth[bindingDevice.CollectionAxis.Count];
             foreach (Axis axis in bindingDevice.CollectionAxis)
             {
-                dgvBackForth.Rows.Add(axis.Description, 1000, 100, -1000, 100, 10, InitialDir.Positive.ToString(), MovementMode.Relative.ToString());
+                dgvBackForth.Rows.Add(axis.Description, "1000", "100", "-1000", "100", "10", InitialDir.Positive.ToString(), MovementMode.Relative.ToString());
                 lstStateInfo.Add(new BackForthStateInfo { Axis = axis.Description });
             }
             dgvState.DataSource = lstStateInfo;
