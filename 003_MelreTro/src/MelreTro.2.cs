@@ -571,7 +571,7 @@ namespace MelreTro
     /// <summary>
     /// EndPath is 0, which is also the default value of an uninitialized PathCmd. Codes are not
     /// grouped by dimension: GPDELAY sits at 29 among the helix codes, and Abs7DDirect to
-    /// Rel8DDirect come last at 82 to 85. Append new codes, never insert them.
+    /// Rel8DDirect sit at 82 to 85, after the angle codes. Append new codes, never insert them.
     /// </summary>
     public enum PathCmd : uint
     {
@@ -664,7 +664,51 @@ namespace MelreTro
         Abs7DDirect = 82,
         Rel7DDirect = 83,
         Abs8DDirect = 84,
-        Rel8DDirect = 85
+        Rel8DDirect = 85,
+        Abs1DDirect = 86,
+        Rel1DDirect = 87,
+        Abs2DArcCW_3P = 88,
+        Rel2DArcCW_3P = 89,
+        Abs2DArcCCW_3P = 90,
+        Rel2DArcCCW_3P = 91,
+        Abs3DArcCW_3P = 92,
+        Rel3DArcCW_3P = 93,
+        Abs3DArcCCW_3P = 94,
+        Rel3DArcCCW_3P = 95,
+        Abs3DSpiralCW_3P = 96,
+        Rel3DSpiralCW_3P = 97,
+        Abs3DSpiralCCW_3P = 98,
+        Rel3DSpiralCCW_3P = 99,
+        Abs4DSpiralCW_3P = 100,
+        Rel4DSpiralCW_3P = 101,
+        Abs4DSpiralCCW_3P = 102,
+        Rel4DSpiralCCW_3P = 103,
+        Abs5DSpiralCW_3P = 104,
+        Rel5DSpiralCW_3P = 105,
+        Abs5DSpiralCCW_3P = 106,
+        Rel5DSpiralCCW_3P = 107,
+        Abs6DSpiralCW_3P = 108,
+        Rel6DSpiralCW_3P = 109,
+        Abs6DSpiralCCW_3P = 110,
+        Rel6DSpiralCCW_3P = 111,
+        Abs7DSpiralCW_3P = 112,
+        Rel7DSpiralCW_3P = 113,
+        Abs7DSpiralCCW_3P = 114,
+        Rel7DSpiralCCW_3P = 115,
+        Abs8DSpiralCW_3P = 116,
+        Rel8DSpiralCW_3P = 117,
+        Abs8DSpiralCCW_3P = 118,
+        Rel8DSpiralCCW_3P = 119,
+        DOControl = 120,
+        DevDoControl = 121,
+        AxDoControl = 122,
+        SlaveDoControl = 123,
+        WaitforDI = 124,
+        WaitforDevDI = 125,
+        WaitforAxDI = 126,
+        WaitforSlaveDI = 127,
+        WaitforAxis = 128,
+        SetRefPlane = 129
     }
     /// <summary>
     /// This is a value type, so LinkUp and LoopClosed are false in a default instance.

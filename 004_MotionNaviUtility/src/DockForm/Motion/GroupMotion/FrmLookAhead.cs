@@ -13,6 +13,7 @@ using UtilityControl.LookAhead;
 using UtilityControl.CommonClass;
 using Microsoft.Win32;
 using Advantech.Motion;
+using PathCmd = MelreTro.PathCmd;
 using AdvRefFunc;
 
 namespace MotionNaviUtility.DockForm.Motion.GroupMotion
@@ -264,17 +265,17 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                             // When the anchor is EndPath, both the anchor and the new row become
                             // 2D lines with default speeds and endpoints. The final pass after the
                             // loop writes EndPath back onto the last row.
-                            if (dgvPathData.Rows[rowcount].Cells[1].Value.ToString() == Advantech.Motion.PathCmd.EndPath.ToString())
+                            if (dgvPathData.Rows[rowcount].Cells[1].Value.ToString() == PathCmd.EndPath.ToString())
                             {
                                 if (rdoAbsolute.Checked)
                                 {
-                                    dvr.Cells[1].Value = Advantech.Motion.PathCmd.Abs2DLine.ToString();
-                                    dgvPathData.Rows[rowcount].Cells[1].Value = Advantech.Motion.PathCmd.Abs2DLine.ToString();
+                                    dvr.Cells[1].Value = PathCmd.Abs2DLine.ToString();
+                                    dgvPathData.Rows[rowcount].Cells[1].Value = PathCmd.Abs2DLine.ToString();
                                 }
                                 else if (rdoRelative.Checked)
                                 {
-                                    dvr.Cells[1].Value = Advantech.Motion.PathCmd.Rel2DLine.ToString();
-                                    dgvPathData.Rows[rowcount].Cells[1].Value = Advantech.Motion.PathCmd.Rel2DLine.ToString();
+                                    dvr.Cells[1].Value = PathCmd.Rel2DLine.ToString();
+                                    dgvPathData.Rows[rowcount].Cells[1].Value = PathCmd.Rel2DLine.ToString();
                                 }
 
                                 isEndPath = true;
@@ -399,11 +400,11 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                             if (rdoRelative.Checked)
                             {
-                                dgvPathData.Rows[rowcount].Cells[1].Value = Advantech.Motion.PathCmd.Rel2DLine.ToString();
+                                dgvPathData.Rows[rowcount].Cells[1].Value = PathCmd.Rel2DLine.ToString();
                             }
                             else
                             {
-                                dgvPathData.Rows[rowcount].Cells[1].Value = Advantech.Motion.PathCmd.Abs2DLine.ToString();
+                                dgvPathData.Rows[rowcount].Cells[1].Value = PathCmd.Abs2DLine.ToString();
                             }
 
                             // The Mode cell follows the move-mode combo. An index outside 0 to 3
@@ -451,7 +452,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                     // 0, and EndPath rows have columns 3 to 17 zeroed and greyed.
                     rowcount = dgvPathData.Rows.Count;
 
-                    dgvPathData.Rows[rowcount - 1].Cells[1].Value = Advantech.Motion.PathCmd.EndPath.ToString();
+                    dgvPathData.Rows[rowcount - 1].Cells[1].Value = PathCmd.EndPath.ToString();
 
                     for (int i = 0; i < rowcount; i++)
                     {
@@ -1119,7 +1120,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                 if (dgvPathData.Rows.Count > 0)
                 {
-                    dgvPathData.Rows[dgvPathData.Rows.Count - 1].Cells[1].Value = Advantech.Motion.PathCmd.EndPath.ToString();
+                    dgvPathData.Rows[dgvPathData.Rows.Count - 1].Cells[1].Value = PathCmd.EndPath.ToString();
 
                 }
 
