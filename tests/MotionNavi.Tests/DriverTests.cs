@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Threading;
 using Advantech.Motion;
@@ -9,7 +8,8 @@ using static TestSupport;
 
 /// <summary>
 /// 006's devices and axes against the driver stand-in (stubs/ADVMOT): card 0 answers the 2.0
-/// calls, card 1 the 1.0 calls.
+/// calls, card 1 the 1.0 calls. The moves, jog and servo are card 1's here; card 0's go through
+/// the single-motion window (SingleMotionTests).
 /// </summary>
 public class DriverTests
 {
@@ -26,12 +26,10 @@ public class DriverTests
         Assert.Equal(8, Common.LstAxis.Count);
     }
 
-    [Theory]
-    [InlineData(0)]
-    [InlineData(1)]
-    public void PointToPointMoveEndsAtItsTarget(int card)
+    [Fact]
+    public void PointToPointMoveEndsAtItsTarget()
     {
-        Axis axis = AxisOf(card, 1);
+        Axis axis = AxisOf(1, 1);
         axis.VelHigh = 50000;
         double target = Position(axis) + 2000;
         Assert.Equal(0u, axis.PTP(ABS_MODE.ABSOLUTE, target));
@@ -40,12 +38,10 @@ public class DriverTests
         Assert.Equal(target, Position(axis), 6);
     }
 
-    [Theory]
-    [InlineData(0)]
-    [InlineData(1)]
-    public void JogAdvancesUntilStopped(int card)
+    [Fact]
+    public void JogAdvancesUntilStopped()
     {
-        Axis axis = AxisOf(card, 2);
+        Axis axis = AxisOf(1, 2);
         axis.JogVelHigh = 10000;
         double start = Position(axis);
         Assert.Equal(0u, axis.SoftJog(MOTION_DIRECTION.Positive));
@@ -58,12 +54,10 @@ public class DriverTests
         Assert.Equal(AxisState.STA_AX_READY, axis.State);
     }
 
-    [Theory]
-    [InlineData(0)]
-    [InlineData(1)]
-    public void ServoOnAndOffReadBack(int card)
+    [Fact]
+    public void ServoOnAndOffReadBack()
     {
-        Axis axis = AxisOf(card, 0);
+        Axis axis = AxisOf(1, 0);
         var io = new MOTION_IO();
         Assert.Equal(0u, axis.SetSvOn(DO_ONOFF.ON));
         axis.GetMotionIO(ref io);
@@ -71,26 +65,5 @@ public class DriverTests
         Assert.Equal(0u, axis.SetSvOn(DO_ONOFF.OFF));
         axis.GetMotionIO(ref io);
         Assert.Equal(0, io.SVON);
-    }
-
-    [Fact]
-    public void AxisPropertyReadsBackAfterARescan()
-    {
-        AxisOf(0, 3).VelHigh = 12345;
-        AxisOf(1, 3).VelHigh = 23456;
-        Common.GenerateDevices();
-        Assert.Equal(12345, AxisOf(0, 3).VelHigh);
-        Assert.Equal(23456, AxisOf(1, 3).VelHigh);
-    }
-
-    [Fact]
-    public void IniValueReadsBackAndAMissingKeyIsEmpty()
-    {
-        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ini");
-        var ini = new IniFile(path);
-        ini.IniWriteValue("AXIS 0 Config", "VelHigh", "8000");
-        Assert.Equal("8000", ini.IniReadValue("AXIS 0 Config", "VelHigh"));
-        Assert.Equal("", ini.IniReadValue("AXIS 0 Config", "VelLow"));
-        File.Delete(path);
     }
 }

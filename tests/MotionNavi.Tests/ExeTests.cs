@@ -25,56 +25,14 @@ using static TestSupport;
 /// </summary>
 public class ExeTests
 {
-    /// <summary>Steps still waiting for their moment; a test that ends drops its own.</summary>
-    static readonly List<EventHandler> idleSteps = new List<EventHandler>();
+    /// <summary>Steps (TestSupport.Every) still waiting for their moment; a test that ends drops its own.</summary>
+    static readonly List<IDisposable> steps = new List<IDisposable>();
 
-    /// <summary>Runs step at each idle moment of the UI thread (modal loops too) until it returns true.</summary>
-    static void OnIdle(Func<bool> step)
-    {
-        EventHandler idle = null;
-        idle = (s, e) =>
-        {
-            bool finished = true;
-            try
-            {
-                finished = step();
-            }
-            finally
-            {
-                if (finished)
-                {
-                    Application.Idle -= idle;
-                    idleSteps.Remove(idle);
-                }
-            }
-        };
-        idleSteps.Add(idle);
-        Application.Idle += idle;
-    }
-
-    /// <summary>Hands form to act once it is shown (act closes it).</summary>
-    internal static void WhenShown<T>(Action<T> act) where T : Form
-    {
-        OnIdle(() =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-            if (form == null)
-                return false;
-            try
-            {
-                act(form);
-            }
-            finally
-            {
-                if (!form.IsDisposed && form.Visible)
-                    form.Close();
-            }
-            return true;
-        });
-    }
+    /// <summary>Hands the dialog of type T to act once it is shown (TestSupport.WhenShown), until the test ends.</summary>
+    internal static void WhenShown<T>(Action<T> act) where T : Form => steps.Add(TestSupport.WhenShown(act));
 
     /// <summary>Answers a file dialog with path once it is up.</summary>
-    static void AnswerFileDialog(FileDialog dialog, string path) => OnIdle(() => FileDialogAnswered(dialog, path));
+    static void AnswerFileDialog(FileDialog dialog, string path) => steps.Add(Every(() => FileDialogAnswered(dialog, path)));
 
     /// <summary>
     /// The one UI thread (STA, as Program.Main's) that every window of these tests lives on: the
@@ -111,9 +69,8 @@ public class ExeTests
         uiWork.Add(() =>
         {
             ThreadExceptionEventHandler uiError = (s, e) => error = error ?? ExceptionDispatchInfo.Capture(e.Exception);
-            EventHandler closeMessageBoxes = (s, e) => CloseMessageBoxes(messages);
             Application.ThreadException += uiError;
-            Application.Idle += closeMessageBoxes;
+            steps.Add(Every(() => { CloseMessageBoxes(messages); return false; }));
             try
             {
                 body();
@@ -125,10 +82,9 @@ public class ExeTests
             finally
             {
                 Application.ThreadException -= uiError;
-                Application.Idle -= closeMessageBoxes;
-                foreach (EventHandler step in idleSteps)
-                    Application.Idle -= step;
-                idleSteps.Clear();
+                foreach (IDisposable step in steps)
+                    step.Dispose();
+                steps.Clear();
                 done.Set();
             }
         });
@@ -170,11 +126,16 @@ public class ExeTests
         OnUiThread(() =>
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            WhenShown<FrmMain>(main =>
+            steps.Add(Every(() =>
             {
-                atStart(main);
-                main.Close();
-            });
+                FrmMain main = Application.OpenForms.OfType<FrmMain>().FirstOrDefault(f => f.Visible);
+                if (main != null)
+                {
+                    atStart(main);
+                    main.Close();
+                }
+                return main != null;
+            }));
             typeof(FrmMain).Assembly.GetType("MotionNaviUtility.Program").GetMethod("Main", Any).Invoke(null, null);
             Common.UpDate();
         });
@@ -184,11 +145,6 @@ public class ExeTests
         CommonVar.frmDevice.tviewDevices.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
 
     static DataGridView AxisGrid() => Field<DataGridView>(CommonVar.frmAxisState, "dgvAxisState");
-
-    static void WaitReady(Axis axis)
-    {
-        PumpUntil(() => axis.State != AxisState.STA_AX_PTP_MOT);
-    }
 
     [Fact]
     public void StartReadsConfigIniAndWritesItBackOnClose()

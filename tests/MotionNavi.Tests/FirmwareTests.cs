@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -24,20 +23,19 @@ public class FirmwareTests
 {
     /// <summary>
     /// While alive, answers the dialogs that open on any thread: a file dialog with File, a
-    /// message box with OK (its text kept in Messages). Mono raises no Idle in a dialog opened
-    /// within DoEvents, so a timer answers there.
+    /// message box with OK (its text kept in Messages).
     /// </summary>
     sealed class User : IDisposable
     {
         public string File;
         public readonly List<string> Messages = new List<string>();
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly IDisposable onTestThread;
 
         public User()
         {
+            // Two answerers for two threads: Idle answers the download threads' own message boxes, Every the test thread's.
             Application.Idle += Answer;
-            timer.Tick += Answer;
-            timer.Start();
+            onTestThread = Every(() => { Answer(null, EventArgs.Empty); return false; });
         }
 
         void Answer(object sender, EventArgs e)
@@ -62,19 +60,7 @@ public class FirmwareTests
         public void Dispose()
         {
             Application.Idle -= Answer;
-            timer.Dispose();
-        }
-    }
-
-    /// <summary>Runs the UI until done (or 10 s), calling each at every turn.</summary>
-    static void Pump(Func<bool> done, Action each)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!done() && clock.ElapsedMilliseconds < 10000)
-        {
-            Application.DoEvents();
-            each();
-            Thread.Sleep(10);
+            onTestThread.Dispose();
         }
     }
 
@@ -122,7 +108,7 @@ public class FirmwareTests
             var bar = Field<ProgressBar>(form, "pb_Firmware");
             var seen = new List<int>();
             Click(form, "btnStartDownload_Click");
-            Pump(() => bar.Value == 100 && user.Messages.Count > 0, () => seen.Add(bar.Value));
+            PumpUntil(() => { seen.Add(bar.Value); return bar.Value == 100 && user.Messages.Count > 0; }, 10000);
 
             Assert.Contains(seen, v => v > 0 && v < 100);
             Assert.Equal(100, bar.Value);
@@ -236,7 +222,7 @@ public class FirmwareTests
             var bar = Field<ProgressBar>(form, "pbFirmware");
             var seen = new List<int>();
             Click(form, "btn_StartDownload_Click");
-            Pump(() => user.Messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled, () => seen.Add(bar.Value));
+            PumpUntil(() => { seen.Add(bar.Value); return user.Messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled; }, 10000);
 
             Assert.Contains(seen, v => v > 0 && v < 100);
             double rate = 0;

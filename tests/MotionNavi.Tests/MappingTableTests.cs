@@ -27,29 +27,19 @@ public class MappingTableTests
     /// <summary>The first failure of a step or of the windows, reported at the end of the test.</summary>
     static Exception error;
 
-    /// <summary>Runs step from this thread's message loops (modal ones too) until it returns true or fails.</summary>
-    static void Every(Func<bool> step)
+    /// <summary>Runs step from this thread's message loops (TestSupport.Every) until it returns true or fails.</summary>
+    static void Every(Func<bool> step) => TestSupport.Every(() =>
     {
-        var timer = new Timer { Interval = 20 };
-        timer.Tick += (s, e) =>
+        try
         {
-            timer.Stop();
-            bool done = true;
-            try
-            {
-                done = step();
-            }
-            catch (Exception failure)
-            {
-                error = error ?? failure;
-            }
-            if (done)
-                timer.Dispose();
-            else
-                timer.Start();
-        };
-        timer.Start();
-    }
+            return step();
+        }
+        catch (Exception failure)
+        {
+            error = error ?? failure;
+            return true;
+        }
+    });
 
     /// <summary>Answers the file dialog with path once it is up.</summary>
     static void Answer(FileDialog dialog, string path) => Every(() => FileDialogAnswered(dialog, path));

@@ -24,30 +24,6 @@ public class SingleMotionTests
         return form;
     }
 
-    /// <summary>Waits for the axis with the windows' timers running.</summary>
-    static void WaitReady(Axis axis) => PumpUntil(() => axis.State == AxisState.STA_AX_READY);
-
-    /// <summary>
-    /// Acts on the first modal form of type T once a modal loop runs; disposed when the step that
-    /// opens it is done, so that it never acts in a later test.
-    /// </summary>
-    static IDisposable WhenShown<T>(Action<T> act) where T : Form
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form open in Application.OpenForms)
-                if (open is T shown && shown.Visible && shown.Modal)
-                {
-                    timer.Dispose();
-                    act(shown);
-                    return;
-                }
-        };
-        timer.Start();
-        return timer;
-    }
-
     [Fact]
     public void PointToPointMovesGoTheParameterDistanceOrToItsPosition()
     {

@@ -11,8 +11,8 @@ using Xunit;
 
 /// <summary>
 /// The helpers the test classes share (through `using static TestSupport`): a window's private
-/// fields and handlers, the UI pump, an axis's position and the wait for its move, and the
-/// answers to Mono's message boxes and file dialogs.
+/// fields and handlers, the UI pump, an axis's position and the wait for its move, the steps run
+/// from the message loops and the answers to dialogs, Mono's message boxes and file dialogs.
 /// </summary>
 internal static class TestSupport
 {
@@ -57,13 +57,50 @@ internal static class TestSupport
         return position;
     }
 
-    /// <summary>Waits (up to 5 s) until the axis is ready again; the driver moves it, not the UI.</summary>
-    internal static void WaitReady(Axis axis)
+    /// <summary>Waits (up to 5 s, the UI running) until the axis has ended its move: ready again or stopped by an error.</summary>
+    internal static void WaitReady(Axis axis) =>
+        PumpUntil(() => axis.State == AxisState.STA_AX_READY || axis.State == AxisState.STA_AX_ERROR_STOP);
+
+    /// <summary>
+    /// Runs step from this thread's message loops (modal ones and DoEvents too) until it returns
+    /// true or the result is disposed: from a timer's ticks, as Mono raises Application.Idle on
+    /// whichever thread idles, and none in a dialog opened within DoEvents.
+    /// </summary>
+    internal static IDisposable Every(Func<bool> step)
     {
-        var clock = Stopwatch.StartNew();
-        while (axis.State != AxisState.STA_AX_READY && clock.ElapsedMilliseconds < 5000)
-            Thread.Sleep(10);
+        var timer = new System.Windows.Forms.Timer { Interval = 20 };
+        timer.Tick += (s, e) =>
+        {
+            timer.Stop();
+            if (step())
+                timer.Dispose();
+            else
+                timer.Start();
+        };
+        timer.Start();
+        return timer;
     }
+
+    /// <summary>
+    /// Hands the first dialog (modal form) of type T to act once it is shown, and closes it after
+    /// act unless act did.
+    /// </summary>
+    internal static IDisposable WhenShown<T>(Action<T> act) where T : Form => Every(() =>
+    {
+        T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+        if (form == null)
+            return false;
+        try
+        {
+            act(form);
+        }
+        finally
+        {
+            if (!form.IsDisposed && form.Visible)
+                form.Close();
+        }
+        return true;
+    });
 
     /// <summary>Closes the open message boxes (Mono's MessageBoxForm), keeping "caption: text" of each.</summary>
     internal static void CloseMessageBoxes(List<string> messages)
