@@ -6,7 +6,7 @@
  *   a write replaces the key's line, adds the key at the end of its section, or adds the section
  *   at the end of the file (created if absent); lines are written with CRLF as Windows writes them.
  * - LCMapStringW with LCMAP_TRADITIONAL_CHINESE (LanMsg.ChineseString): simplified to
- *   traditional Chinese, one character for one, over the characters of the program's texts.
+ *   traditional Chinese, done by OpenCC (libopencc) with its s2t configuration.
  *   LanMsg declares it with CharSet.Unicode, so Mono calls the W entry with UTF-16 strings.
  */
 #include <stdio.h>
@@ -15,6 +15,7 @@
 #include <strings.h>
 #include <ctype.h>
 #include <stdint.h>
+#include <opencc/opencc.h>
 
 /* ---- INI files ---- */
 
@@ -146,43 +147,91 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 
 #define LCMAP_TRADITIONAL_CHINESE 0x04000000
 
-static const uint16_t to_traditional[][2] = {
-    { 0x521B, 0x5275 }, /* 创 -> 創 */
-    { 0x53C2, 0x53C3 }, /* 参 -> 參 */
-    { 0x5F00, 0x958B }, /* 开 -> 開 */
-    { 0x6570, 0x6578 }, /* 数 -> 數 */
-    { 0x70B9, 0x9EDE }, /* 点 -> 點 */
-    { 0x7EC4, 0x7D44 }, /* 组 -> 組 */
-    { 0x7EC8, 0x7D42 }, /* 终 -> 終 */
-    { 0x7EDF, 0x7D71 }, /* 统 -> 統 */
-    { 0x8BF7, 0x8ACB }, /* 请 -> 請 */
-    { 0x8F74, 0x8EF8 }, /* 轴 -> 軸 */
-};
-
-static uint32_t map_char(int flags, uint32_t c)
+/* UTF-16 to UTF-8, NUL-terminated (a lone surrogate passes as its own code). */
+static char *to_utf8(const uint16_t *s, int n)
 {
-    size_t i;
-    if (flags & LCMAP_TRADITIONAL_CHINESE)
-        for (i = 0; i < sizeof to_traditional / sizeof to_traditional[0]; i++)
-            if (to_traditional[i][0] == c)
-                return to_traditional[i][1];
-    return c;
+    char *text = malloc(3 * (size_t)n + 1), *o = text;
+    int i;
+    for (i = 0; i < n; i++) {
+        uint32_t c = s[i];
+        if (c >= 0xD800 && c < 0xDC00 && i + 1 < n && s[i + 1] >= 0xDC00 && s[i + 1] < 0xE000)
+            c = 0x10000 + ((c - 0xD800) << 10) + (s[++i] - 0xDC00);
+        if (c < 0x80) {
+            *o++ = c;
+        } else if (c < 0x800) {
+            *o++ = 0xC0 | c >> 6;
+            *o++ = 0x80 | (c & 0x3F);
+        } else if (c < 0x10000) {
+            *o++ = 0xE0 | c >> 12;
+            *o++ = 0x80 | (c >> 6 & 0x3F);
+            *o++ = 0x80 | (c & 0x3F);
+        } else {
+            *o++ = 0xF0 | c >> 18;
+            *o++ = 0x80 | (c >> 12 & 0x3F);
+            *o++ = 0x80 | (c >> 6 & 0x3F);
+            *o++ = 0x80 | (c & 0x3F);
+        }
+    }
+    *o = 0;
+    return text;
 }
 
-/* Counts are in UTF-16 units; cchSrc -1 means up to the terminator; cchDest 0 asks for the size. */
-int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_t *dest, int cchDest)
+/* UTF-8 to UTF-16: the count of units, written to dest when it is given. */
+static int to_utf16(const char *text, uint16_t *dest)
 {
-    int i, n = 0;
-    if (cchSrc < 0)
-        while (src[n++]) ;
-    else
-        n = cchSrc;
-    if (cchDest == 0)
-        return n;
-    if (n > cchDest)
-        return 0;
-    for (i = 0; i < n; i++)
-        dest[i] = (uint16_t)map_char(flags, src[i]);
+    const unsigned char *s = (const unsigned char *)text;
+    int n = 0;
+    while (*s) {
+        uint32_t c = *s++;
+        int more = c >= 0xF0 ? 3 : c >= 0xE0 ? 2 : c >= 0xC0 ? 1 : 0;
+        c &= 0xFF >> (more ? more + 2 : 1);
+        while (more-- && (*s & 0xC0) == 0x80)
+            c = c << 6 | (*s++ & 0x3F);
+        if (c >= 0x10000) {
+            if (dest) {
+                dest[n] = 0xD800 + ((c - 0x10000) >> 10);
+                dest[n + 1] = 0xDC00 + (c & 0x3FF);
+            }
+            n += 2;
+        } else {
+            if (dest)
+                dest[n] = c;
+            n++;
+        }
+    }
     return n;
 }
 
+/* Counts are in UTF-16 units; cchSrc -1 means up to the terminator, which is counted and kept;
+ * cchDest 0 asks for the size, and a smaller destination than the result gets nothing (0). The
+ * text goes to OpenCC's s2t conversion as UTF-8; other flags leave it as it is. */
+int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_t *dest, int cchDest)
+{
+    static opencc_t s2t;
+    int n = 0, m = 0, end = cchSrc < 0;
+    char *text, *mapped;
+    if (end)
+        while (src[n]) n++;
+    else
+        n = cchSrc;
+    mapped = text = to_utf8(src, n);
+    if (flags & LCMAP_TRADITIONAL_CHINESE) {
+        if (!s2t)
+            s2t = opencc_open(OPENCC_DEFAULT_CONFIG_SIMP_TO_TRAD);
+        mapped = s2t == (opencc_t)-1 ? NULL : opencc_convert_utf8(s2t, text, strlen(text));
+    }
+    if (mapped) {
+        m = to_utf16(mapped, NULL) + end;
+        if (cchDest != 0 && m > cchDest)
+            m = 0;
+        else if (cchDest != 0) {
+            to_utf16(mapped, dest);
+            if (end)
+                dest[m - 1] = 0;
+        }
+    }
+    if (mapped && mapped != text)
+        opencc_convert_utf8_free(mapped);
+    free(text);
+    return m;
+}

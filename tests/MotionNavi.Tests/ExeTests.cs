@@ -151,7 +151,7 @@ public class ExeTests
     {
         File.WriteAllText(Common.SettingFilePath,
             "[Config]\nLanguage=zh-TW\n[MSLogSection]\nLogEnable=False\n[ErrorHistoryTimerInter]\nTimerInter=1500\n");
-        string language = null, culture = null;
+        string language = null, culture = null, homeMode = null;
         bool log = true;
         uint interval = 0;
         List<string> cards = null;
@@ -164,9 +164,17 @@ public class ExeTests
             interval = GlobalVar2.TimerInterval;
             cards = TreeCards();
             GlobalVar2.TimerInterval = 2500;
+            // Mode 1 chosen in the home-mode dialog of the single-motion window's parameters.
+            WhenShown<FrmHomeMode>(dialog =>
+            {
+                Field<ComboBox>(dialog, "cbxHomeMode").SelectedIndex = 0;
+                homeMode = Field<Label>(dialog, "lblDsp").Text;
+            });
+            Click(Common.DPanel.Contents.OfType<FrmSingleMotion>().Single().motionParams1, "btnHomeMode_Click");
         });
 
         Assert.Equal(("zh-TW", "zh-TW", false, 1500u), (language, culture, log, interval));
+        Assert.Equal("回原點模式1：沿回原點方向運動，ORG（原點）信號有效時停止。", homeMode);
         Assert.Equal(Common.LstScanDevices.Select(d => d.DeviceName), cards);
         var ini = new IniFile(Common.SettingFilePath);
         Assert.Equal("zh-TW", ini.IniReadValue("Config", "Language"));
