@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -25,20 +24,21 @@ public class FirmwareTests
 {
     /// <summary>
     /// While alive, answers the dialogs that open on any thread: a file dialog with File, a
-    /// message box with OK (its text kept in Messages). Mono raises no Idle in a dialog opened
-    /// within DoEvents, so a timer answers there.
+    /// message box with OK (its text kept in Messages).
     /// </summary>
     sealed class User : IDisposable
     {
         public string File;
+        /// <summary>False where the UI thread's own answerer (ExeTests.OnUiThread) takes the message boxes.</summary>
+        public bool AnswersBoxes = true;
         public readonly List<string> Messages = new List<string>();
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly IDisposable onTestThread;
 
         public User()
         {
+            // Two answerers for two threads: Idle answers the download threads' own message boxes, Every the test thread's.
             Application.Idle += Answer;
-            timer.Tick += Answer;
-            timer.Start();
+            onTestThread = Every(() => { Answer(null, EventArgs.Empty); return false; });
         }
 
         void Answer(object sender, EventArgs e)
@@ -51,7 +51,7 @@ public class FirmwareTests
                 var dialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
                 if (dialog != null)
                     FileDialogAnswered(dialog, File);
-                else if (form.GetType().Name == "MessageBoxForm")
+                else if (AnswersBoxes && form.GetType().Name == "MessageBoxForm")
                 {
                     lock (Messages)
                         Messages.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
@@ -63,19 +63,7 @@ public class FirmwareTests
         public void Dispose()
         {
             Application.Idle -= Answer;
-            timer.Dispose();
-        }
-    }
-
-    /// <summary>Runs the UI until done (or 10 s), calling each at every turn.</summary>
-    static void Pump(Func<bool> done, Action each)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!done() && clock.ElapsedMilliseconds < 10000)
-        {
-            Application.DoEvents();
-            each();
-            Thread.Sleep(10);
+            onTestThread.Dispose();
         }
     }
 
@@ -89,22 +77,6 @@ public class FirmwareTests
         PumpUntil(ended, 10000);
         if (ended())
             form.Close();
-    }
-
-    /// <summary>Runs steps from a message that DoEvents dispatches, and returns when they have ended.</summary>
-    static void RunWithinDoEvents(Control control, Action steps)
-    {
-        Exception error = null;
-        bool ended = false;
-        control.BeginInvoke((Action)(() =>
-        {
-            try { steps(); }
-            catch (Exception e) { error = e; }
-            ended = true;
-        }));
-        PumpUntil(() => ended, 60000);
-        if (error != null)
-            throw error;
     }
 
     static string TempFile(string extension, byte[] content)
@@ -139,7 +111,7 @@ public class FirmwareTests
             var bar = Field<ProgressBar>(form, "pb_Firmware");
             var seen = new List<int>();
             Click(form, "btnStartDownload_Click");
-            Pump(() => bar.Value == 100 && user.Messages.Count > 0, () => seen.Add(bar.Value));
+            PumpUntil(() => { seen.Add(bar.Value); return bar.Value == 100 && user.Messages.Count > 0; }, 10000);
 
             Assert.Contains(seen, v => v > 0 && v < 100);
             Assert.Equal(100, bar.Value);
@@ -225,6 +197,7 @@ public class FirmwareTests
         string package = Package(Tuple.Create("fpga.bin", "1.1", "PCIE1245", Filler(100, 5)),
             Tuple.Create("dsp.ldr", "1.0.0.2", "PCIE1245", dsp), ecat);
         string otherCards = Package(ecat);
+        var messages = new List<string>();
         try
         {
             ExeTests.WithMainWindow(main =>
@@ -233,17 +206,15 @@ public class FirmwareTests
                 var tree = CommonVar.frmDevice.tviewDevices;
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "PCIE-1245 BID#2");
                 MotionDevice card = Common.LstScanDevices.Single(d => d.DeviceName == "PCIE-1245 BID#2");
-                var user = new User { File = otherCards };
-                // The steps run within DoEvents, where Mono raises no Idle: the boxes are the
-                // user's to answer, not the UI thread's idle handler's to close.
-                ExeTests.WhenShown<FormFWUpdate>(form => RunWithinDoEvents(form, () =>
+                ExeTests.WhenShown<FormFWUpdate>(form =>
                 {
+                    var user = new User { File = otherCards, AnswersBoxes = false };
                     try
                     {
                         Assert.Same(card, Field<MotionDevice>(form, "blindingDevice"));
                         Click(form, "btnOpenFile_Click");
-                        Assert.Equal(new[] { "No supported firmware in this package." }, user.Messages);
-                        user.Messages.Clear();
+                        Assert.Equal(new[] { "Firmware Download: No supported firmware in this package." }, messages);
+                        messages.Clear();
 
                         user.File = package;
                         Click(form, "btnOpenFile_Click");
@@ -252,23 +223,24 @@ public class FirmwareTests
                         Assert.Equal(new[] { "fpga.bin", "dsp.ldr" }, rows.Select(r => r.Cells["colName"].Value).ToArray());
                         Assert.Equal(new[] { "1.1", "1.0.0.2" }, rows.Select(r => r.Cells["colVersion"].Value).ToArray());
                         Assert.All(rows, r => Assert.Equal(true, r.Cells["colSel"].Value));
-                        Assert.Empty(user.Messages);
+                        Assert.Empty(messages);
 
                         // the user leaves out the first file; the second is extracted as it was packed
                         rows[0].Cells["colSel"].Value = false;
                         string extracted = (string)Call(form, "ExtractPackage", (int)rows[1].Tag);
                         Assert.Equal(dsp, File.ReadAllBytes(extracted));
 
+                        // the warning is answered OK, then the download runs to its finished message
                         var bar = Field<ProgressBar>(form, "pbFirmware");
                         var seen = new List<int>();
                         Click(form, "btn_StartDownload_Click");
-                        Pump(() => user.Messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled, () => seen.Add(bar.Value));
+                        PumpUntil(() => { seen.Add(bar.Value); return messages.Count == 2 && Field<Button>(form, "btnStartDownload").Enabled; }, 10000);
 
                         Assert.Contains(seen, v => v > 0 && v < 100);
                         double rate = 0;
                         Assert.Equal(0u, card.GetDSPFrmWareDwnLoadRate(ref rate));
                         Assert.Equal(100, rate);
-                        Assert.StartsWith("Download DSP firmware has completed!", user.Messages[1]);
+                        Assert.StartsWith("Firmware Download: Download DSP firmware has completed!", messages[1]);
                         // the finished text, or the rate timer's last tick after it ("100.00 %")
                         Assert.Equal("100.00%", Field<Label>(form, "lblPercentage").Text.Replace(" ", ""));
                         Assert.False(Directory.Exists("Temp"));
@@ -278,9 +250,9 @@ public class FirmwareTests
                         Close(form, "downloadThread");
                         user.Dispose();
                     }
-                }));
+                });
                 Field<ToolStripButton>(main, "DSPDownLoad").PerformClick();
-            });
+            }, messages);
         }
         finally
         {
