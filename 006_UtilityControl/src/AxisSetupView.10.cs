@@ -19,8 +19,9 @@ namespace UtilityControl
         /// </summary>
         private void dataGridView1_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
-            // Only column 1 holds editable values, and nothing is stored unless an axis is bound.
-            if (e.ColumnIndex == 1 && m_BindingAxis != null)
+            // Only column 1 holds editable values, and nothing is stored unless an axis is bound,
+            // nor for a row whose name is gone (Mono leaves the cell while DT.Clear runs).
+            if (e.ColumnIndex == 1 && m_BindingAxis != null && dataGridView1[0, e.RowIndex].Value != null)
             {
                 // Cells showing NOT_SUPPORT are skipped entirely, so they are neither converted
                 // nor recoloured.

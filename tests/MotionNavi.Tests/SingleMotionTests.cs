@@ -127,15 +127,28 @@ public class SingleMotionTests
         FrmSingleMotion single = Open(1);
         Axis axis = Field<Axis>(single, "bindingAxis");
         var setup = new FrmAxisSetup(axis, single);
+        setup.Show();
         var view = Field<AxisSetupView>(setup, "axisSetupView1");
+        var tree = Field<TreeView>(view, "treeView1");
+        var grid = Field<DataGridView>(view, "dataGridView1");
         double velHigh = axis.VelHigh + 111;
-        view.propertyNameValueModify["Vel High"] = velHigh;
-        using (WhenShown<UtilityControl.GlobalForm.AxisSetupDownProperty>(dialog => dialog.Close()))
+        // As typed: the Speed Pattern node, Vel High edited and left for the next row, Download
+        // (which reloads the node's rows while the next row's cell is current).
+        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(node => node.Text == "Speed Pattern");
+        Func<int> row = () => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Vel High").Index;
+        grid.CurrentCell = grid[1, row()];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = velHigh.ToString();
+        grid.CurrentCell = grid[1, row() + 1];
+        bool shown = false;
+        using (WhenShown<UtilityControl.GlobalForm.AxisSetupDownProperty>(dialog => { shown = true; dialog.Close(); }))
             Click(setup, "btnOK_Click");
+        Assert.True(shown);
         double value = 0;
         Assert.Equal(0u, Motion2.mAcm2_GetProperty(axis.AxisID, 4001, ref value));
         Assert.Equal(velHigh, value);
         Assert.Empty(view.propertyNameValueModify);
+        Assert.Equal(velHigh.ToString(), grid[1, row()].Value.ToString());
         // btnOK reloads the window's parameter panel from the axis.
         Assert.Equal(velHigh.ToString(), Field<TextBox>(single.motionParams1, "tbxVH").Text);
         setup.Dispose();
