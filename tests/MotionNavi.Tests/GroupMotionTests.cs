@@ -211,12 +211,15 @@ public class GroupMotionTests
     }
 
     /// <summary>
-    /// Sets a row's command, then enters one of its cells as the user does, which opens that
-    /// command's dialog.
+    /// Chooses a row's command in its Cmd cell, then enters one of its cells, as the user does,
+    /// which opens that command's dialog.
     /// </summary>
     static void EditCell(DataGridView grid, int row, string cmd, int column)
     {
-        grid[1, row].Value = cmd;
+        grid.CurrentCell = grid[1, row];
+        grid.BeginEdit(false);
+        ((ComboBox)grid.EditingControl).SelectedItem = cmd;
+        grid.EndEdit();
         grid.CurrentCell = grid[column, row];
         grid.BeginEdit(false);
         grid.EndEdit();
@@ -250,18 +253,18 @@ public class GroupMotionTests
                 EditCell(grid, 1, "SetRefPlane", 3);
                 Assert.Equal("2", grid[3, 1].Value.ToString());
 
-                // A wait-for-axis row keeps its range in endpoint 4, which a 4-axis card's table
-                // lacks, so the dialog is checked on what it hands to the table (GlobalVar2).
+                // A 4-axis card's table has no endpoint 4 (the wait's range); compare mode 1 is
+                // the command's default.
                 ExeTests.WhenShown<WaitForAxis>(d =>
                 {
                     Field<ComboBox>(d, "cbx_Axis").SelectedIndex = 2;
                     Field<TextBox>(d, "txb_CmpValue").Text = "2500";
                     Click(d, "btnOK_Click");
                 });
-                Assert.Equal(DialogResult.OK, new WaitForAxis(new WaitForAxisInfo { CmpMode = 1 }, Field<Group>(form, "selectGroup")).ShowDialog(editor));
-                Assert.Equal(Field<MotionDevice>(form, "bindingDevice").CollectionAxis[2].AxisID, GlobalVar2.WaitForAxisInfoValue.AxisNO);
-                Assert.Equal(2500, GlobalVar2.WaitForAxisInfoValue.CmpValue);
-                Assert.Equal(1, GlobalVar2.WaitForAxisInfoValue.CmpMode);
+                EditCell(grid, 2, "WaitforAxis", 12);
+                Assert.Equal(14, grid.ColumnCount);
+                Assert.Equal(Field<MotionDevice>(form, "bindingDevice").CollectionAxis[2].AxisID.ToString(), grid[10, 2].Value.ToString());
+                Assert.Equal(new[] { "1", "2500" }, new[] { grid[11, 2].Value.ToString(), grid[12, 2].Value.ToString() });
 
                 ExeTests.WhenShown<SetValueDialog>(d =>
                 {

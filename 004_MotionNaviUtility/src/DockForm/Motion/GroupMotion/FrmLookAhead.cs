@@ -687,8 +687,9 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                     break;
                 case "WaitforAxis":
-                    // WaitforAxis keeps its parameters in columns 3 and 10 to 14. Editing any of
-                    // these opens the WaitForAxis dialog seeded from the current row.
+                    // WaitforAxis keeps its parameters in columns 3 and 10 to 14 (the tolerance in
+                    // 14 only where the table has it: a 4-axis card's ends at 13, tolerance 0).
+                    // Editing any of these opens the WaitForAxis dialog seeded from the current row.
                     if (ColumnNum == 3 || ColumnNum == 10 || ColumnNum == 11 || ColumnNum == 12 || ColumnNum == 13 || ColumnNum == 14)
                     {
 
@@ -742,7 +743,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                         try
                         {
-                            GlobalVar2.WaitForAxisInfoValue.RangeValue = Convert.ToInt32(dgvPathData[14, RowNum].Value);
+                            GlobalVar2.WaitForAxisInfoValue.RangeValue = Convert.ToInt32(dgvPathData.ColumnCount > 14 ? dgvPathData[14, RowNum].Value : 0);
                         }
                         catch (Exception)
                         {
@@ -831,7 +832,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                 dgvPathData[12, RowIndex].Value = GlobalVar2.WaitForAxisInfoValue.CmpValue;
 
-                dgvPathData[14, RowIndex].Value = GlobalVar2.WaitForAxisInfoValue.RangeValue;
+                if (dgvPathData.ColumnCount > 14) dgvPathData[14, RowIndex].Value = GlobalVar2.WaitForAxisInfoValue.RangeValue;
 
                 dgvPathData[10, RowIndex].Value = GlobalVar2.WaitForAxisInfoValue.AxisNO;
 
@@ -1685,7 +1686,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                             dgvPathData[11, RowIndex].ToolTipText = "the compare mode";
                             dgvPathData[12, RowIndex].ToolTipText = "the compare value";
                             dgvPathData[13, RowIndex].ToolTipText = "the compare data source";
-                            dgvPathData[14, RowIndex].ToolTipText = "the compare tolerance";
+                            if (dgvPathData.ColumnCount > 14) dgvPathData[14, RowIndex].ToolTipText = "the compare tolerance";
                         }
                         else if (GlobalVar2.CurLan == "zh-CN")
                         {
@@ -1695,7 +1696,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                             dgvPathData[11, RowIndex].ToolTipText = "比较模式";
                             dgvPathData[12, RowIndex].ToolTipText = "比较值";
                             dgvPathData[13, RowIndex].ToolTipText = "比较来源";
-                            dgvPathData[14, RowIndex].ToolTipText = "比较公差";
+                            if (dgvPathData.ColumnCount > 14) dgvPathData[14, RowIndex].ToolTipText = "比较公差";
                         }
                         else if (GlobalVar2.CurLan == "zh-TW")
                         {
@@ -1705,7 +1706,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                             dgvPathData[11, RowIndex].ToolTipText = "比較模式";
                             dgvPathData[12, RowIndex].ToolTipText = "比較值";
                             dgvPathData[13, RowIndex].ToolTipText = "比較來源";
-                            dgvPathData[14, RowIndex].ToolTipText = "比較公差";
+                            if (dgvPathData.ColumnCount > 14) dgvPathData[14, RowIndex].ToolTipText = "比較公差";
                         }
                         else //default use "en-US"
                         {
@@ -1715,7 +1716,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                             dgvPathData[11, RowIndex].ToolTipText = "the compare mode";
                             dgvPathData[12, RowIndex].ToolTipText = "the compare value";
                             dgvPathData[13, RowIndex].ToolTipText = "the compare data source";
-                            dgvPathData[14, RowIndex].ToolTipText = "the compare tolerance";
+                            if (dgvPathData.ColumnCount > 14) dgvPathData[14, RowIndex].ToolTipText = "the compare tolerance";
                         }
                         break;
                     // WaitforDI leaves Mode editable, and its tooltip states a device-mode value.
@@ -3464,7 +3465,7 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                 dgvPathData[11, dgvPathData.CurrentCell.RowIndex].Value = 1;
                 dgvPathData[12, dgvPathData.CurrentCell.RowIndex].Value = 10000;
                 dgvPathData[13, dgvPathData.CurrentCell.RowIndex].Value = 0;
-                dgvPathData[14, dgvPathData.CurrentCell.RowIndex].Value = 0;
+                if (dgvPathData.ColumnCount > 14) dgvPathData[14, dgvPathData.CurrentCell.RowIndex].Value = 0;
                 #endregion
             }
             else if (((ComboBox)sender).SelectedItem.ToString() == "WaitforDI")
