@@ -35,13 +35,13 @@ static char cmd_info(U32 cmd, int *dims, int *rel, int *ccw)
     if (cmd <= 61) { *dims = 3; return 'L'; }
     if (cmd <= 81) { *dims = 4 + (cmd - 62) / 4; return 'L'; }
     if (cmd <= 85) { *dims = 7 + (cmd - 82) / 2; return 'L'; }
-    if (cmd <= 87) { *dims = 1; return 'L'; }
-    if (cmd <= 91) return 'P';
-    if (cmd <= 95) { *dims = 3; return 'L'; }
-    if (cmd <= 119) { *dims = 3 + (cmd - 96) / 4; return 'S'; }
-    if (cmd <= 123) return 'O';
-    if (cmd <= 128) return 'W';
-    return 'R';
+    if (cmd <= 89) return 'P';
+    if (cmd == 90 || cmd == 122 || cmd >= 136) return 'O';
+    if (cmd <= 92) { *rel = cmd == 92; *dims = 1; return 'L'; }
+    if (cmd <= 116) { *rel = !(cmd & 1); *dims = 3 + (cmd - 93) / 4; return 'S'; }
+    if (cmd <= 121) { *dims = 3; return 'L'; }
+    if (cmd == 124) return 'R';
+    return 'W';
 }
 
 static void add_event(plan_t *p, double t, int kind, U32 a, U32 b, U32 c)
@@ -74,7 +74,7 @@ int path_entry_plan(group_t *g, const pentry_t *e, double *cur, int entry)
         plan_add(p, t0 + e->fh / 1000.0, cur, entry);
         return 0;
     case 'O':
-        if (e->cmd == 121)
+        if (e->cmd == 136)
             add_event(p, t0, 1, e->prm[0], e->prm[1], e->prm[2]);
         else if (e->cmd == 122)
             add_event(p, t0, 2, e->prm[0], e->prm[1], e->prm[2]);
@@ -384,7 +384,7 @@ API U32 mAcm2_GpAddPath(U32 id, U32 cmd, int mode, double fh, double fl, double 
     GPI(g, id);
     pentry_t e = { .cmd = cmd, .mode = mode, .fh = fh, .fl = fl, .acc = acc, .dec = dec };
     int dims, rel, ccw;
-    if (cmd > 129 || mode < 0 || mode > 3)
+    if (cmd > 137 || mode < 0 || mode > 3)
         return FAIL(g, E_RANGE);
     if (n && *n && !end)
         return FAIL(g, E_PARAM);
@@ -478,12 +478,12 @@ static U32 add_prm(group_t *g, U32 cmd, prm4_t p)
 }
 
 /* Device DO: port, enable mask, value. Axis DO: axis id, enable mask, value. */
-API U32 mAcm2_GpPathDevDO(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); if (p.a >= NPORT) return FAIL(g, E_RANGE); return add_prm(g, 121, p); }
+API U32 mAcm2_GpPathDevDO(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); if (p.a >= NPORT) return FAIL(g, E_RANGE); return add_prm(g, 136, p); }
 API U32 mAcm2_GpPathAxDO(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); if (!axis_by_id(p.a)) return FAIL(g, E_ID); return add_prm(g, 122, p); }
 /* The cards have no sub-devices. */
 API U32 mAcm2_GpPathSubDeviceDO(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); (void)p; return FAIL(g, E_ID); }
-API U32 mAcm2_GpPathWaitDevDI(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); if (p.a >= NPORT) return FAIL(g, E_RANGE); return add_prm(g, 125, p); }
-API U32 mAcm2_GpPathWaitAxDI(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); if (!axis_by_id(p.a)) return FAIL(g, E_ID); return add_prm(g, 126, p); }
+API U32 mAcm2_GpPathWaitDevDI(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); if (p.a >= NPORT) return FAIL(g, E_RANGE); return add_prm(g, 133, p); }
+API U32 mAcm2_GpPathWaitAxDI(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); if (!axis_by_id(p.a)) return FAIL(g, E_ID); return add_prm(g, 135, p); }
 API U32 mAcm2_GpPathWaitSubDeviceDI(U32 id, prm4_t p) { APIBEGIN; GPI(g, id); (void)p; return FAIL(g, E_ID); }
 
 /* ---- Look-ahead and preview ---- */

@@ -265,6 +265,8 @@ public class GroupMotionTests
                 Assert.Equal(14, grid.ColumnCount);
                 Assert.Equal(Field<MotionDevice>(form, "bindingDevice").CollectionAxis[2].AxisID.ToString(), grid[10, 2].Value.ToString());
                 Assert.Equal(new[] { "1", "2500" }, new[] { grid[11, 2].Value.ToString(), grid[12, 2].Value.ToString() });
+                // the command's cell rules: vel_low to the centres locked, the endpoints open
+                Assert.Equal((true, false), (grid[4, 2].ReadOnly, grid[10, 2].ReadOnly));
 
                 ExeTests.WhenShown<SetValueDialog>(d =>
                 {
