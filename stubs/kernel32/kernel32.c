@@ -15,6 +15,7 @@
 #include <strings.h>
 #include <ctype.h>
 #include <stdint.h>
+#include <iconv.h>
 #include <opencc/opencc.h>
 
 /* ---- INI files ---- */
@@ -147,88 +148,46 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 
 #define LCMAP_TRADITIONAL_CHINESE 0x04000000
 
-/* UTF-16 to UTF-8, NUL-terminated (a lone surrogate passes as its own code). */
-static char *to_utf8(const uint16_t *s, int n)
+/* text (n bytes) from one encoding to another by iconv, zero-filled after it; its size in bytes in *size. */
+static char *recode(const char *to, const char *from, const char *text, size_t n, size_t *size)
 {
-    char *text = malloc(3 * (size_t)n + 1), *o = text;
-    int i;
-    for (i = 0; i < n; i++) {
-        uint32_t c = s[i];
-        if (c >= 0xD800 && c < 0xDC00 && i + 1 < n && s[i + 1] >= 0xDC00 && s[i + 1] < 0xE000)
-            c = 0x10000 + ((c - 0xD800) << 10) + (s[++i] - 0xDC00);
-        if (c < 0x80) {
-            *o++ = c;
-        } else if (c < 0x800) {
-            *o++ = 0xC0 | c >> 6;
-            *o++ = 0x80 | (c & 0x3F);
-        } else if (c < 0x10000) {
-            *o++ = 0xE0 | c >> 12;
-            *o++ = 0x80 | (c >> 6 & 0x3F);
-            *o++ = 0x80 | (c & 0x3F);
-        } else {
-            *o++ = 0xF0 | c >> 18;
-            *o++ = 0x80 | (c >> 12 & 0x3F);
-            *o++ = 0x80 | (c >> 6 & 0x3F);
-            *o++ = 0x80 | (c & 0x3F);
-        }
-    }
-    *o = 0;
-    return text;
-}
-
-/* UTF-8 to UTF-16: the count of units, written to dest when it is given. */
-static int to_utf16(const char *text, uint16_t *dest)
-{
-    const unsigned char *s = (const unsigned char *)text;
-    int n = 0;
-    while (*s) {
-        uint32_t c = *s++;
-        int more = c >= 0xF0 ? 3 : c >= 0xE0 ? 2 : c >= 0xC0 ? 1 : 0;
-        c &= 0xFF >> (more ? more + 2 : 1);
-        while (more-- && (*s & 0xC0) == 0x80)
-            c = c << 6 | (*s++ & 0x3F);
-        if (c >= 0x10000) {
-            if (dest) {
-                dest[n] = 0xD800 + ((c - 0x10000) >> 10);
-                dest[n + 1] = 0xDC00 + (c & 0x3FF);
-            }
-            n += 2;
-        } else {
-            if (dest)
-                dest[n] = c;
-            n++;
-        }
-    }
-    return n;
+    iconv_t cd = iconv_open(to, from);
+    size_t room = 4 * n + 4, left = room;
+    char *out = calloc(room, 1), *o = out, *in = (char *)text;
+    iconv(cd, &in, &n, &o, &left);
+    iconv_close(cd);
+    *size = room - left;
+    return out;
 }
 
 /* Counts are in UTF-16 units; cchSrc -1 means up to the terminator, which is counted and kept;
  * cchDest 0 asks for the size, and a smaller destination than the result gets nothing (0). The
- * text goes to OpenCC's s2t conversion as UTF-8; other flags leave it as it is. */
+ * text goes to OpenCC's s2t conversion as UTF-8 (iconv converts it there and back); other
+ * flags leave it as it is. */
 int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_t *dest, int cchDest)
 {
     static opencc_t s2t;
     int n = 0, m = 0, end = cchSrc < 0;
+    size_t size;
     char *text, *mapped;
     if (end)
         while (src[n]) n++;
     else
         n = cchSrc;
-    mapped = text = to_utf8(src, n);
+    mapped = text = recode("UTF-8", "UTF-16LE", (const char *)src, 2 * (size_t)n, &size);
     if (flags & LCMAP_TRADITIONAL_CHINESE) {
         if (!s2t)
             s2t = opencc_open(OPENCC_DEFAULT_CONFIG_SIMP_TO_TRAD);
         mapped = s2t == (opencc_t)-1 ? NULL : opencc_convert_utf8(s2t, text, strlen(text));
     }
     if (mapped) {
-        m = to_utf16(mapped, NULL) + end;
+        char *wide = recode("UTF-16LE", "UTF-8", mapped, strlen(mapped), &size);
+        m = (int)(size / 2) + end;      /* the terminator is the zero after the text */
         if (cchDest != 0 && m > cchDest)
             m = 0;
-        else if (cchDest != 0) {
-            to_utf16(mapped, dest);
-            if (end)
-                dest[m - 1] = 0;
-        }
+        else if (cchDest != 0)
+            memcpy(dest, wide, 2 * (size_t)m);
+        free(wide);
     }
     if (mapped && mapped != text)
         opencc_convert_utf8_free(mapped);
