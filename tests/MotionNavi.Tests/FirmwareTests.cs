@@ -24,14 +24,13 @@ public class FirmwareTests
 {
     /// <summary>
     /// While alive, answers the dialogs that open on any thread: a file dialog with File, a
-    /// message box with OK (its text kept in Messages).
+    /// message box as TestSupport.CloseMessageBoxes does ("caption: text" kept in Messages, which
+    /// may be the list that ExeTests.OnUiThread's own answerer fills).
     /// </summary>
     sealed class User : IDisposable
     {
         public string File;
-        /// <summary>False where the UI thread's own answerer (ExeTests.OnUiThread) takes the message boxes.</summary>
-        public bool AnswersBoxes = true;
-        public readonly List<string> Messages = new List<string>();
+        public List<string> Messages = new List<string>();
         readonly IDisposable onTestThread;
 
         public User()
@@ -43,20 +42,12 @@ public class FirmwareTests
 
         void Answer(object sender, EventArgs e)
         {
-            Form[] open;
             lock (Messages)
-                open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToArray();
-            foreach (Form form in open)
             {
-                var dialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
-                if (dialog != null)
-                    FileDialogAnswered(dialog, File);
-                else if (AnswersBoxes && form.GetType().Name == "MessageBoxForm")
-                {
-                    lock (Messages)
-                        Messages.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
-                    form.DialogResult = DialogResult.OK;
-                }
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToArray())
+                    if (form.GetType().GetField("owner", Any)?.GetValue(form) is FileDialog dialog)
+                        FileDialogAnswered(dialog, File);
+                CloseMessageBoxes(Messages);
             }
         }
 
@@ -115,7 +106,7 @@ public class FirmwareTests
 
             Assert.Contains(seen, v => v > 0 && v < 100);
             Assert.Equal(100, bar.Value);
-            Assert.StartsWith("Download DSP firmware has completed!", Assert.Single(user.Messages));
+            Assert.StartsWith("Firmware Download: Download DSP firmware has completed!", Assert.Single(user.Messages));
             Assert.True(Field<Button>(form, "btn_StartDownload").Enabled);
         }
         finally
@@ -146,13 +137,13 @@ public class FirmwareTests
             Click(form, "btn_FPGA_StartDownload_Click");
             PumpUntil(() => bar.Value == 100 && start.Enabled && user.Messages.Count > 0, 10000);
             Assert.Equal(100, bar.Value);
-            Assert.StartsWith("Download FPGA firmware has completed!", Assert.Single(user.Messages));
+            Assert.StartsWith("Firmware Download: Download FPGA firmware has completed!", Assert.Single(user.Messages));
 
             File.Delete(path);
             user.Messages.Clear();
             Click(form, "btn_FPGA_StartDownload_Click");
             PumpUntil(() => start.Enabled && user.Messages.Count > 0, 10000);
-            Assert.Equal("Download FPGA Error!", Assert.Single(user.Messages));
+            Assert.Equal("Firmware Download: Download FPGA Error!", Assert.Single(user.Messages));
             PumpUntil(() => bar.Value == 0, 10000);
             Assert.Equal(0, bar.Value);
         }
@@ -208,7 +199,7 @@ public class FirmwareTests
                 MotionDevice card = Common.LstScanDevices.Single(d => d.DeviceName == "PCIE-1245 BID#2");
                 ExeTests.WhenShown<FormFWUpdate>(form =>
                 {
-                    var user = new User { File = otherCards, AnswersBoxes = false };
+                    var user = new User { File = otherCards, Messages = messages };
                     try
                     {
                         Assert.Same(card, Field<MotionDevice>(form, "blindingDevice"));

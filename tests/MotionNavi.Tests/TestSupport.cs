@@ -103,12 +103,12 @@ internal static class TestSupport
     });
 
     /// <summary>
-    /// Answers the open message boxes (Mono's MessageBoxForm) as Enter would (their default
-    /// button), keeping "caption: text" of each.
+    /// Answers the open message boxes (Mono's MessageBoxForm) of this thread as Enter would (their
+    /// default button), keeping "caption: text" of each.
     /// </summary>
     internal static void CloseMessageBoxes(List<string> messages)
     {
-        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !f.InvokeRequired).ToList())
         {
             messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", Any)?.GetValue(box));
             box.AcceptButton.PerformClick();
