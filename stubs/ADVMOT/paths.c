@@ -39,7 +39,7 @@ static char cmd_info(U32 cmd, int *dims, int *rel, int *ccw)
     if (cmd == 90 || cmd == 122 || cmd >= 136) return 'O';
     if (cmd <= 92) { *rel = cmd == 92; *dims = 1; return 'L'; }
     if (cmd <= 116) { *rel = !(cmd & 1); *dims = 3 + (cmd - 93) / 4; return 'S'; }
-    if (cmd <= 121) { *dims = 3; return 'L'; }
+    if (cmd >= 118 && cmd <= 121) { *dims = 3; return 'L'; }
     if (cmd == 124) return 'R';
     return 'W';
 }

@@ -156,17 +156,28 @@ public class GroupMotionTests
     }
 
     /// <summary>
-    /// Two relative lines, (1000, 500) then (2000, -500), and EndPath.
+    /// Two relative lines, (1000, 500) then (2000, -500), and EndPath; with wait, a WaitforAxis row
+    /// (axis 1, compare value 2500) between the lines.
     /// </summary>
-    static DataGridView TwoLines(FrmLookAhead editor)
+    static DataGridView TwoLines(FrmLookAhead editor, bool wait = false)
     {
         var grid = Field<DataGridView>(editor, "dgvPathData");
-        Assert.Equal(3, grid.RowCount);
-        Assert.Equal(new[] { "Rel2DLine", "Rel2DLine", "EndPath" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+        if (wait)
+        {
+            ExeTests.WhenShown<WaitForAxis>(d =>
+            {
+                Field<ComboBox>(d, "cbx_Axis").SelectedIndex = 1;
+                Field<TextBox>(d, "txb_CmpValue").Text = "2500";
+                Click(d, "btnOK_Click");
+            });
+            EditCell(grid, 1, "WaitforAxis", 12);
+        }
+        string[] cmds = wait ? new[] { "Rel2DLine", "WaitforAxis", "Rel2DLine", "EndPath" } : new[] { "Rel2DLine", "Rel2DLine", "EndPath" };
+        Assert.Equal(cmds, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
         object[,] ends = { { 1000, 500, 0, 0 }, { 2000, -500, 0, 0 } };
-        for (int row = 0; row < 2; row++)
+        for (int line = 0; line < 2; line++)
             for (int j = 0; j < 4; j++)
-                grid[10 + j, row].Value = ends[row, j];
+                grid[10 + j, line == 0 || !wait ? line : 2].Value = ends[line, j];
         return grid;
     }
 
@@ -179,11 +190,11 @@ public class GroupMotionTests
         ExeTests.OnUiThread(() =>
         {
             FrmGroupMotion form = OpenWithGroup(0, 0, 1);
-            FrmLookAhead editor = EditorWithRows(form, false, 3);
+            FrmLookAhead editor = EditorWithRows(form, false, 4);
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bin");
             try
             {
-                DataGridView grid = TwoLines(editor);
+                DataGridView grid = TwoLines(editor, true);
                 var saved = grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList();
                 Assert.True(editor.BinFileSave(file));
                 Click(editor, "btnPathClearRow_Click");
@@ -194,7 +205,7 @@ public class GroupMotionTests
                 Group group = Field<Group>(form, "selectGroup");
                 Click(form, "btnResetPath_Click");
                 Call(form, "LoadPath", file);
-                Assert.Equal("3", form.txb_PathCnt.Text);
+                Assert.Equal("4", form.txb_PathCnt.Text);
                 double x = Position(GroupAxis(form, 0)), y = Position(GroupAxis(form, 1));
                 Click(form, "btnMovePath_Click");
                 WaitReady(group);
