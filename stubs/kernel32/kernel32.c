@@ -6,7 +6,8 @@
  *   a write replaces the key's line, adds the key at the end of its section, or adds the section
  *   at the end of the file (created if absent); lines are written with CRLF as Windows writes them.
  * - LCMapStringW with LCMAP_TRADITIONAL_CHINESE (LanMsg.ChineseString): simplified to
- *   traditional Chinese, done by OpenCC (libopencc) with its s2t configuration.
+ *   traditional Chinese in Taiwan's forms (as Windows gives them under zh-TW), done by OpenCC
+ *   (libopencc) with its s2tw configuration.
  *   LanMsg declares it with CharSet.Unicode, so Mono calls the W entry with UTF-16 strings.
  */
 #include <stdio.h>
@@ -162,11 +163,11 @@ static char *recode(const char *to, const char *from, const char *text, size_t n
 
 /* Counts are in UTF-16 units; cchSrc -1 means up to the terminator, which is counted and kept;
  * cchDest 0 asks for the size, and a smaller destination than the result gets nothing (0). The
- * text goes to OpenCC's s2t conversion as UTF-8 (iconv converts it there and back); other
+ * text goes to OpenCC's s2tw conversion as UTF-8 (iconv converts it there and back); other
  * flags leave it as it is. */
 int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_t *dest, int cchDest)
 {
-    static opencc_t s2t;
+    static opencc_t s2tw;
     int n = 0, m = 0, end = cchSrc < 0;
     size_t size;
     char *text, *mapped;
@@ -176,9 +177,9 @@ int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_
         n = cchSrc;
     mapped = text = recode("UTF-8", "UTF-16LE", (const char *)src, 2 * (size_t)n, &size);
     if (flags & LCMAP_TRADITIONAL_CHINESE) {
-        if (!s2t)
-            s2t = opencc_open(OPENCC_DEFAULT_CONFIG_SIMP_TO_TRAD);
-        mapped = s2t == (opencc_t)-1 ? NULL : opencc_convert_utf8(s2t, text, strlen(text));
+        if (!s2tw)
+            s2tw = opencc_open("s2tw.json");
+        mapped = s2tw == (opencc_t)-1 ? NULL : opencc_convert_utf8(s2tw, text, strlen(text));
     }
     if (mapped) {
         char *wide = recode("UTF-16LE", "UTF-8", mapped, strlen(mapped), &size);
