@@ -177,7 +177,7 @@ public class GroupMotionTests
         object[,] ends = { { 1000, 500, 0, 0 }, { 2000, -500, 0, 0 } };
         for (int line = 0; line < 2; line++)
             for (int j = 0; j < 4; j++)
-                grid[10 + j, line == 0 || !wait ? line : 2].Value = ends[line, j];
+                grid[10 + j, wait ? 2 * line : line].Value = ends[line, j];
         return grid;
     }
 
