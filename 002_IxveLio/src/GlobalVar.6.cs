@@ -587,7 +587,7 @@ namespace IxveLio
                     }
                     break;
 
-                case "MAX-32AX Simulator":
+                case "MAS-32AX Simulator":
                     if (CardType == "Motion")
                     {
                         for (uint i = 0; i < 1; i++)
@@ -697,7 +697,7 @@ namespace IxveLio
                 case "VMCard_PCI-1245E":
                     for (uint i = 0; i < MAX_BOARDID; i++)
                     {
-                        if (!l_Motion_1245EUsedBoardID.Contains(i))
+                        if (!l_VMotion_1245EUsedBoardID.Contains(i))
                             return (int)i;
                     }
                     break;
@@ -921,7 +921,7 @@ namespace IxveLio
                         case "MAS-324X Simulator":
                         case "MAS-328X Simulator":
                         case "MAS-324XS Simulator":
-                        case "MAX-32AX Simulator":
+                        case "MAS-32AX Simulator":
                             return false;
 
                         default:
