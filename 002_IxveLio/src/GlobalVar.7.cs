@@ -915,12 +915,12 @@ namespace IxveLio
         public static void GetBCompareExePath()
         {
             string s_regPath = "Software\\Scooter Software\\";
-            // The key is opened writable, so this call can fail or return null when the process
-            // cannot write to that part of HKLM. In that case nothing is updated.
-            RegistryKey compareRootKey = Registry.LocalMachine.OpenSubKey(s_regPath, true);
+            // The key is opened read-only, and this call returns null when it is missing. In that
+            // case nothing is updated.
+            RegistryKey compareRootKey = Registry.LocalMachine.OpenSubKey(s_regPath, false);
             if (compareRootKey != null)
             {
-                RegistryKey key = compareRootKey.OpenSubKey("Beyond Compare", true);
+                RegistryKey key = compareRootKey.OpenSubKey("Beyond Compare", false);
                 if (key != null)
                 {
                     // Retrieve "ExePath" from Registry
@@ -935,9 +935,9 @@ namespace IxveLio
                         if (CompareToolExePath == "")
                         {
                             // With no existing command line, the compare tool is called with
-                            // "%controller" and "%project" placeholders appended straight after
-                            // the registry path, with no space between them.
-                            CompareToolExePath = s_ExePath + "\"%controller\" \"%project\"";
+                            // "%controller" and "%project" placeholders appended after the
+                            // registry path, separated from it by a space.
+                            CompareToolExePath = s_ExePath + " \"%controller\" \"%project\"";
                         }
                         else
                         {
