@@ -796,8 +796,7 @@ namespace IxveLio
         {
 
             // Uppercasing makes keyword matching case-insensitive, but the returned type is
-            // uppercase too. VarKey is searched as given, so it must already be uppercase to be
-            // found.
+            // uppercase too. VarKey is uppercased the same way before it is searched.
             DefineLineText = DefineLineText.ToUpper();
             string strDIM = "DIM";
             string strStatic = "STATIC";
@@ -867,7 +866,7 @@ namespace IxveLio
                         // With several variables, the type after VarKey's own AS is taken, up to
                         // the next comma. For "DIM A AS INTEGER, B AS DOUBLE" with VarKey "B", the
                         // result is "DOUBLE".
-                        int n_VarIndex = DefineLineText.IndexOf(VarKey);
+                        int n_VarIndex = DefineLineText.IndexOf(VarKey.ToUpper());
                         if (n_VarIndex != -1)
                         {
                             DefineLineText = DefineLineText.Substring(n_VarIndex + VarKey.Length);
