@@ -527,8 +527,8 @@ namespace IxveLio
         /// Scans editor text for SUB, FUNCTION, TYPE and ENUM declarations. The name lists are
         /// cleared first, and the per-name source-line maps are collected locally. TYPE and ENUM
         /// member ranges are passed to GetTypeUserList and GetEnumUserList as zero-based line
-        /// indexes. Keyword tests are substring matches on the upper-cased line, and a match at
-        /// position 0 means the line starts with that keyword.
+        /// indexes. Keyword tests other than END are substring matches on the upper-cased line, END
+        /// only counts at the start, and a match at position 0 means the line starts with that keyword.
         /// </summary>
         public static void GetSub_Funtion_TypeDefineKeys(Scintilla scintilla, bool IsProjectDefine = false, bool IsProjectDefineBas = false)
         {
@@ -592,7 +592,7 @@ namespace IxveLio
                         int index_function = strline.IndexOf("FUNCTION");
                         int index_type = strline.IndexOf("TYPE");
                         int index_enum = strline.IndexOf("ENUM");
-                        int index_end = strline.IndexOf("END");
+                        int index_end = strline.StartsWith("END", StringComparison.Ordinal) ? 0 : -1;
                         int index_decale = strline.IndexOf("DECLARE");
                         int index_static = strline.IndexOf("STATIC");
 
