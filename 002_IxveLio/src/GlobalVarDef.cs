@@ -63,8 +63,8 @@ namespace IxveLio
                 }
             }
             /// <summary>
-            /// UNIT_NUM and UNIT_DENOM are only one address apart here, unlike the six-digit
-            /// layout, where the gap is 2. Keep both structs in step when an offset changes.
+            /// UNIT_NUM and UNIT_DENOM are two addresses apart here, as in the six-digit
+            /// layout. Keep both structs in step when an offset changes.
             /// </summary>
             public uint UNIT_NUM
             {
@@ -77,7 +77,7 @@ namespace IxveLio
             {
                 get
                 {
-                    return (45032 + ID * 300);
+                    return (45033 + ID * 300);
                 }
             }
             /// <summary>
@@ -224,8 +224,8 @@ namespace IxveLio
                 }
             }
             /// <summary>
-            /// The offset here is 33, whereas the five-digit struct uses 32. The two layouts
-            /// therefore do not match one to one for UNIT_DENOM.
+            /// The offset here is 33, the same as in the five-digit struct. The two layouts
+            /// therefore match one to one for UNIT_DENOM.
             /// </summary>
             public uint UNIT_DENOM
             {
