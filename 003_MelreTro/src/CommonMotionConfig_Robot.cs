@@ -27,10 +27,9 @@ namespace MelreTro
         public double J5PPU;
         public double J6PPU;
         /// <summary>
-        /// ZeroAbsPosition is static, so one array is shared by every robot config rather than
-        /// stored per instance, and the marshalling size does not apply to it.
+        /// ZeroAbsPosition is stored per robot config and marshalled inline as six values.
         /// </summary>
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
-        public static double[] ZeroAbsPosition;
+        public double[] ZeroAbsPosition;
     }
 }
