@@ -32,6 +32,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         private void btn_Apply_Click(object sender, EventArgs e)
         {
             #region EmgLogic
+            if ((BindingDevice.FunctionMap & EmgSignalControlFunction) > 0)
             try
             {
                 // The combo index is sent as the logic value, so the item order must match the
@@ -60,6 +61,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             #endregion EmgLogic
 
             #region EmgFilterTimeEx
+            if ((BindingDevice.EmgMap & EmgFilterControlMap) > 0)
             try
             {
                 // Empty, non-numeric, negative or over-4294967295 text throws here. The catch then
