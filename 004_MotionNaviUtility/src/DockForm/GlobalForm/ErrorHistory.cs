@@ -408,7 +408,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             // The timer is paused so that a tick does not rebind the grid while the filter
             // changes. Timer is created in InitForm only after the initial read succeeds, so it is
             // null if that read failed.
-            Timer.Stop();
+            if (Timer != null) Timer.Stop();
             switch (cmb_FilterType.SelectedIndex)
             {
                 case 0:
@@ -540,7 +540,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             // Binds a filtered copy. The timer rebinds from errorTable.DefaultView, which keeps
             // this RowFilter, so the filter survives refreshes.
             dgv_ErrorHistory.DataSource = errorTable.DefaultView.ToTable();
-            Timer.Start();
+            if (Timer != null) Timer.Start();
            
         }
 
@@ -591,6 +591,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 this.Timer.Enabled = false;
             }
             cmb_FilterType.SelectedIndex = 0;
+            errorTable.DefaultView.RowFilter = "";
             errorTable.Clear();
             // This is both the requested count and the capacity passed to mAcm2_GetErrors. It must
             // not exceed the 200 entries of errorDebugArray.
@@ -667,7 +668,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             //获取表
             errorDebugArray[0].public_error.Microseconds = Convert.ToUInt64(1514);
             // If the first read fails, the method returns before Timer is created. Timer stays
-            // null and btn_FilterSet_Click would then throw.
+            // null and btn_FilterSet_Click then skips stopping and starting it.
             if (Common.IsErrMsgShow(Motion2.mAcm2_GetErrors(bindingDevice.LogicalID, errorDebugArray, ref errorHistoryCount), "Get error history failed", "ErrorHistory"))
                 return ;
             for (int i = 0; i < (Int64)errorHistoryCount; i++) 
