@@ -324,7 +324,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                         xmldoc_2.Load(AppDomain.CurrentDomain.BaseDirectory + "MappingTableFile\\MappingTable.xml");
                         // Clone keeps the Remark elements in xmldoc_2 itself, so the remarks still
                         // reach the grid through UpDateDictMapTabObjInfo(xmldoc_2) below.
-                        XmlNode xmlnode_2 = RemoveRemark(xmldoc_2.Clone().FirstChild);
+                        XmlNode xmlnode_2 = RemoveRemark(((XmlDocument)xmldoc_2.Clone()).DocumentElement);
                         // The project's own copy is compared with its Remark elements stripped,
                         // because the exported table carries no remarks. Without this, any user
                         // remark would always count as a mismatch.
@@ -441,7 +441,10 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 // This goes through the shared instance in CommonVar rather than this, and
                 // rebuilds that form's tree.
                 CommonVar.frmDevice.FormDevices_Load(null, null);
-                CommonVar.frmAxisState.Mapping();
+                if (CommonVar.frmAxisState != null)
+                {
+                    CommonVar.frmAxisState.Mapping();
+                }
                 UpDateOpenMotionUIDevice();
             }
         }
