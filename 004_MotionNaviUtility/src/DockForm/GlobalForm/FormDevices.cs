@@ -198,13 +198,17 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             // Root nodes carry no Tag and stop here.
             if (trv.SelectedNode.Tag == null)
                 return;
+            // Card nodes carry their own Device; axis nodes read it from the parent card node.
+            object devTag = (trv.SelectedNode.Level == 1 || trv.SelectedNode.Parent == null)
+                                ? trv.SelectedNode.Tag
+                                : trv.SelectedNode.Parent.Tag;
             Devices.TempCardIndex = trv.SelectedNode.Parent == null
                                       ? trv.SelectedNode.Index
-                                      : ((Device)(trv.SelectedNode.Parent.Tag)).CardIndex;
-            Devices.TempDevice = (Device)trv.SelectedNode.Parent.Tag;
+                                      : ((Device)devTag).CardIndex;
+            Devices.TempDevice = (Device)devTag;
             Devices.TempCardCH = (trv.SelectedNode.Parent == null)
                                         ? trv.SelectedNode.Index
-                                        : Convert.ToInt32(((Device)(trv.SelectedNode.Parent.Tag)).CH);
+                                        : Convert.ToInt32(((Device)devTag).CH);
             // Only axis nodes (level 2) are passed on to the axis state form.
             switch (trv.SelectedNode.Level)
             {
