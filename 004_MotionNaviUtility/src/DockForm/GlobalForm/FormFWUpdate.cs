@@ -39,8 +39,20 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             blindingDevice = motionDevice;
 
             // The Load handler is reused to refresh the version label for the newly selected card.
-            // The grid is not rebuilt, so rows from the previous card's filter remain.
+            // The grid is then rebuilt from the loaded package for the new card.
             FormFWUpdate_Load(this, null);
+            if (pack != null)
+            {
+                try
+                {
+                    LoadPackage();
+                    AutoCheck();
+                }
+                catch
+                {
+                    dgvPack.Rows.Clear();
+                }
+            }
 
             this.pbFirmware.Value = 0;
             this.lblPercentage.Text = String.Format("{0:N2} %", 0);
@@ -121,10 +133,9 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 (row.Cells[colSel.Index] as DataGridViewCheckBoxCell).Value = colSel.FalseValue;
                 if (highestVersions.ContainsKey(row.Cells[colName.Index].Value.ToString()))
                 {
-                    // Versions are compared as ordinal-free strings with CompareTo, so the order
-                    // is textual, not numeric. Example: "1.10" sorts before "1.9", so "1.9" would
-                    // be kept as the highest.
-                    if (highestVersions[row.Cells[colName.Index].Value.ToString()].CompareTo(row.Cells[colVersion.Index].Value.ToString()) < 0)
+                    // Versions are compared part by part, numerically where both parts are
+                    // numbers. Example: "1.10" sorts after "1.9".
+                    if (CompareVersion(highestVersions[row.Cells[colName.Index].Value.ToString()], row.Cells[colVersion.Index].Value.ToString()) < 0)
                         highestVersions[row.Cells[colName.Index].Value.ToString()] = row.Cells[colVersion.Index].Value.ToString();
                 }
                 else
@@ -140,6 +151,20 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                     (row.Cells[colSel.Index] as DataGridViewCheckBoxCell).Value = colSel.TrueValue;
                 }
             }
+        }
+
+        private static int CompareVersion(string a, string b)
+        {
+            string[] pa = a.Split('.');
+            string[] pb = b.Split('.');
+            for (int i = 0; i < Math.Min(pa.Length, pb.Length); i++)
+            {
+                int na, nb;
+                int c = (int.TryParse(pa[i], out na) && int.TryParse(pb[i], out nb)) ? na.CompareTo(nb) : pa[i].CompareTo(pb[i]);
+                if (c != 0)
+                    return c;
+            }
+            return pa.Length.CompareTo(pb.Length);
         }
 
         private void btn_StartDownload_Click(object sender, EventArgs e)
@@ -295,17 +320,28 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 }
                 else if ((this.blindingDevice.DeviceType == "PCIE1245") || (this.blindingDevice.DeviceType == "PCIE1245E") || (this.blindingDevice.DeviceType == "PCIE1245V"))
                 {
+                    uint rv = 0;
                     try
                     {
-                        // For the 1245 family only step two is called, and its return code is not
-                        // checked. Only an exception stops the batch.
-                        blindingDevice.DownLoadDSPFrmWare_STP2(Path.GetFullPath(temFilePath));
+                        // For the 1245 family only step two is called. An exception or a nonzero
+                        // return code stops the batch.
+                        rv = blindingDevice.DownLoadDSPFrmWare_STP2(Path.GetFullPath(temFilePath));
                     }
                     catch
                     {
                         this.Invoke(new Action(() =>
                         {
                             MessageBox.Show(this, "Download DSP firmware failed", "Firmware Download", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }));
+                        Invoke(new WriteInvoke(ResetState), "");
+                        return;
+                    }
+                    if (rv != 0)
+                    {
+                        this.Invoke(new Action(() =>
+                        {
+                            MessageBox.Show(this, "Download DSP firmware failed with Error:" + GetErrorMessage(rv), "Firmware Download", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }));
                         Invoke(new WriteInvoke(ResetState), "");
