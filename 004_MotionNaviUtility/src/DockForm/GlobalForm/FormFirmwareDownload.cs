@@ -690,7 +690,10 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                     DownloadMCU = false;
                     // Waits for the worker to finish so the form is not torn down while it still
                     // calls Invoke.
-                    thread.Join();
+                    while (!thread.Join(10))
+                    {
+                        Application.DoEvents();
+                    }
                     e.Cancel = false;
                 }
             }
@@ -699,7 +702,10 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 if (DownloadFPGA)
                 {
                     DownloadFPGA = false;
-                    thread1.Join();
+                    while (!thread1.Join(10))
+                    {
+                        Application.DoEvents();
+                    }
                     e.Cancel = false;
                 }
             }
