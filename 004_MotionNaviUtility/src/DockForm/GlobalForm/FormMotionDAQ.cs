@@ -109,7 +109,12 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         {
             // Rebinds by DeviceName to the matching object in the rescanned device list; Find
             // returns null when no scanned device has that name.
-            bindingDevice = UtilityControl.Common.LstScanDevices.Find(m => m.DeviceName == bindingDevice.DeviceName);
+            MotionDevice device = UtilityControl.Common.LstScanDevices.Find(m => m.DeviceName == bindingDevice.DeviceName);
+            if (device == null)
+            {
+                return;
+            }
+            bindingDevice = device;
             InitFrom();
         }
 
@@ -458,9 +463,9 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 // drawn and keep their previous buffer.
                 if (DaqChannelInfo[i].Config.Method != 0)
                 {
-                    if (DaqChannelInfo[i].DataBuffer == null)
+                    if (DaqChannelInfo[i].DataBuffer == null || DaqChannelInfo[i].DataBuffer.Length != MaxCount)
                     {
-                        // The buffer is allocated once with MaxCount samples and zeroed on later
+                        // The buffer is allocated with MaxCount samples and zeroed on later
                         // captures, so positions past the read count stay 0.0. StartIndex is 0, so
                         // reading always begins at the first sample.
                         DaqChannelInfo[i].DataBuffer = new double[MaxCount];
