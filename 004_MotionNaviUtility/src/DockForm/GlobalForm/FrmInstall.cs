@@ -104,9 +104,9 @@ namespace MotionNaviUtility.DockForm.GlobalForm
             }
             else
             {
-                for (int i = 0; i < DockPanel.Contents.Count; i++)
+                for (int i = DockPanel.Contents.Count - 1; i >= 0; i--)
                 {
-                    DockContent formContent = (DockContent)DockPanel.Contents[0];
+                    DockContent formContent = (DockContent)DockPanel.Contents[i];
                     FrmSingleMotion FormSingleMotion = formContent as FrmSingleMotion;
                     if (FormSingleMotion != null)
                     {
