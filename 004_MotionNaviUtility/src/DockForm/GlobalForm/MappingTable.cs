@@ -90,8 +90,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         /// <summary>
         /// Returns true when at least one logical ID in any of the twelve grids is a duplicate. It
         /// also shows the error box and the duplicate list; callers only need to stop. The check
-        /// reads the red fore colour that dgv_CellPainting sets, so it only sees rows whose ID cell
-        /// has been painted.
+        /// compares the ID cell values directly, so rows that were never painted are also seen.
         /// </summary>
         private bool CheckRepetitiveLogicID(string OperateName)
         {
@@ -124,7 +123,8 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         }
 
         /// <summary>
-        /// Adds one row per red ID cell in the grid: the table name and the ID. Grid names all
+        /// Adds one row per ID cell whose value an earlier row already holds: the table name and
+        /// the ID. Grid names all
         /// start with "dgv", so Remove(0, 3) leaves the table name. For example, "dgvAxis" becomes
         /// "Axis".
         /// </summary>
@@ -132,7 +132,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         {
             foreach (DataGridViewRow dgvRepetitiveID in dgv.Rows)
             {
-                if (dgvRepetitiveID.Cells[0].Style.ForeColor == Color.Red)
+                if (dgv.Rows.Cast<DataGridViewRow>().Take(dgvRepetitiveID.Index).Any(r => object.Equals(r.Cells[0].Value, dgvRepetitiveID.Cells[0].Value)))
                 {
                     dataTable.Rows.Add(dgv.Name.Remove(0, 3), dgvRepetitiveID.Cells[0].Value.ToString());
                 }
@@ -232,7 +232,10 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                             return;
                         }
 
-                        CommonVar.frmAxisState.Mapping();
+                        if (CommonVar.frmAxisState != null)
+                        {
+                            CommonVar.frmAxisState.Mapping();
+                        }
                         // Each open docked motion window re-reads its mapping. A window type added
                         // later needs its own branch here, or it keeps the old IDs after a
                         // download.
@@ -355,6 +358,7 @@ namespace MotionNaviUtility.DockForm.GlobalForm
                 // MapTabObjInfo store.
                 this.AddDevice.EventAddDevice += new AddDevice(this.UpDateDgvControl);
                 this.AddDevice.ShowDialog();
+                this.AddDevice.Dispose();
             }
         }
 
