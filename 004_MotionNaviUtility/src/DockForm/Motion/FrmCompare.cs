@@ -278,7 +278,7 @@ namespace MotionNaviUtility.DockForm.Motion
                 cbxChannel.Items.Add(Common.LstDOEX[i].Description + "  " + Common.LstDOEX[i].BindingDevice.DeviceName);
             }
             // The first load selects the first channel. Later refreshes reselect the channel whose
-            // DAQID matches the last selection. Setting SelectedIndex raises
+            // DAQID matches the last selection, or the first channel if it is gone. Setting SelectedIndex raises
             // cbxChannel_SelectedIndexChanged, which runs the full channel initialisation.
             if (selChannelDAQID == -1)
             {
@@ -294,6 +294,7 @@ namespace MotionNaviUtility.DockForm.Motion
                     return;
                 }
             }
+            cbxChannel.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -321,7 +322,7 @@ namespace MotionNaviUtility.DockForm.Motion
             PhyChannel0AxisList.Clear();
             int count = 0;
             // The bit range covers the axes of every scanned device, not just bindingDevice. An
-            // index found here may therefore have no row in this device's link grid.
+            // index with no axis in bindingDevice has no row in this device's link grid and is skipped.
             for (int index = 0; index < Common.LstScanDevices.Count; index++)
             {
                 MotionDevice tempDev = Common.LstScanDevices[index];
@@ -332,7 +333,7 @@ namespace MotionNaviUtility.DockForm.Motion
                 // Each set bit in the value read back from the channel selects one axis index. For
                 // example, 5 (binary 101) links axes 0 and 2. Only bit positions below the total
                 // axis count of all scanned devices are tested, so higher bits are ignored.
-                if ((((int)PhyChannel0BindingAxis >> index) & 0x01) != 0)
+                if ((((int)PhyChannel0BindingAxis >> index) & 0x01) != 0 && bindingDevice.CollectionAxis.Find((uint)index) != null)
                 {
                     PhyChannel0AxisList.Add((uint)index);
                 }
