@@ -299,7 +299,7 @@ namespace MotionNaviUtility
 
         /// <summary>
         /// Menu items and toolbar buttons come in pairs, and each pair must be switched together.
-        /// CommonVar.frmDevice must already exist when this is called.
+        /// The device tree context menu is switched only when CommonVar.frmDevice exists.
         /// </summary>
         public void InitToolVisable(bool isEnable)
         {
@@ -330,7 +330,10 @@ namespace MotionNaviUtility
             this.toolStripButton_Compare.Enabled = isEnable;
             this.toolStripButton1.Enabled = isEnable;
             this.toolStripButtonEMGPropertiesSetting.Enabled = isEnable;
-            CommonVar.frmDevice.contextMenuStrip1.Enabled = isEnable;
+            if (CommonVar.frmDevice != null)
+            {
+                CommonVar.frmDevice.contextMenuStrip1.Enabled = isEnable;
+            }
         }
 
         /// <summary>
@@ -355,8 +358,8 @@ namespace MotionNaviUtility
             {
                 // The active document only decides whether a device counts as selected. The form
                 // that opens is bound to the node selected in the device tree, looked up by name.
-                // SelectedNode must be non-null here.
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                // With no selected node, no device is found.
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmSingleMotion frmMotion = new FrmSingleMotion(selMotDevice, this);
@@ -378,7 +381,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmGroupMotion frmGroupMotion = new FrmGroupMotion(selMotDevice);
@@ -400,7 +403,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmSyncMotion frmSyncMotion = new FrmSyncMotion(selMotDevice);
@@ -422,7 +425,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmDIO frmDio = new FrmDIO(selMotDevice);
@@ -476,6 +479,10 @@ namespace MotionNaviUtility
         {
             if (!this.tspAxisStateView.Checked)
             {
+                if (CommonVar.frmAxisState == null)
+                {
+                    CommonVar.frmAxisState = new FrmAxisState();
+                }
                 CommonVar.frmAxisState.Show(dockPanel, DockState.DockBottom);
                 tspAxisStateView.Checked = true;
             }
@@ -494,6 +501,10 @@ namespace MotionNaviUtility
         {
             if (!this.tspProjectView.Checked)
             {
+                if (CommonVar.frmDevice == null)
+                {
+                    CommonVar.frmDevice = new FormDevices(this);
+                }
                 CommonVar.frmDevice.Show(dockPanel, DockState.DockLeft);
                 if (GlobalVar2.selectedTreeNode != null)
                 {
@@ -579,7 +590,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmBackForth frmBackForth = new FrmBackForth(selMotDevice);
@@ -776,8 +787,14 @@ namespace MotionNaviUtility
             {
                 InitToolVisable(false);
             }
-            CommonVar.frmAxisState.Mapping();
-            CommonVar.frmDevice.UpdateFormDevices();
+            if (CommonVar.frmAxisState != null)
+            {
+                CommonVar.frmAxisState.Mapping();
+            }
+            if (CommonVar.frmDevice != null)
+            {
+                CommonVar.frmDevice.UpdateFormDevices();
+            }
             UpDateOpenMotionUIDevice();
         }
 
@@ -810,7 +827,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice m_Device = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice m_Device = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (m_Device != null)
                 {
                     if (m_Device.DeviceType == "PCI1245" || m_Device.DeviceType == "PCI1265" ||m_Device.DeviceType == "PCI1245E" || m_Device.DeviceType == "PCI1245V"
@@ -980,7 +997,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FormMotionDAQ frmMotionDaq = new FormMotionDAQ(selMotDevice);
@@ -1002,7 +1019,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmLatch frmLatch = new FrmLatch(selMotDevice);
@@ -1024,7 +1041,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmCompare frmCompare = new FrmCompare(selMotDevice);
@@ -1047,7 +1064,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     FrmPWM frmPWM = new FrmPWM(selMotDevice);
@@ -1069,7 +1086,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selMotDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selMotDevice != null)
                 {
                     EMGPropertiesSetting emgSetting = new EMGPropertiesSetting(selMotDevice);
@@ -1342,7 +1359,7 @@ namespace MotionNaviUtility
             getActiveDocumentSelectDevice();
             if (GlobalVar2.ActiveDocumnetSelDevice != null)
             {
-                MotionDevice selDevice = Common.LstScanDevices.Find(m => m.DeviceName == CommonVar.frmDevice.tviewDevices.SelectedNode.Text);
+                MotionDevice selDevice = Common.LstScanDevices.Find(m => m.DeviceName == SelectedDeviceNodeText());
                 if (selDevice != null)
                 {
                     // Each click creates a new ErrorHistory window and replaces the reference that
@@ -1612,6 +1629,14 @@ namespace MotionNaviUtility
             {
                 FormGlobalVar.frmShowMessageBox.Hide();
             }
+        }
+        private string SelectedDeviceNodeText()
+        {
+            if (CommonVar.frmDevice == null || CommonVar.frmDevice.tviewDevices.SelectedNode == null)
+            {
+                return null;
+            }
+            return CommonVar.frmDevice.tviewDevices.SelectedNode.Text;
         }
         /// <summary>
         /// Resolves which device the next command acts on. When a motion, DIO, DAQ, latch, compare
