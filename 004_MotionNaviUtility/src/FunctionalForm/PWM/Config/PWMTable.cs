@@ -176,6 +176,7 @@ namespace MotionNaviUtility.FunctionalForm.PWM.Config
         private uint MaxPWMTableData = 128;
 
         private bool IsSaved;
+        private bool IsSaveCancelled;
 
         private System.ComponentModel.IContainer components;
         private ToolStrip toolStrip1;
@@ -240,6 +241,7 @@ namespace MotionNaviUtility.FunctionalForm.PWM.Config
                 else
                 {
                     this.dgv_PWMTable.Rows.RemoveAt(this.dgv_PWMTable.SelectedCells[0].RowIndex);
+                    IsSaved = false;
                     // Indices are renumbered so they stay 0-based and contiguous after the
                     // removal.
                     for (int i = 0; i < this.dgv_PWMTable.RowCount - 1; i++)
@@ -348,7 +350,15 @@ namespace MotionNaviUtility.FunctionalForm.PWM.Config
                 IsSaved = false;
                 return;
             }
-            IsSaved = true;
+            if (!IsSaveCancelled)
+            {
+                IsSaved = true;
+            }
+        }
+
+        private void dgv_PWMTable_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            IsSaved = false;
         }
 
         /// <summary>
@@ -381,9 +391,11 @@ namespace MotionNaviUtility.FunctionalForm.PWM.Config
         {
             try
             {
+                IsSaveCancelled = false;
                 // A cancelled dialog returns true, so callers show no failure message.
                 if (saveFileDialog.ShowDialog() != DialogResult.OK)
                 {
+                    IsSaveCancelled = true;
                     return true;
                 }
                 else
@@ -444,8 +456,7 @@ namespace MotionNaviUtility.FunctionalForm.PWM.Config
                         m_PWMTable.PWMTableData(i).Velocity = Convert.ToDouble(dgv_PWMTable[1, i].Value);
                         m_PWMTable.PWMTableData(i).PWMValue = Convert.ToDouble(dgv_PWMTable[2, i].Value);
                     }
-                    m_PWMTable.WriteToBinaryFile(SavedIniFilename);
-                    return true;
+                    return m_PWMTable.WriteToBinaryFile(SavedIniFilename);
                 }
             }
             catch (System.Exception)
@@ -882,6 +893,7 @@ namespace MotionNaviUtility.FunctionalForm.PWM.Config
             this.dgv_PWMTable.RowsDefaultCellStyle = rowsCellStyle;
             this.dgv_PWMTable.RowTemplate.Height = 23;
             this.dgv_PWMTable.UserAddedRow += new DataGridViewRowEventHandler(this.dgv_PWMTable_UserAddedRow);
+            this.dgv_PWMTable.CellValueChanged += new DataGridViewCellEventHandler(this.dgv_PWMTable_CellValueChanged);
             // 
             // Index
             // 
