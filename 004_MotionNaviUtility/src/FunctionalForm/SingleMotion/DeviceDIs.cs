@@ -67,7 +67,7 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
         {
             // Requires the dialog to be shown with a BindingDI owner, as in ShowDialog(this).
             BindingDI BDI = (BindingDI)this.Owner;
-            if (treeView1.SelectedNode.Text.IndexOf("DIN(") != -1)
+            if (treeView1.SelectedNode != null && treeView1.SelectedNode.Text.IndexOf("DIN(") != -1)
             {
                 int start = treeView1.SelectedNode.Text.IndexOf("(");
                 int end = treeView1.SelectedNode.Text.IndexOf(")");
@@ -78,7 +78,7 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             }
             else
             {
-                // A group or device node was picked; uint.MaxValue stands for "no channel".
+                // No node, or a group or device node, was picked; uint.MaxValue stands for "no channel".
                 BDI.getSelectDIIndex(uint.MaxValue);
             }
             this.isOK = true;
