@@ -114,7 +114,8 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
         private bool MovePt(byte repeat)
         {
             Axis.ResetPTData();
-            for (int i = 0; i < dgvPvtTable.RowCount - 1; i++)
+            int rowCount = dgvPvtTable.AllowUserToAddRows ? dgvPvtTable.RowCount - 1 : dgvPvtTable.RowCount;
+            for (int i = 0; i < rowCount; i++)
             {
                 if (!TestCellValid(dgvPvtTable[colPosition.Index, i], out var value))
                 {
@@ -137,10 +138,11 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
         private bool MovePvt(byte repeat)
         {
             Axis.ResetPVTTable();
-            double[] array = new double[dgvPvtTable.RowCount - 1];
-            double[] array2 = new double[dgvPvtTable.RowCount - 1];
-            double[] array3 = new double[dgvPvtTable.RowCount - 1];
-            for (int i = 0; i < dgvPvtTable.RowCount - 1; i++)
+            int rowCount = dgvPvtTable.AllowUserToAddRows ? dgvPvtTable.RowCount - 1 : dgvPvtTable.RowCount;
+            double[] array = new double[rowCount];
+            double[] array2 = new double[rowCount];
+            double[] array3 = new double[rowCount];
+            for (int i = 0; i < rowCount; i++)
             {
                 if (!TestCellValid(dgvPvtTable[colPosition.Index, i], out array[i]))
                 {
@@ -273,6 +275,10 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
 
         private void btnAddRow_Click(object sender, EventArgs e)
         {
+            if (!dgvPvtTable.AllowUserToAddRows)
+            {
+                return;
+            }
             if (dgvPvtTable.SelectedCells.Count == 0)
             {
                 int index = dgvPvtTable.Rows.Add();
@@ -313,7 +319,7 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             {
                 MessageBox.Show("Please Select Row", "PT-PVT Motion", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (dgvPvtTable.SelectedCells[0].RowIndex + 1 != dgvPvtTable.RowCount)
+            else if (!dgvPvtTable.Rows[dgvPvtTable.SelectedCells[0].RowIndex].IsNewRow)
             {
                 dgvPvtTable.Rows.RemoveAt(dgvPvtTable.SelectedCells[0].RowIndex);
             }
