@@ -160,7 +160,7 @@ namespace MSConnection
         /// <summary>
         /// Returns a fixed 256-byte buffer whatever was received, so trailing bytes past the frame
         /// are zero; the frame length has to come from the frame itself. An empty array means no
-        /// channel or a receive error.
+        /// channel, a channel closed by the peer or a receive error.
         /// </summary>
         internal byte[] Read()
         {
@@ -173,7 +173,10 @@ namespace MSConnection
                 //建立缓存区
                 byte[] _buf = new byte[256];
                 //同步接收数据
-                socket2.Receive(_buf);
+                if (socket2.Receive(_buf) == 0)
+                {
+                    return new byte[0];
+                }
                 //返回
                 return _buf;
             }
