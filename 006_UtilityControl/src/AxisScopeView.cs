@@ -529,13 +529,14 @@ namespace UtilityControl
         #region public function
         /// <summary>
         /// The Windows Forms timer raises Tick on this thread, so no tick can run before StartTime
-        /// is set below. Only the X window is reset. Points and the Y range from a previous run are
+        /// is set below. Only the X window and TimeValue are reset. Points and the Y range from a previous run are
         /// kept.
         /// </summary>
         public void Start()
         {
             this.timer1.Enabled = true;
             this.StartTime = System.Environment.TickCount;
+            this.TimeValue = 0;
             //set the X axis time lenth
             myPane.XAxis.Scale.Min = 0;
             myPane.XAxis.Scale.Max = this.setTimeLength;
@@ -698,7 +699,7 @@ namespace UtilityControl
             // subtraction still gives the right difference after TickCount wraps, as long as the
             // run lasts under about 24.8 days. The value is updated after the points are added, so
             // each tick's points carry the time measured on the previous tick. The first tick
-            // after Start uses whatever TimeValue held before.
+            // after Start uses 0.
             TimeValue = (System.Environment.TickCount - StartTime) * 0.001;
             // Widens the Y grid when the auto-grown range holds more than ten major divisions. For
             // example, a range of 0 to 10000 with a step of 500 is 20 divisions, so the step
