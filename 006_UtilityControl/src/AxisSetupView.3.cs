@@ -324,11 +324,11 @@ namespace UtilityControl
                         // mode is Disable.
                         int DirView = 0;
 
-                        // Unlike the rows above, this reads m_BindingAxis without the null and
-                        // BindingDevice checks. The category therefore needs an axis object. When
+                        // Unlike the rows above, this reads m_BindingAxis without the
+                        // BindingDevice check. Without an axis object the index stays 0. When
                         // the axis has no BindingDevice, the picture follows the axis's own mode
                         // while the row shows the default.
-                        if (this.m_BindingAxis.PulseOutMode != PulseOutMode.Disable)
+                        if (this.m_BindingAxis != null && this.m_BindingAxis.PulseOutMode != PulseOutMode.Disable)
                         {
                             DirView = (int)this.m_BindingAxis.PulseOutMode;
                             // This turns a single-bit mode value into its bit position. For
@@ -492,9 +492,8 @@ namespace UtilityControl
 
                         // The shared ElLogic row is added only when PelLogic and MelLogic are both
                         // DISABLE. It then sits before the per-side logic rows, so every later row
-                        // moves down by one. This condition reads m_BindingAxis without checks, so
-                        // this category also needs an axis object.
-                        if (this.m_BindingAxis.PelLogic == Advantech.Motion.CONTACT_STATE.DISABLE && this.m_BindingAxis.MelLogic == Advantech.Motion.CONTACT_STATE.DISABLE)
+                        // moves down by one. Without an axis object the row is not added.
+                        if (this.m_BindingAxis != null && this.m_BindingAxis.PelLogic == Advantech.Motion.CONTACT_STATE.DISABLE && this.m_BindingAxis.MelLogic == Advantech.Motion.CONTACT_STATE.DISABLE)
                         {
                             dr = this.DT.NewRow();
                             dr[0] = "HLMT Logic";
