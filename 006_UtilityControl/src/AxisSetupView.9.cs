@@ -717,6 +717,8 @@ namespace UtilityControl
         /// </summary>
         private void treeView1_Leave(object sender, EventArgs e)
         {
+            if (treeView1.SelectedNode == null)
+                return;
             // Fixed blue background with white text, set on the node itself rather than drawn by
             // the tree.
             treeView1.SelectedNode.BackColor = System.Drawing.Color.FromArgb(0, 120, 215);
