@@ -137,6 +137,7 @@ namespace UtilityControl
             MapTabDeviceList.Clear();
             LstScanDevices.Clear();
             ClearVMList();
+            isException = false;
 
             //获取CM2.0的厂商设备
             AddCM2Device();
@@ -169,8 +170,8 @@ namespace UtilityControl
             }
             OpenCM1Device();
 
-            // isException is set by a failed mapping-table read and this class never resets it.
-            // Once set, every later rebuild ends with no devices.
+            // isException is set by a failed mapping-table read during this rebuild.
+            // When set, the rebuild ends with no devices.
             if (isException)
                 LstScanDevices.Clear();
 
@@ -1580,13 +1581,13 @@ namespace UtilityControl
         public static string DoubleToString(double dValue)
         {
             //get integer part
-            double iDValue = Math.Floor(dValue);
+            double iDValue = Math.Truncate(Math.Abs(dValue));
             // For example, 1432.5 gives 1432 and 0.5. "0.5".Substring(1) is ".5", so strTemp is
             // "1432.5", which is 6 characters, and the result is "1432.5". A whole number has a
             // fraction of 0, whose text "0" becomes "".
-            double fDValue = dValue - iDValue;
+            double fDValue = Math.Abs(dValue) - iDValue;
             string strfDValue = fDValue.ToString().Substring(1);//cut the 1432. away
-            string strTemp = iDValue.ToString() + strfDValue;
+            string strTemp = (dValue < 0 ? "-" : "") + iDValue.ToString() + strfDValue;
 
             //if the double value is smaller than 16 then
             //return the origin converted value
