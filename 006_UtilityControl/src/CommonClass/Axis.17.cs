@@ -328,10 +328,10 @@ namespace UtilityControl.CommonClass
                 m_CamDOLogic = (uint)value;
                 if (BindingDevice != null)
                 {
-					// This setter tests bit 0x08 of FtCamDOMap, while the getter, reset and
-					// ShouldSerialize test bit 0x02. Here the value is stored in the field, but
+					// This setter tests bit 0x02 of FtCamDOMap, as do the getter, reset and
+					// ShouldSerialize. Here the value is stored in the field, but
 					// with the bit clear neither the hardware nor designValue is updated.
-					if ((FtCamDOMap & 0x08) <= 0)
+					if ((FtCamDOMap & 0x02) <= 0)
 						return;
 
 					if (BindingDevice.CMVersion == CMVersion.CM1)
