@@ -32,11 +32,11 @@ namespace UtilityControl.CommonClass
         /// <summary>
         /// CM1 string properties reuse these builders across calls instead of allocating per read.
         /// </summary>
-        private System.Text.StringBuilder m_CPLD1Version = new System.Text.StringBuilder();
-        private System.Text.StringBuilder m_FirmVersion = new System.Text.StringBuilder();
+        private System.Text.StringBuilder m_CPLD1Version = new System.Text.StringBuilder(32);
+        private System.Text.StringBuilder m_FirmVersion = new System.Text.StringBuilder(32);
         private uint m_MinorFwVersion;
-        private System.Text.StringBuilder m_DriverVersion = new System.Text.StringBuilder();
-        private System.Text.StringBuilder m_DllVersion = new System.Text.StringBuilder();
+        private System.Text.StringBuilder m_DriverVersion = new System.Text.StringBuilder(32);
+        private System.Text.StringBuilder m_DllVersion = new System.Text.StringBuilder(32);
         public Device()
         {
         }
