@@ -873,12 +873,11 @@ namespace UtilityControl.CommonClass
                 {
                     if (GroupID == uint.MaxValue)
                         return 0;
-                    // On generation 2 this property returns 0 whenever the driver reports a
-                    // non-SUCCESS code, so the getter gives back a non-zero value only when the
-                    // driver returns a code equal to SUCCESS.
+                    // On generation 2 this property returns the code the driver reports, and 0
+                    // when the driver reports SUCCESS.
                     m_LastError = Motion2.mAcm2_GetLastError(ADV_OBJ_TYPE.GP_OBJ, GroupID);
                     
-                    if (m_LastError != (uint)ErrorCode.SUCCESS)
+                    if (m_LastError == (uint)ErrorCode.SUCCESS)
                     {
                         return 0;
                     }
