@@ -126,18 +126,19 @@ namespace UtilityControl.LookAhead
                 if (advLookAhead.velPosConvertDatas.Count > 0)
                 {
                     tbxStartTime.Text = advLookAhead.velPosConvertDatas[advLookAhead.startPointIndex].Time.ToString("N2");
-                    // The end bound shown here is the point before endPointIndex.
-                    tbxEndTime.Text = advLookAhead.velPosConvertDatas[advLookAhead.endPointIndex - 1].Time.ToString("N2");
+                    // The end bound shown here is the point at endPointIndex, limited to the last point.
+                    int endIndex = Math.Min(advLookAhead.endPointIndex, advLookAhead.velPosConvertDatas.Count - 1);
+                    tbxEndTime.Text = advLookAhead.velPosConvertDatas[endIndex].Time.ToString("N2");
                     // AbsDis need not grow with the index, so the smaller distance always goes in
                     // the start box.
-                    if (advLookAhead.velPosConvertDatas[advLookAhead.startPointIndex].AbsDis < advLookAhead.velPosConvertDatas[advLookAhead.endPointIndex - 1].AbsDis)
+                    if (advLookAhead.velPosConvertDatas[advLookAhead.startPointIndex].AbsDis < advLookAhead.velPosConvertDatas[endIndex].AbsDis)
                     {
                         tbxDisStart.Text = advLookAhead.velPosConvertDatas[advLookAhead.startPointIndex].AbsDis.ToString();
-                        tbxDisEnd.Text = advLookAhead.velPosConvertDatas[advLookAhead.endPointIndex - 1].AbsDis.ToString();
+                        tbxDisEnd.Text = advLookAhead.velPosConvertDatas[endIndex].AbsDis.ToString();
                     }
                     else
                     {
-                        tbxDisStart.Text = advLookAhead.velPosConvertDatas[advLookAhead.endPointIndex - 1].AbsDis.ToString();
+                        tbxDisStart.Text = advLookAhead.velPosConvertDatas[endIndex].AbsDis.ToString();
                         tbxDisEnd.Text = advLookAhead.velPosConvertDatas[advLookAhead.startPointIndex].AbsDis.ToString();
                     }
                 }
