@@ -10,6 +10,7 @@ using Advantech.Motion;
 using ZedGraph;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 
 namespace UtilityControl.LookAhead
 {
@@ -460,13 +461,13 @@ namespace UtilityControl.LookAhead
         [Browsable(false), Description("Sets/Gets the horizontal maximum coordinate."), Category("LookAhead Speed")]
         public double SpeedHorizontalMax
         {
-            // These speed horizontal limits read and write the path pane's X axis.
-            get { return pathPane.XAxis.Scale.Max; }
+            // These speed horizontal limits read and write the speed pane's X axis.
+            get { return speedPane.XAxis.Scale.Max; }
             set
             {
-                pathPane.XAxis.Scale.Max = value;
-                GraphControlPath.AxisChange();
-                GraphControlPath.Refresh();
+                speedPane.XAxis.Scale.Max = value;
+                GraphControlSpeed.AxisChange();
+                GraphControlSpeed.Refresh();
             }
         }
 
@@ -476,12 +477,12 @@ namespace UtilityControl.LookAhead
         [Browsable(false), Description("Sets/Gets the horizontal minimum coordinate."), Category("LookAhead Speed")]
         public double SpeedHorizontalMin
         {
-            get { return pathPane.XAxis.Scale.Min; }
+            get { return speedPane.XAxis.Scale.Min; }
             set
             {
-                pathPane.XAxis.Scale.Min = value;
-                GraphControlPath.AxisChange();
-                GraphControlPath.Refresh();
+                speedPane.XAxis.Scale.Min = value;
+                GraphControlSpeed.AxisChange();
+                GraphControlSpeed.Refresh();
             }
         }
 
@@ -1250,23 +1251,23 @@ namespace UtilityControl.LookAhead
                             // header row that starts with "Time" is skipped. Field order is: time,
                             // 4 axis velocities, group velocity, 4 axis positions, absolute
                             // distance, and original path index. The numbers are parsed with the
-                            // current culture.
+                            // invariant culture.
                             if (strs[j].Split(',').Length == 12 && !strs[j].StartsWith("Time"))
                             {
                                 velPosDatas.Add(new VelPosData()
                                 {
-                                    Time = Convert.ToDouble(strs[j].Split(',')[0]),
-                                    XVel = Convert.ToDouble(strs[j].Split(',')[1]),
-                                    YVel = Convert.ToDouble(strs[j].Split(',')[2]),
-                                    ZVel = Convert.ToDouble(strs[j].Split(',')[3]),
-                                    UVel = Convert.ToDouble(strs[j].Split(',')[4]),
-                                    GroupVel = Convert.ToDouble(strs[j].Split(',')[5]),
-                                    XPos = Convert.ToDouble(strs[j].Split(',')[6]),
-                                    YPos = Convert.ToDouble(strs[j].Split(',')[7]),
-                                    ZPos = Convert.ToDouble(strs[j].Split(',')[8]),
-                                    UPos = Convert.ToDouble(strs[j].Split(',')[9]),
-                                    AbsDis = Convert.ToDouble(strs[j].Split(',')[10]),
-                                    OriPathIndex = Convert.ToDouble(strs[j].Split(',')[11])
+                                    Time = Convert.ToDouble(strs[j].Split(',')[0], CultureInfo.InvariantCulture),
+                                    XVel = Convert.ToDouble(strs[j].Split(',')[1], CultureInfo.InvariantCulture),
+                                    YVel = Convert.ToDouble(strs[j].Split(',')[2], CultureInfo.InvariantCulture),
+                                    ZVel = Convert.ToDouble(strs[j].Split(',')[3], CultureInfo.InvariantCulture),
+                                    UVel = Convert.ToDouble(strs[j].Split(',')[4], CultureInfo.InvariantCulture),
+                                    GroupVel = Convert.ToDouble(strs[j].Split(',')[5], CultureInfo.InvariantCulture),
+                                    XPos = Convert.ToDouble(strs[j].Split(',')[6], CultureInfo.InvariantCulture),
+                                    YPos = Convert.ToDouble(strs[j].Split(',')[7], CultureInfo.InvariantCulture),
+                                    ZPos = Convert.ToDouble(strs[j].Split(',')[8], CultureInfo.InvariantCulture),
+                                    UPos = Convert.ToDouble(strs[j].Split(',')[9], CultureInfo.InvariantCulture),
+                                    AbsDis = Convert.ToDouble(strs[j].Split(',')[10], CultureInfo.InvariantCulture),
+                                    OriPathIndex = Convert.ToDouble(strs[j].Split(',')[11], CultureInfo.InvariantCulture)
                                 });
                             }
                         }
