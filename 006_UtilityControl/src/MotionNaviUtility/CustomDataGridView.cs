@@ -17,6 +17,10 @@ namespace MotionNaviUtility
         /// match the grid's own.
         /// </summary>
         private ArrayList iData;
+        /// <summary>
+        /// Grid columns in their current order, so a removed column's former position can be found.
+        /// </summary>
+        private ArrayList columnOrder = new ArrayList();
         public CustomDataGridView()
         {
             //--------------------------------------------------
@@ -45,6 +49,7 @@ namespace MotionNaviUtility
             this.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.CustomDataGridView_RowsAdded);
             this.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.CustomDataGridView_ColumnAdded);
             this.ColumnRemoved += new System.Windows.Forms.DataGridViewColumnEventHandler(this.CustomDataGridView_ColumnRemoved);
+            this.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.CustomDataGridView_RowsRemoved);
             this.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.CustomDataGridView_CellPainting);
             //--------------------------------------------------
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
@@ -104,6 +109,7 @@ namespace MotionNaviUtility
 
             iCount = this.Rows.Count;
             iColumnCount = this.Columns.Count;
+            columnOrder.Insert(e.Column.Index, e.Column);
             // With rows present but no table yet, an empty list is created, so the loop below
             // would index past its end; any such failure surfaces in the grid's column-add call.
             if (iCount > 0 && iData == null)
@@ -126,11 +132,13 @@ namespace MotionNaviUtility
             int iCount = 0;
 
             iCount = this.Rows.Count;
+            int iColumn = columnOrder.IndexOf(e.Column);
+            columnOrder.Remove(e.Column);
             // Removes the same column position from every row so later indexes still line up with
             // the grid columns.
             for (i = 0; i < iCount; i++)
             {
-                ((ArrayList)iData[i]).RemoveAt(e.Column.Index);
+                ((ArrayList)iData[i]).RemoveAt(iColumn);
             }
         }
 
@@ -146,15 +154,22 @@ namespace MotionNaviUtility
             {
                 iData = new ArrayList();
             }
-            // Every current row gets a new list appended, not only the newly added ones, so the
-            // table grows by Rows.Count each time this event fires.
-            for (i = 0; i < iCount; i++)
+            // Only the newly added rows get a new list, inserted at their own positions.
+            for (i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
             {
-                iData.Add(new ArrayList(iColumnCount));
+                iData.Insert(i, new ArrayList(iColumnCount));
                 for (j = ((ArrayList)iData[i]).Count; j < iColumnCount; j++)
                 {
                     ((ArrayList)iData[i]).Add(new ItemData());
                 }
+            }
+        }
+
+        void CustomDataGridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            if (iData != null)
+            {
+                iData.RemoveRange(e.RowIndex, e.RowCount);
             }
         }
 
