@@ -284,10 +284,10 @@ namespace UtilityControl
                                 BindingAxis.Jerk = Convert.ToDouble(cbxJK.SelectedIndex);
                                 break;
                             case MotionType.Homing:
-                                BindingAxis.Acc = Convert.ToDouble(tbxAcc.Text);
-                                BindingAxis.Dec = Convert.ToDouble(tbxDec.Text);
-                                BindingAxis.VelHigh = Convert.ToDouble(tbxVH.Text);
-                                BindingAxis.VelLow = Convert.ToDouble(tbxVL.Text);
+                                BindingAxis.HomeAcc = Convert.ToDouble(tbxAcc.Text);
+                                BindingAxis.HomeDec = Convert.ToDouble(tbxDec.Text);
+                                BindingAxis.HomeVelHigh = Convert.ToDouble(tbxVH.Text);
+                                BindingAxis.HomeVelLow = Convert.ToDouble(tbxVL.Text);
                                 BindingAxis.Jerk = Convert.ToDouble(cbxJK.SelectedIndex);
                                 BindingAxis.HomeOffsetDistance = Convert.ToDouble(tbxOffSet.Text);
                                 // The combo index is cast directly to HomeMode.
@@ -331,7 +331,8 @@ namespace UtilityControl
                     {
                         // Jerk is written before any text is parsed, so it changes even when the
                         // rest of the input is rejected.
-                        BindingAxis.Jerk = Convert.ToDouble(cbxJK.SelectedIndex);
+                        if (AxisMotionType != MotionType.Jog)
+                            BindingAxis.Jerk = Convert.ToDouble(cbxJK.SelectedIndex);
                         // sp, sp1 and sp2 are always all built, whatever the mode. An invalid
                         // value in any shared field aborts every mode before anything is sent.
                         SPEED_PROFILE_PRM sp = new SPEED_PROFILE_PRM();
