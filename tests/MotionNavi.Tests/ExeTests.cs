@@ -292,6 +292,9 @@ public class ExeTests
             Field<ToolStripMenuItem>(main, "tspCloseAllDocView").PerformClick();
             Assert.Null(CommonVar.frmDevice);
             Assert.Empty(Common.DPanel.Contents);
+            Field<ToolStripButton>(main, "tsbRefresh").PerformClick();
+            tree.PerformClick();
+            Assert.Equal(DockState.DockLeft, CommonVar.frmDevice.DockState);
 
             Field<ToolStripMenuItem>(main, "tspResetView").PerformClick();
             Assert.Equal(6, Common.DPanel.Contents.Count);
