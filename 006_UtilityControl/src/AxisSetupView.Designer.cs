@@ -5,7 +5,7 @@ namespace UtilityControl
         #region Component Designer generated code
 
         /// <summary>
-        /// The fields are declared in AxisSetupView.cs and Dispose is in AxisSetupView.10.cs.
+        /// The fields are declared in AxisSetupView.cs and Dispose is in AxisSetupView.EditCommit.cs.
         /// </summary>
         private void InitializeComponent()
         {
