@@ -10,7 +10,7 @@ namespace IxveLio
     /// process. Nothing here adds entries or takes a lock, so callers that add and remove from
     /// several threads must coordinate outside this class.
     /// </summary>
-    public class GlobalVar
+    public partial class GlobalVar
     {
         /// <summary>
         /// Input-role lists. A model that serves several roles (for example MVP-3245) keeps its own
