@@ -513,7 +513,8 @@ namespace Advantech.Motion
 
         // Ids the callers name that this numbering lacks. Each takes the PropertyID2 id of the
         // same meaning where there is one (all above 0x5E5, so apart from the ids above); the
-        // coordinate ids that Axis.19 uses for jogging and the PWM polarity have ids of their own.
+        // coordinate ids that Axis.JogHomeSpeeds uses for jogging and the PWM polarity have ids
+        // of their own.
         PFB_JerkFactor = (uint)PropertyID2.PAR_AxJerkFactor,
         PAR_AxHomeJerkFactor = (uint)PropertyID2.PAR_AxHomeJerkFactor,
         PAR_AxHomeAdjTime = (uint)PropertyID2.CFG_AxHomeAdjustTime,

@@ -83,7 +83,7 @@ namespace Advantech.Motion
     }
 
     /// <summary>
-    /// Second-generation axis property ids under the names Axis.9 gives them.
+    /// Second-generation axis property ids under the names Axis.ProfileCounterPulseIn gives them.
     /// </summary>
     public static class mAcm2_Property
     {
@@ -143,7 +143,7 @@ namespace Advantech.Motion
     }
 
     /// <summary>
-    /// Second-generation axis property ids under the names Axis.15 gives them.
+    /// Second-generation axis property ids under the names Axis.OrgHomeBacklashExt gives them.
     /// </summary>
     public enum PROPERTYID : uint
     {

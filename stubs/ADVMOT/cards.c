@@ -441,7 +441,7 @@ static const struct { unsigned char kind; U32 from, to; } alias[] = {
     {K_GP,0x325,8004}, {K_GP,0x326,8005}, {K_GP,0x327,8006}, {K_GP,0x328,8007}, {K_GP,0x329,8008},
     /* the latch settings */
     {K_AX,0x259,5100}, {K_AX,0x277,5130}, {K_AX,0x287,5146}, {K_AX,0x28B,5150}, {K_AX,0x28C,5151},
-    /* the CFG_Crd ids that carry the jog profile on the first generation (Axis.19) */
+    /* the CFG_Crd ids that carry the jog profile on the first generation (Axis.JogHomeSpeeds) */
     {K_AX,0x600,5194}, {K_AX,0x601,5195}, {K_AX,0x602,5196}, {K_AX,0x603,5197}, {K_AX,0x604,5198},
 };
 
