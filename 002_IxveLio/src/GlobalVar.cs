@@ -528,7 +528,8 @@ namespace IxveLio
         /// cleared first, and the per-name source-line maps are collected locally. TYPE and ENUM
         /// member ranges are passed to GetTypeUserList and GetEnumUserList as zero-based line
         /// indexes. Keyword tests other than END are substring matches on the upper-cased line, END
-        /// only counts at the start, and a match at position 0 means the line starts with that keyword.
+        /// only counts at the start, and a match at position 0 means the line starts with that
+        /// keyword.
         /// </summary>
         public static void GetSub_Funtion_TypeDefineKeys(Scintilla scintilla, bool IsProjectDefine = false, bool IsProjectDefineBas = false)
         {

@@ -529,8 +529,8 @@ namespace UtilityControl
         #region public function
         /// <summary>
         /// The Windows Forms timer raises Tick on this thread, so no tick can run before StartTime
-        /// is set below. Only the X window and TimeValue are reset. Points and the Y range from a previous run are
-        /// kept.
+        /// is set below. Only the X window and TimeValue are reset. Points and the Y range from a
+        /// previous run are kept.
         /// </summary>
         public void Start()
         {

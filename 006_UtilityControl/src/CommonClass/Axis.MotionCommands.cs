@@ -992,7 +992,8 @@ namespace UtilityControl.CommonClass
         private string DoubleToString(double dValue)
         {
             // Math.Truncate rounds toward zero, so for -1.25 intPart is -1 and smallPart is -0.25.
-            // The sign is written once in front, and both parts use their magnitudes, giving "-1.25".
+            // The sign is written once in front, and both parts use their magnitudes, giving
+            // "-1.25".
             double intPart = Math.Truncate(dValue);
             double smallPart = dValue - intPart;
             // Strips the leading "0" of the fraction's text and glues the rest onto the integer

@@ -126,7 +126,8 @@ namespace UtilityControl.LookAhead
                 if (advLookAhead.velPosConvertDatas.Count > 0)
                 {
                     tbxStartTime.Text = advLookAhead.velPosConvertDatas[advLookAhead.startPointIndex].Time.ToString("N2");
-                    // The end bound shown here is the point at endPointIndex, limited to the last point.
+                    // The end bound shown here is the point at endPointIndex, limited to the last
+                    // point.
                     int endIndex = Math.Min(advLookAhead.endPointIndex, advLookAhead.velPosConvertDatas.Count - 1);
                     tbxEndTime.Text = advLookAhead.velPosConvertDatas[endIndex].Time.ToString("N2");
                     // AbsDis need not grow with the index, so the smaller distance always goes in

@@ -278,8 +278,9 @@ namespace MotionNaviUtility.DockForm.Motion
                 cbxChannel.Items.Add(Common.LstDOEX[i].Description + "  " + Common.LstDOEX[i].BindingDevice.DeviceName);
             }
             // The first load selects the first channel. Later refreshes reselect the channel whose
-            // DAQID matches the last selection, or the first channel if it is gone. Setting SelectedIndex raises
-            // cbxChannel_SelectedIndexChanged, which runs the full channel initialisation.
+            // DAQID matches the last selection, or the first channel if it is gone. Setting
+            // SelectedIndex raises cbxChannel_SelectedIndexChanged, which runs the full channel
+            // initialisation.
             if (selChannelDAQID == -1)
             {
                 cbxChannel.SelectedIndex = 0;
@@ -322,7 +323,8 @@ namespace MotionNaviUtility.DockForm.Motion
             PhyChannel0AxisList.Clear();
             int count = 0;
             // The bit range covers the axes of every scanned device, not just bindingDevice. An
-            // index with no axis in bindingDevice has no row in this device's link grid and is skipped.
+            // index with no axis in bindingDevice has no row in this device's link grid and is
+            // skipped.
             for (int index = 0; index < Common.LstScanDevices.Count; index++)
             {
                 MotionDevice tempDev = Common.LstScanDevices[index];
@@ -512,8 +514,8 @@ namespace MotionNaviUtility.DockForm.Motion
                 for (int index = 0; index < PhyChannel0AxisList.Count; index++)
                 {
                     uint tempValue = PhyChannel0AxisList[index];
-                    // Maps the axis ID to its row in the link grid. This assumes the linked axis
-                    // belongs to bindingDevice.
+                    // Maps the axis ID to its row in the link grid. The list holds only axes of
+                    // bindingDevice.
                     int indexRow = bindingDevice.CollectionAxis.IndexOf(bindingDevice.CollectionAxis.Find(tempValue));
                     dgv_PhyChannel0LinkAxis[0, indexRow].Value = "True";
                     Motion2.mAcm2_GetProperty(tempValue, 5102, ref tmp1[index]);

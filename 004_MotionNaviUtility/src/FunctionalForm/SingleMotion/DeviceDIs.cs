@@ -78,7 +78,8 @@ namespace MotionNaviUtility.FunctionalForm.SingleMotion
             }
             else
             {
-                // No node, or a group or device node, was picked; uint.MaxValue stands for "no channel".
+                // No node, or a group or device node, was picked; uint.MaxValue stands for "no
+                // channel".
                 BDI.getSelectDIIndex(uint.MaxValue);
             }
             this.isOK = true;
