@@ -192,6 +192,19 @@ public class SingleMotionTests
     }
 
     [Fact]
+    public void HomeSpeedSetInTheParameterPanelOnTheOneZeroCardIsTheAxisHomeSpeed()
+    {
+        var form = new FrmSingleMotion(Common.LstScanDevices[1], null);
+        Axis axis = Field<Axis>(form, "bindingAxis");
+        double velHigh = axis.VelHigh, homeVelHigh = axis.HomeVelHigh + 100;
+        Field<RadioButton>(form, "rdoHome").Checked = true;
+        Field<TextBox>(form.motionParams1, "tbxVH").Text = homeVelHigh.ToString();
+        Click(form.motionParams1, "btnSetParams_Click");
+        Assert.Equal((homeVelHigh, velHigh), (axis.HomeVelHigh, axis.VelHigh));
+        form.Dispose();
+    }
+
+    [Fact]
     public void ExternalDriveModeReadsBackAndItsJogRunsWhileHeld()
     {
         Axis axis = Common.LstScanDevices[0].CollectionAxis[3];
