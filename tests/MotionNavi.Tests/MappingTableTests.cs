@@ -67,8 +67,9 @@ public class MappingTableTests
     /// A main-window stand-in as FrmMain builds it (dock panel, axis-state pane, device tree), with
     /// the synchronized-motion window open; clicks the tree's "Mapping Table" node and hands the
     /// editor to act, closing it afterwards. Message boxes are closed and their texts returned.
+    /// editedCopy, when given, is the edited table the editor keeps in its folder before the click.
     /// </summary>
-    static List<string> WithMappingTable(Action<MappingTable, FrmSyncMotion> act)
+    static List<string> WithMappingTable(Action<MappingTable, FrmSyncMotion> act, string editedCopy = null)
     {
         var messages = new List<string>();
         bool done = false;
@@ -76,6 +77,11 @@ public class MappingTableTests
         FrmAxisState axisState = CommonVar.frmAxisState;
         if (Directory.Exists(SaveFolder))
             Directory.Delete(SaveFolder, true);
+        if (editedCopy != null)
+        {
+            Directory.CreateDirectory(SaveFolder);
+            File.WriteAllText(SavedTable, editedCopy);
+        }
         bool opened = false;
         var main = new Form { Size = new System.Drawing.Size(1000, 700), IsMdiContainer = true };
         var panel = new DockPanel { Dock = DockStyle.Fill, Theme = new DockTheme.SkinTheme() };
@@ -159,6 +165,22 @@ public class MappingTableTests
         finally
         {
             File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void AnEditedTableThatIsTheDriversOwnExportOpensWithoutTheMismatchQuestion()
+    {
+        string export = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+        try
+        {
+            Assert.Equal(0u, Motion2.mAcm2_DevExportMappingTable(export));
+            Assert.StartsWith("<?xml", File.ReadAllText(export));
+            Assert.Empty(WithMappingTable((table, sync) => { }, File.ReadAllText(export)));
+        }
+        finally
+        {
+            File.Delete(export);
         }
     }
 
