@@ -26,8 +26,9 @@ namespace MotionNaviUtility.DockForm.GlobalForm
         }
 
         /// <summary>
-        /// Applies the two settings one after the other. A failure on EmgLogic is reported and
-        /// reverted, and the filter time is still sent.
+        /// Applies the two settings one after the other, each only when the card has it (the
+        /// capability bits that show its row). A failure on EmgLogic is reported and reverted, and
+        /// the filter time is still sent.
         /// </summary>
         private void btn_Apply_Click(object sender, EventArgs e)
         {
