@@ -152,29 +152,10 @@ namespace UtilityControl
         }
         #endregion
 
-        /// <summary>
-        /// Builds the text from the integer and fraction parts separately. Example: 2.5 gives m1 =
-        /// 2 and strM2 = ".5", so strNew = "2.5". That is at most 16 characters, so
-        /// dValue.ToString() is returned instead. Longer results are returned whole up to 20
-        /// characters and cut to 20 beyond that. Both parts are taken from the magnitude and a
-        /// negative value gets its sign in front, so -2.5 gives "-2.5".
-        /// </summary>
+        /// <summary>The text Common.DoubleToString gives for the value.</summary>
         private string DoubleToString(double dValue)
         {
-            double m1 = Math.Truncate(Math.Abs(dValue));
-            double m2 = Math.Abs(dValue) - m1;
-
-            // Substring(1) drops the leading "0" of the fraction, so 0.5 becomes ".5". When the
-            // fraction is 0, "0".Substring(1) is empty and only the integer part remains.
-            string strM2 = m2.ToString().Substring(1);
-
-            string strNew = (dValue < 0 ? "-" : "") + m1.ToString() + strM2;
-            if (strNew.Length <= 16)
-                return dValue.ToString();
-            else if (strNew.Length > 16 && strNew.Length <= 20)
-                return strNew;
-            else
-                return strNew.Substring(0, 20);
+            return Common.DoubleToString(dValue);
         }
 
         /// <summary>

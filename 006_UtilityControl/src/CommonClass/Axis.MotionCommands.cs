@@ -989,34 +989,10 @@ namespace UtilityControl.CommonClass
         {
             return Motion2.mAcm2_EnableCallBackFuncForOneEvent(AxisID, eventID, ptrRegCallBack);
         }
+        /// <summary>The text Common.DoubleToString gives for the value.</summary>
         private string DoubleToString(double dValue)
         {
-            // Math.Truncate rounds toward zero, so for -1.25 intPart is -1 and smallPart is -0.25.
-            // The sign is written once in front, and both parts use their magnitudes, giving
-            // "-1.25".
-            double intPart = Math.Truncate(dValue);
-            double smallPart = dValue - intPart;
-            // Strips the leading "0" of the fraction's text and glues the rest onto the integer
-            // part. Example: 3.25 gives intPart 3 and smallPart 0.25, whose text is "0.25", so
-            // bPart is ".25" and str is "3.25". A whole number gives smallPart 0, whose text is
-            // "0", so Substring(1) yields an empty string and str is the integer alone.
-            string bPart = Math.Abs(smallPart).ToString().Substring(1);
-            string str = (dValue < 0 ? "-" : "") + Math.Abs(intPart).ToString() + bPart;
-            // Short results fall back to the value's own ToString. Results of 17 to 20 characters
-            // are returned as built, and longer ones are cut to the first 20 characters with no
-            // rounding.
-            if (str.Length <= 16)
-            {
-                return dValue.ToString();
-            }
-            else if (str.Length <= 20)
-            {
-                return str;
-            }
-            else
-            {
-                return str.Substring(0, 20);
-            }
+            return Common.DoubleToString(dValue);
         }
     }
 }
