@@ -52,6 +52,12 @@ public class DioBackForthTests
             Call(form, "DgvDio_CellClick", doGrid, new DataGridViewCellEventArgs(0, 5));
             Assert.Equal(0u, device.DoGetByte(1, ref port));
             Assert.Equal(0x20u, port);
+            uint bit = 0;
+            Assert.Equal(0u, device.DoGetBit(13, ref bit));
+            Assert.Equal(1u, bit);
+            bit = 0;
+            Assert.Equal(0u, device.DiGetBit(13, ref bit));
+            Assert.Equal(1u, bit);
             PumpUntil(() => drawn[5] == Color.Aqua);
             Assert.Equal(Color.Aqua, drawn[5]);
             Assert.NotEqual(Color.Aqua, drawn[4]);

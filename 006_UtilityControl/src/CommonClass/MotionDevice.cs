@@ -2257,7 +2257,7 @@ namespace UtilityControl.CommonClass
                 }
                 else
                 {
-                    if (LogicalID == uint.MaxValue)
+                    if (LogicalID != uint.MaxValue)
                     {
                             // The double is seeded from the cached field, which the setter also
                             // writes, and is truncated to uint on return.
@@ -2325,7 +2325,7 @@ namespace UtilityControl.CommonClass
                 }
                 else
                 {
-                    if (LogicalID == uint.MaxValue)
+                    if (LogicalID != uint.MaxValue)
                     {
                         double FtDiMaxChan = Convert.ToDouble(m_FTDiMaxChan);
                         var result = Motion2.mAcm2_GetProperty(this.LogicalID, (uint)Motion2.FT_MotionFeatures.FT_FUN_DiMaxChan, ref FtDiMaxChan);
@@ -2413,7 +2413,7 @@ namespace UtilityControl.CommonClass
                 }
                 else
                 {
-                    if (LogicalID == uint.MaxValue)
+                    if (LogicalID != uint.MaxValue)
                     {
                         double FtDoMaxChan = Convert.ToDouble(m_FTDoMaxChan);
                         var result = Motion2.mAcm2_GetProperty(this.LogicalID, (uint)Motion2.FT_MotionFeatures.FT_FUN_DoMaxChan, ref FtDoMaxChan);
@@ -2553,10 +2553,12 @@ namespace UtilityControl.CommonClass
         {
             if (this.CMVersion == CMVersion.CM1)
             {
-                // On CM1 the read goes into a local byte, and the caller's ref value is taken in
-                // only as the starting byte. On CM2 the ref uint is passed straight through.
+                // On CM1 the read goes into a local byte and is copied back to BitData. On CM2
+                // the ref uint is passed straight through.
                 var data = (byte)BitData;
-                return Motion.mAcm_DaqDiGetBit(this.Handle, DiChannel, ref data);
+                var result = Motion.mAcm_DaqDiGetBit(this.Handle, DiChannel, ref data);
+                BitData = data;
+                return result;
             }
             else
             {
@@ -2647,7 +2649,9 @@ namespace UtilityControl.CommonClass
             if (this.CMVersion == CMVersion.CM1)
             {
                 var data = (byte)BitData;
-                return Motion.mAcm_DaqDoGetBit(this.Handle, DoChannel, ref data);
+                var result = Motion.mAcm_DaqDoGetBit(this.Handle, DoChannel, ref data);
+                BitData = data;
+                return result;
             }
             else
             {
