@@ -262,8 +262,9 @@ namespace MSConnection
 
             // One request carries at most 232 data bytes, which is 116 registers. Example: 300
             // registers give 600 bytes, so n = 2 full requests of 116 and m = 136 bytes, a last
-            // request of 68.
-            if (Common.LengthNumber_Read * 2 - 232 <= 0)
+            // request of 68. DIN and DOUT (modes 1 and 2) are packed eight to a byte, so their
+            // reads of up to 128 points go in one request.
+            if (Common.ModeFlag == 1 || Common.ModeFlag == 2 || Common.LengthNumber_Read * 2 - 232 <= 0)
             {
                 byte[] arr = GetData();
                 // A failed or mismatched reply stops the loop, so dataList_Read may hold only part
@@ -375,9 +376,9 @@ namespace MSConnection
                 listByte[8 * n + i] = (Byte)(listByte[8 * n + i] << i);
                 dotemp = (Byte)(listByte[8 * n + i] + dotemp);
             }
-            // A trailing byte is always added, even when length is a multiple of 8. It is sent
-            // after the bytes counted in the byte-count field.
-            listByte2.Add(dotemp);
+            // The last, partly filled byte is added only when length is not a multiple of 8.
+            if (m != 0)
+                listByte2.Add(dotemp);
             byte[] arr = new byte[listByte2.Count];
             for (int i = 0; i < listByte2.Count; i++)
             {

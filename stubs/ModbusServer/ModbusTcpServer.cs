@@ -140,6 +140,8 @@ namespace ModbusServer
                         coils[address] = count == 0xFF00;
                         return Echo(pdu);
                     case 15:
+                        if (pdu[5] != (count + 7) / 8 || pdu.Length != 6 + pdu[5])
+                            return new byte[] { (byte)(fc | 0x80), 3 }; // illegal data value
                         for (int i = 0; i < count; i++)
                             coils[address + i] = (pdu[6 + i / 8] & (1 << (i % 8))) != 0;
                         return Echo(pdu);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using ModbusServer;
 using MSConnection;
@@ -60,6 +61,11 @@ public class MSConnectionTests : IClassFixture<MSConnectionFixture>
         byte[] dout = null;
         Assert.True(client.ReadList_DOUT(ref dout, 9, 3));
         Assert.Equal(new byte[] { 1, 1, 0 }, dout);
+        // eight outputs fill whole bytes; 128 points are read in one go
+        Assert.True(client.Write_DOUT(new[] { true, false, false, false, false, false, false, true }, 0, 121, 8));
+        byte[] all = client.ReadList_DOUT(128);
+        Assert.Equal(new byte[] { 1, 0, 0, 0, 0, 0, 0, 1 }, all.Skip(120).ToArray());
+        Assert.Equal(8, all.Sum(b => b));
 
         server.SetDiscreteInputs(0, true, false, false, true, true, false, true, false, false, true);
         Assert.Equal(new byte[] { 1, 0, 0, 1, 1, 0, 1, 0, 0, 1 }, client.ReadList_DIN(10));
