@@ -222,6 +222,51 @@ public class GroupMotionTests
     }
 
     /// <summary>
+    /// An absolute table whose first row is SetRefPlane, saved and opened again while the editor
+    /// shows relative commands: the file's first line command sets the absolute choice and the
+    /// rows come back as saved.
+    /// </summary>
+    [Theory]
+    [InlineData(".bin")]
+    [InlineData(".csv")]
+    public void AnAbsoluteTableStartingWithSetRefPlaneOpensAsSaved(string extension)
+    {
+        ExeTests.OnUiThread(() =>
+        {
+            FrmGroupMotion form = OpenWithGroup(0, 0, 1);
+            FrmLookAhead editor = EditorWithRows(form, false, 3);
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+            try
+            {
+                var grid = Field<DataGridView>(editor, "dgvPathData");
+                Field<RadioButton>(editor, "rdoAbsolute").Checked = true;
+                ExeTests.WhenShown<SetRefPlane>(d =>
+                {
+                    Field<ComboBox>(d, "cbx_RefPlane").SelectedIndex = 2;
+                    Click(d, "btnOK_Click");
+                });
+                EditCell(grid, 0, "SetRefPlane", 3);
+                var saved = grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList();
+                Assert.Equal(new[] { "SetRefPlane", "Abs2DLine", "EndPath" }, saved.Select(r => r[1]));
+                Assert.True(extension == ".bin" ? editor.BinFileSave(file) : editor.CsvFileSave(file));
+                Field<RadioButton>(editor, "rdoRelative").Checked = true;
+                var dialog = Field<OpenFileDialog>(editor, "openFileDialog");
+                dialog.FilterIndex = extension == ".bin" ? 1 : 2;
+                using (Every(() => FileDialogAnswered(dialog, file)))
+                    Assert.True(editor.FileOpen());
+                Assert.True(Field<RadioButton>(editor, "rdoAbsolute").Checked);
+                Assert.Equal(saved, grid.Rows.Cast<DataGridViewRow>().Select(Cells).ToList());
+            }
+            finally
+            {
+                File.Delete(file);
+                Close(editor);
+                form.Close();
+            }
+        });
+    }
+
+    /// <summary>
     /// Chooses a row's command in its Cmd cell, then enters one of its cells, as the user does,
     /// which opens that command's dialog.
     /// </summary>

@@ -2862,19 +2862,27 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                 for (int i = 0; i < ps.count + 1; i++)
                 {
+                    dgvPathData.Rows.Add();
                     //Determine the absolute/relative mode from the first motion command.
                     if (!ModeKnown)
                     {
                         // Non-motion commands are skipped while looking for the first motion
                         // command. Setting a radio button fires rdoAbsRel_CheckedChanged, which
-                        // rewrites the command names of the rows added so far.
+                        // rewrites the command names of the rows added so far and sets the last
+                        // one, this row, to EndPath until it is filled below.
                         switch (Convert.ToUInt32(ps.PathData(i).Cmd))
                         {
                             case (uint)PathCmd.GPDELAY:
                             case (uint)PathCmd.DOControl:
                             case (uint)PathCmd.WaitforAxis:
                             case (uint)PathCmd.AxDoControl:
+                            case (uint)PathCmd.WaitforDI:
                             case (uint)PathCmd.SetRefPlane:
+                            case (uint)PathCmd.WaitforDevDI:
+                            case (uint)PathCmd.WaitforSlaveDI:
+                            case (uint)PathCmd.WaitforAxDI:
+                            case (uint)PathCmd.DevDoControl:
+                            case (uint)PathCmd.SlaveDoControl:
                                 break;
 
                             default:
@@ -2893,7 +2901,6 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
 
                     }
 
-                    dgvPathData.Rows.Add();
                     dgvPathData[0, i].Value = i;
                     dgvPathData[1, i].Value = this.ColCmdModeToString(1, ps.PathData(i).Cmd);
                     dgvPathData[2, i].Value = this.ColCmdModeToString(2, ps.PathData(i).Mode);
@@ -3099,11 +3106,13 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                     }
                     else
                     {
+                        dgvPathData.Rows.Add();
                         //Determine the absolute/relative mode from the first motion command.
                         if (!ModeKnown)
                         {
-                            // Rows before the first motion command skip detection. The list of
-                            // skipped commands here is not the same as in BinFileOpen.
+                            // Rows before the first motion command skip detection, as in
+                            // BinFileOpen, and the radio button's handler sets this row to
+                            // EndPath until it is filled below.
                             UInt32 CmdNo = Convert.ToUInt32(fields[1]);
                             switch (CmdNo)
                             {
@@ -3112,6 +3121,12 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                                 case (uint)PathCmd.WaitforAxis:
                                 case (uint)PathCmd.AxDoControl:
                                 case (uint)PathCmd.WaitforDI:
+                                case (uint)PathCmd.SetRefPlane:
+                                case (uint)PathCmd.WaitforDevDI:
+                                case (uint)PathCmd.WaitforSlaveDI:
+                                case (uint)PathCmd.WaitforAxDI:
+                                case (uint)PathCmd.DevDoControl:
+                                case (uint)PathCmd.SlaveDoControl:
                                     break;
 
                                 default:
@@ -3129,7 +3144,6 @@ namespace MotionNaviUtility.DockForm.Motion.GroupMotion
                             }
                         }
 
-                        dgvPathData.Rows.Add();
                         int currentRowNum = dgvPathData.Rows.Count - 1;
                         for (int colNum = 0; colNum < fields.Length; colNum++)
                         {
