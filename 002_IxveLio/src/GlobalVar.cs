@@ -24,7 +24,7 @@ namespace IxveLio
 
         public const uint DEVICE_DO_MODBUS_START_ADDRESS = 1001;
 
-        public const uint DEVICE_DI_MODBUS_START_ADDRESS = 101001;
+        public const uint DEVICE_DI_MODBUS_START_ADDRESS = 11001;
 
         public const uint DEVICE_AIN_MODBUS_START_ADDRESS = 360001;
 
