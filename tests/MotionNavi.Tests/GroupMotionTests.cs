@@ -223,7 +223,7 @@ public class GroupMotionTests
 
     /// <summary>
     /// An absolute table whose first row is SetRefPlane, saved and opened again while the editor
-    /// shows relative commands: the file's first line command sets the absolute choice and the
+    /// shows relative commands: the file's first motion command sets the absolute choice and the
     /// rows come back as saved.
     /// </summary>
     [Theory]
